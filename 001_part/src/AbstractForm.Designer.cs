@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.InteropServices;
+public class AbstractForm : Form
+{
+    protected uint CustomMessage;
+    private System.ComponentModel.Container components;
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    protected override void WndProc(ref Message msg)
+    {
+        if (msg.Msg == (int)CustomMessage)
+        {
+            IntPtr value;
+            value = new IntPtr(1);
+            msg.Result = value;
+        }
+        else
+        {
+            base.WndProc(ref msg);
+        }
+    }
+
+    protected void ShowError(string caption, string text)
+    {
+        MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+    }
+
+    protected void ShowWarning(string caption, string text)
+    {
+        MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+    }
+
+    protected void ShowInformation(string caption, string text)
+    {
+        MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        Size value;
+        value = new Size(5, 12);
+        AutoScaleBaseSize = value;
+        Size value2;
+        value2 = new Size(292, 270);
+        ClientSize = value2;
+        Name = "AbstForm";
+        Text = "AbstForm";
+    }
+
+    #endregion
+}

@@ -1,0 +1,1213 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+public partial class MainForm : AbstractForm
+{
+	private void ShowPagesView(object sender, EventArgs e)
+	{
+		this.LoadPages(true, false);
+	}
+
+	private void OnNewClick(object sender, EventArgs e)
+	{
+		this.NewDocument((string)null);
+	}
+
+	private void OnSaveClick(object sender, EventArgs e)
+	{
+		this.SaveDocument();
+	}
+
+	private void OnSaveAsClick(object sender, EventArgs e)
+	{
+		this.SaveDocumentAs();
+	}
+
+	private void OnExitClick(object sender, EventArgs e)
+	{
+		this.Close();
+	}
+
+	private void OnSpacerClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSpacerOpen(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSpacerChange(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSpacerDone(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOpenSelectedItemClick(object sender, EventArgs e)
+	{
+		this.OpenSelectedItem();
+	}
+
+	private void OnBeginEditClick(object sender, EventArgs e)
+	{
+		this.BeginEditSelectedItem();
+	}
+
+	private void OnSelectAllClick(object sender, EventArgs e)
+	{
+		this.SelectAllItems();
+	}
+
+	private void OnBlankMenuClick(object sender, EventArgs e)
+	{
+	}
+
+	private void ShowTabOne(object sender, EventArgs e)
+	{
+		this.mainTabs.SelectedIndex = 0;
+	}
+
+	private void ShowTabTwo(object sender, EventArgs e)
+	{
+		this.mainTabs.SelectedIndex = 1;
+	}
+
+	private void ShowTabThree(object sender, EventArgs e)
+	{
+		this.mainTabs.SelectedIndex = 2;
+	}
+
+	private void OnRefreshTabClick(object sender, EventArgs e)
+	{
+		this.RefreshActiveTab();
+	}
+
+	private void ShowPagesAndRefresh(object sender, EventArgs e)
+	{
+		this.mainTabs.SelectedIndex = 1;
+		this.RefreshPageList(false, true);
+	}
+
+	private void OnRefreshViewClick(object sender, EventArgs e)
+	{
+		this.RefreshCurrentView();
+	}
+
+	private void OnBlankActionClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OpenOptionsDialog(object sender, EventArgs e)
+	{
+		new VersionDialog().ShowDialog();
+	}
+
+	private void OnFilterOneClick(object sender, EventArgs e)
+	{
+		this.SetFlag(1u);
+	}
+
+	private void OnViewItemToggled(object sender, EventArgs e)
+	{
+		MenuItem menuItem = (MenuItem)sender;
+		// The checked state is inverted because the toggle is handled before the menu item flips.
+		// Menu position is passed as the view index.
+		this.ToggleView(menuItem.Index, !menuItem.Checked, true);
+	}
+
+	private void OnFilterTwoClick(object sender, EventArgs e)
+	{
+		this.SetFlag(2u);
+	}
+
+	private void OnClearFilterOneClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(1u);
+	}
+
+	private void OnClearFilterEightClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(8u);
+	}
+
+	private void OnClearFilterSixteenClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(16u);
+	}
+
+	private void OnToggleOptionOneClick(object sender, EventArgs e)
+	{
+		this.SetOptionOne(!this.optionOneCheck.Checked);
+	}
+
+	private void OnToggleOptionTwoClick(object sender, EventArgs e)
+	{
+		this.SetOptionTwo(!this.optionTwoCheck.Checked);
+	}
+
+	private void OnShowDetailsClick(object sender, EventArgs e)
+	{
+		this.ShowDetails();
+	}
+
+	private void OnPageMenuClick(object sender, EventArgs e)
+	{
+		MenuItem menuItem = (MenuItem)sender;
+		this.OpenPage(menuItem.Index);
+	}
+
+	private void OnCloseAllClick(object sender, EventArgs e)
+	{
+		this.CloseAll();
+	}
+
+	private void OnTreeSelectItemClick(object sender, EventArgs e)
+	{
+		MenuItem menuItem = (MenuItem)sender;
+		this.SelectTreeItem(menuItem.Index);
+	}
+
+	private void OnResetClick(object sender, EventArgs e)
+	{
+		this.ResetAll();
+	}
+
+	private void OnRemovePageClick(object sender, EventArgs e)
+	{
+		MenuItem menuItem = (MenuItem)sender;
+		this.RemovePage(menuItem.Index);
+	}
+
+	private void OnMoveUpClick(object sender, EventArgs e)
+	{
+		this.MoveUp();
+	}
+
+	private void OnMoveDownClick(object sender, EventArgs e)
+	{
+		this.MoveDown();
+	}
+
+	private void OnCopyClick(object sender, EventArgs e)
+	{
+		this.CopySelection();
+	}
+
+	private void OnPasteClick(object sender, EventArgs e)
+	{
+		this.PasteSelection();
+	}
+
+	private void OnCutClick(object sender, EventArgs e)
+	{
+		this.PlaceholderStepC();
+	}
+
+	private void OnDuplicateClick(object sender, EventArgs e)
+	{
+		this.DuplicateSelection();
+	}
+
+	private void OnOpenPreferencesClick(object sender, EventArgs e)
+	{
+		new HddUtilDialog(0u).ShowDialog();
+	}
+
+	private void OnRefreshAllClick(object sender, EventArgs e)
+	{
+		this.RefreshAll();
+	}
+
+	private void OnFirstFilterClick(object sender, EventArgs e)
+	{
+		this.ApplyFirstFilter();
+	}
+
+	private void OnSecondFilterClick(object sender, EventArgs e)
+	{
+		this.ApplySecondFilter();
+	}
+
+	private void OnThirdFilterClick(object sender, EventArgs e)
+	{
+		this.ShowPropertiesDialog();
+	}
+
+	private void OnFourthFilterClick(object sender, EventArgs e)
+	{
+		this.SortByNameAndRefresh();
+	}
+
+	private void OnFifthFilterClick(object sender, EventArgs e)
+	{
+		this.SortByDateAndRefresh();
+	}
+
+	private void OnSixthFilterClick(object sender, EventArgs e)
+	{
+		this.SortBySizeAndRefresh();
+	}
+
+	private void OnSeventhFilterClick(object sender, EventArgs e)
+	{
+		this.ApplySeventhFilter();
+	}
+
+	private void OnEighthFilterClick(object sender, EventArgs e)
+	{
+		this.SortByTypeAndRefresh();
+	}
+
+	private void OnNinthFilterClick(object sender, EventArgs e)
+	{
+		this.SortByPathAndRefresh();
+	}
+
+	private void OnListItemActivated(object sender, EventArgs e)
+	{
+		// SourceControl is the control that opened the context menu; if it is not a ListView the
+		// cast throws.
+		ListView listView = (ListView)this.listContextMenu.SourceControl;
+		// Only the five known lists open items, and only when something is selected.
+		if (listView == this.pageList || listView == this.topList || listView == this.topSubList || listView == this.bottomList || listView == this.bottomSubList)
+		{
+			if (listView.SelectedIndices.Count > 0)
+			{
+				this.OpenSelectedItem();
+			}
+		}
+	}
+
+	private void OnListContextBeginEdit(object sender, EventArgs e)
+	{
+		// Rename is offered only from the pages list, even when the same menu is opened on another
+		// list.
+		if (this.listContextMenu.SourceControl == this.pageList)
+		{
+			this.BeginEditSelectedItem();
+		}
+	}
+
+	private void SelectTreeNodeFor(ListViewItem item)
+	{
+		TreeNode treeNode = this.FindTreeNode(item);
+		if (treeNode != null)
+		{
+			// Clearing the selection first makes the assignment below raise AfterSelect even when
+			// the same node is already selected, so ShowNode runs again for it.
+			this.navTree.SelectedNode = (TreeNode) null;
+			this.navTree.SelectedNode = treeNode;
+		}
+	}
+
+	private void PlaceholderStepA()
+	{
+	}
+
+	private void RefreshCurrentView()
+	{
+		switch (this.mainTabs.SelectedIndex)
+		{
+		case 0:
+			break;
+		case 1:
+			this.RefreshPageList(false, false);
+			break;
+		case 2:
+			this.RefreshTopLists();
+			break;
+		default:
+			break;
+		}
+		this.UpdateStatus();
+	}
+
+	private void ShowPropertiesDialog()
+	{
+		new ImageInfoDialog(null).ShowDialog();
+	}
+
+	private void SortByNameAndRefresh()
+	{
+		this.RefreshList();
+	}
+
+	private void SortByDateAndRefresh()
+	{
+		this.RefreshList();
+	}
+
+	private void SortBySizeAndRefresh()
+	{
+		this.RefreshList();
+	}
+
+	private void SortByTypeAndRefresh()
+	{
+		this.RefreshList();
+	}
+
+	private void SortByPathAndRefresh()
+	{
+		this.RefreshList();
+	}
+
+	private bool ConfirmExitWithoutSaving()
+	{
+		// The prompt appears only when there are unsaved changes. Button2 (No) is the default, so
+		// pressing Enter keeps the window open.
+		if (this.IsDirty() && MessageBox.Show(this, "Exiting without saving, OK?", "Exit Application", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+		{
+			return false;
+		}
+		return true;
+	}
+
+	private void SelectAllItems()
+	{
+		ListView listView = null;
+		// Tab 0 has no list, so Select All does nothing there. On tab 2 the focused list is used,
+		// and when none is focused nothing is selected.
+		switch (this.mainTabs.SelectedIndex)
+		{
+		case 1:
+			listView = this.pageList;
+			break;
+		case 2:
+			// These checks are independent ifs, so when more than one list reports focus the last
+			// one checked wins, with bottomSubList first.
+			if (this.topList.Focused)
+			{
+				listView = this.topList;
+			}
+			if (this.topSubList.Focused)
+			{
+				listView = this.topSubList;
+			}
+			if (this.bottomList.Focused)
+			{
+				listView = this.bottomList;
+			}
+			if (this.bottomSubList.Focused)
+			{
+				listView = this.bottomSubList;
+			}
+			break;
+		default:
+			break;
+		}
+		if (listView != null)
+		{
+			// Focus goes to the list before the items are selected, so the selection shows as
+			// active.
+			listView.Select();
+			IEnumerator enumerator = listView.Items.GetEnumerator();
+			if (enumerator.MoveNext())
+			{
+				do
+				{
+					ListViewItem listViewItem = (ListViewItem)enumerator.Current;
+					if (listViewItem != null)
+					{
+						listViewItem.Selected = true;
+					}
+				}
+				while (enumerator.MoveNext());
+			}
+		}
+	}
+
+	private void BeginEditSelectedItem()
+	{
+		// Label edit starts only on the pages tab with exactly one item selected, which keeps
+		// BeginEdit from reaching an empty or multiple selection.
+		if (this.mainTabs.SelectedIndex == 1 && this.pageList.SelectedIndices.Count == 1)
+		{
+			this.pageList.SelectedItems[0].BeginEdit();
+		}
+	}
+
+	private void PlaceholderStepB()
+	{
+	}
+
+	private void PlaceholderStepC()
+	{
+	}
+
+	private Panel GetPanelByTag(ushort tag)
+	{
+		// The root for tag lookups is the first control of pagePanel, which must be a Panel or the
+		// cast throws.
+		Panel panel = (Panel)this.pagePanel.Controls[0];
+		return this.FindPanelByTag(panel, tag);
+	}
+
+	/// <summary>
+	/// Depth-first search through nested panels, checking the parent itself first. Non-panel
+	/// controls are skipped and their children are never searched.
+	/// </summary>
+	private Panel FindPanelByTag(Panel parent, ushort tag)
+	{
+		// Tag is boxed, so Equals matches only a ushort tag of the same value; an int tag with the
+		// same number never matches.
+		if (tag.Equals(parent.Tag))
+		{
+			return parent;
+		}
+		for (int num = 0; num < parent.Controls.Count; num++)
+		{
+			Panel panel = parent.Controls[num] as Panel;
+			if (panel != null)
+			{
+				Panel panel2 = this.FindPanelByTag(panel, tag);
+				if (panel2 != null)
+				{
+					return panel2;
+				}
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Counts direct child panels only, and nested panels are not included. The checked block makes
+	/// an overflow throw instead of wrapping.
+	/// </summary>
+	private int CountChildPanels(Panel parent)
+	{
+		int result = 0;
+		checked
+		{
+			int num = 0;
+			if (num < parent.Controls.Count)
+			{
+				do
+				{
+					if (parent.Controls[num] is Panel)
+					{
+						result++;
+					}
+					num++;
+				}
+				while (num < parent.Controls.Count);
+			}
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Index counts panels only, so index 1 is the second panel even with other controls between
+	/// them; null when there are fewer panels than index + 1.
+	/// </summary>
+	private Panel GetChildPanelAt(Panel parent, int index)
+	{
+		int num = 0;
+		for (int num2 = 0; num2 < parent.Controls.Count; num2++)
+		{
+			Panel panel = parent.Controls[num2] as Panel;
+			if (panel != null)
+			{
+				if (num == index)
+				{
+					return panel;
+				}
+				num++;
+			}
+		}
+		return null;
+	}
+
+	private CheckBox GetCheckBoxByTag(ushort tag)
+	{
+		Panel panel = this.GetPanelByTag(tag);
+		if (panel == null)
+		{
+			return null;
+		}
+		return this.FindCheckBox(panel);
+	}
+
+	private Label GetLabelByTag(ushort tag)
+	{
+		Panel panel = this.GetPanelByTag(tag);
+		if (panel == null)
+		{
+			return null;
+		}
+		return this.FindLabel(panel);
+	}
+
+	private ComboBox ApplyOptionOne(ushort tag)
+	{
+		Panel panel = this.GetPanelByTag(tag);
+		if (panel == null)
+		{
+			return null;
+		}
+		return this.FindComboBox(panel);
+	}
+
+	private Button GetButtonByTag(ushort tag)
+	{
+		Panel panel = this.GetPanelByTag(tag);
+		if (panel == null)
+		{
+			return null;
+		}
+		return this.FindButton(panel);
+	}
+
+	private bool IsDirty()
+	{
+		return this.unsavedChanges;
+	}
+
+	/// <summary>
+	/// The title is updated only on the first change, so repeated edits do not redraw it.
+	/// </summary>
+	private void MarkDirty()
+	{
+		if (!this.IsDirty())
+		{
+			this.unsavedChanges = true;
+			this.UpdateTitle();
+		}
+	}
+
+	/// <summary>
+	/// The title is always updated, even if the document was already clean.
+	/// </summary>
+	private void MarkClean()
+	{
+		this.unsavedChanges = false;
+		this.UpdateTitle();
+	}
+
+	private bool IsSuppressed()
+	{
+		return this.suppressUpdates;
+	}
+
+	private void SuppressUpdates()
+	{
+		this.suppressUpdates = true;
+	}
+
+	private void ResumeUpdates()
+	{
+		this.suppressUpdates = false;
+	}
+
+	/// <summary>
+	/// With no current path this falls through to Save As. The document is marked clean only when
+	/// the write succeeds, so a failed write still counts as unsaved.
+	/// </summary>
+	private void SaveDocument()
+	{
+		if (this.currentPath != null)
+		{
+			if (this.WriteDocument(this.currentPath))
+			{
+				this.MarkClean();
+			}
+		}
+		else
+		{
+			this.SaveDocumentAs();
+		}
+	}
+
+	private void OnListDragOver(object sender, DragEventArgs e)
+	{
+		e.Effect = DragDropEffects.Move;
+	}
+
+	private void OnTreeDragDrop(object sender, DragEventArgs e)
+	{
+		Point point = default(Point);
+		point = new Point(e.X, e.Y);
+		// Drop coordinates are in screen space, so they are converted before looking up the node
+		// under the cursor.
+		Point point2 = this.navTree.PointToClient(point);
+		TreeNode nodeAt = this.navTree.GetNodeAt(point2);
+		if (nodeAt != null)
+		{
+			this.navTree.SelectedNode = nodeAt;
+		}
+	}
+
+	private void OnTreeDragOver(object sender, DragEventArgs e)
+	{
+		e.Effect = DragDropEffects.Move;
+	}
+
+	private void OnListDragLeave(object sender, DragEventArgs e)
+	{
+	}
+
+	private void OnListDragEnter(object sender, DragEventArgs e)
+	{
+		// Only a drag carrying a ListView.SelectedIndexCollection gets the Move effect; other data
+		// keeps the default effect.
+		if (e.Data.GetDataPresent(typeof(ListView.SelectedIndexCollection)))
+		{
+			e.Effect = DragDropEffects.Move;
+		}
+	}
+
+	private void OnBlankTimer(object sender, EventArgs e)
+	{
+	}
+
+	/// <summary>
+	/// The drop only focuses the item under the cursor in the list that raised the event. No items
+	/// are moved here.
+	/// </summary>
+	private void OnListDragDrop(object sender, DragEventArgs e)
+	{
+		if (!e.Data.GetDataPresent(typeof(ListView.SelectedIndexCollection)))
+		{
+			e.Effect = DragDropEffects.None;
+		}
+		else
+		{
+			ListView listView = (ListView)sender;
+			ListView listView2 = null;
+			if (this.topList.Focused)
+			{
+				listView2 = this.topList;
+			}
+			if (this.topSubList.Focused)
+			{
+				listView2 = this.topSubList;
+			}
+			if (this.bottomList.Focused)
+			{
+				listView2 = this.bottomList;
+			}
+			if (this.bottomSubList.Focused)
+			{
+				listView2 = this.bottomSubList;
+			}
+			if (listView2 == null)
+			{
+				e.Effect = DragDropEffects.None;
+			}
+			else
+			{
+				Point point = default(Point);
+				point = new Point(e.X, e.Y);
+				// e.X and e.Y are screen coordinates and must be converted to the list's client
+				// space before hit-testing.
+				Point point2 = listView.PointToClient(point);
+				Point point3 = point2;
+				ListViewItem itemAt = listView.GetItemAt(point3.X, point3.Y);
+				if (itemAt != null)
+				{
+					itemAt.Focused = true;
+				}
+			}
+		}
+	}
+
+	private void OnListItemDrag(object sender, ItemDragEventArgs e)
+	{
+		if (null != (ListViewItem)e.Item)
+		{
+			ListView listView = null;
+			if (this.topList.Focused)
+			{
+				listView = this.topList;
+			}
+			if (this.topSubList.Focused)
+			{
+				listView = this.topSubList;
+			}
+			if (this.bottomList.Focused)
+			{
+				listView = this.bottomList;
+			}
+			if (this.bottomSubList.Focused)
+			{
+				listView = this.bottomSubList;
+			}
+			if (listView != null && listView.SelectedItems.Count > 0)
+			{
+				// The payload is the source list's SelectedIndexCollection, which is the type
+				// OnListDragEnter and OnListDragDrop check for.
+				listView.DoDragDrop(listView.SelectedIndices, DragDropEffects.Move);
+			}
+		}
+	}
+
+	private void OnBlankPaint(object sender, EventArgs e)
+	{
+	}
+
+	private void OnBlankLoad(object sender, EventArgs e)
+	{
+	}
+
+	/// <summary>
+	/// Cancelling here keeps the form open when the user refuses to discard unsaved changes. It
+	/// covers every close path, including OnExitClick.
+	/// </summary>
+	private void OnFormClosing(object sender, CancelEventArgs e)
+	{
+		if (!this.ConfirmExitWithoutSaving())
+		{
+			e.Cancel = true;
+		}
+	}
+
+	private void OnViewTabChanged(object sender, EventArgs e)
+	{
+		switch (this.mainTabs.SelectedIndex)
+		{
+		case 0:
+			this.viewItemOne.Checked = true;
+			this.viewItemTwo.Checked = false;
+			this.viewItemThree.Checked = false;
+			// Tabs 0 and 2 use the shared refresh, but tab 1 reloads the page list with its own
+			// flags.
+			this.RefreshCurrentView();
+			break;
+		case 1:
+			this.viewItemOne.Checked = false;
+			this.viewItemTwo.Checked = true;
+			this.viewItemThree.Checked = false;
+			this.RefreshPageList(true, false);
+			break;
+		case 2:
+			this.viewItemOne.Checked = false;
+			this.viewItemTwo.Checked = false;
+			this.viewItemThree.Checked = true;
+			this.RefreshCurrentView();
+			break;
+		default:
+			break;
+		}
+	}
+
+	private void OnCollapseAllClick(object sender, EventArgs e)
+	{
+		this.CollapseAll();
+	}
+
+	private void OnLoadLevelClick(object sender, EventArgs e)
+	{
+		this.LoadLevel();
+	}
+
+	private void OnOptionOneChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionTwoChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionThreeChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionFourChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionsButtonClick(object sender, EventArgs e)
+	{
+		Point point = default(Point);
+		Size size = this.optionsButton.Size;
+		Size size2 = this.optionsButton.Size;
+		// The menu opens at the button's centre. For example, a 75x23 button gives (37, 11) with
+		// integer division.
+		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
+		this.optionsMenu.Show(this.optionsButton, point);
+	}
+
+	private void OnOptionFiveChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionSixChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionSevenChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnOptionEightChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnSetFlagOneClick(object sender, EventArgs e)
+	{
+		this.SetFlag(1u);
+	}
+
+	private void OnSetFlagEightClick(object sender, EventArgs e)
+	{
+		this.SetFlag(8u);
+	}
+
+	private void OnSetFlagFourClick(object sender, EventArgs e)
+	{
+		this.SetFlag(4u);
+	}
+
+	private void OnSetFlagThirtyTwoClick(object sender, EventArgs e)
+	{
+		this.SetFlag(32u);
+	}
+
+	private void OnSetFlagSixtyFourClick(object sender, EventArgs e)
+	{
+		this.SetFlag(64u);
+	}
+
+	private void OnSetFlagTwoClick(object sender, EventArgs e)
+	{
+		this.SetFlag(2u);
+	}
+
+	private void OnSetFlagSixteenClick(object sender, EventArgs e)
+	{
+		this.SetFlag(16u);
+	}
+
+	private void OnClearFlagOneClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(1u);
+	}
+
+	private void OnClearFlagEightClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(8u);
+	}
+
+	private void OnClearFlagSixteenClick(object sender, EventArgs e)
+	{
+		this.ClearFlag(16u);
+	}
+
+	private void OnFlagCheckChanged(object sender, EventArgs e)
+	{
+		this.ApplyFlagState(!this.flagCheck.Checked);
+	}
+
+	private void OnOptionOneCheckChanged(object sender, EventArgs e)
+	{
+		this.SetOptionOne(!this.optionOneCheck.Checked);
+	}
+
+	private void OnOptionTwoCheckChanged(object sender, EventArgs e)
+	{
+		this.SetOptionTwo(!this.optionTwoCheck.Checked);
+	}
+
+	private void OnDetailsMenuClick(object sender, EventArgs e)
+	{
+		this.ShowDetails();
+	}
+
+	private void OnRefreshPanelClick(object sender, EventArgs e)
+	{
+		this.RefreshPanel();
+	}
+
+	private void OnResetPanelClick(object sender, EventArgs e)
+	{
+		this.PlaceholderStepB();
+	}
+
+	private void OnExportClick(object sender, EventArgs e)
+	{
+		this.Export();
+	}
+
+	private void OnImportClick(object sender, EventArgs e)
+	{
+		this.Import();
+	}
+
+	private void OnCloseTabsClick(object sender, EventArgs e)
+	{
+		this.CloseAll();
+	}
+
+	private void OnToolsButtonClick(object sender, EventArgs e)
+	{
+		Point point = default(Point);
+		Size size = this.toolsButton.Size;
+		Size size2 = this.toolsButton.Size;
+		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
+		this.toolsMenu.Show(this.toolsButton, point);
+	}
+
+	private void OnResetAltClick(object sender, EventArgs e)
+	{
+		this.ResetAll();
+	}
+
+	private void OnActionButtonClick(object sender, EventArgs e)
+	{
+		Button button = this.actionButton;
+		Point point = default(Point);
+		Size size = button.Size;
+		Size size2 = button.Size;
+		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
+		this.actionMenu.Show(button, point);
+	}
+
+	private void OnMoveUpButtonClick(object sender, EventArgs e)
+	{
+		this.MoveUp();
+	}
+
+	private void OnMoveDownButtonClick(object sender, EventArgs e)
+	{
+		this.MoveDown();
+	}
+
+	private void OnCopyButtonClick(object sender, EventArgs e)
+	{
+		this.CopySelection();
+	}
+
+	private void OnLevelChanged(object sender, EventArgs e)
+	{
+		// SelectedIndex is zero-based while the level starts at 1, so the first entry is level 1.
+		// With no selection, -1 gives level 0.
+		int num = this.levelCombo.SelectedIndex + 1;
+		// While suppressLevelLoad is set, the level is not applied but the recent menu is still
+		// cleared.
+		if (!this.suppressLevelLoad)
+		{
+			Cursor.Current = Cursors.WaitCursor;
+			bool flag = this.ApplyLevel(16u, num);
+			Cursor.Current = Cursors.Default;
+			// If ApplyLevel fails, the recent menu is left as it was.
+			if (!flag)
+			{
+				return;
+			}
+		}
+		// Reached only after a level was applied or while loading is suppressed.
+		this.recentMenu.MenuItems.Clear();
+	}
+
+	private void OnPasteButtonClick(object sender, EventArgs e)
+	{
+		this.PasteSelection();
+	}
+
+	private void OnCutButtonClick(object sender, EventArgs e)
+	{
+		this.PlaceholderStepC();
+	}
+
+	private void OnDuplicateButtonClick(object sender, EventArgs e)
+	{
+		this.DuplicateSelection();
+	}
+
+	private void OnRestoreClick(object sender, EventArgs e)
+	{
+		this.Restore();
+	}
+
+	private void OnCloseAllAltClick(object sender, EventArgs e)
+	{
+		this.RefreshAll();
+	}
+
+	private void OnResetViewClick(object sender, EventArgs e)
+	{
+		this.ApplyFirstFilter();
+	}
+
+	private void OnGroupByClick(object sender, EventArgs e)
+	{
+		this.ApplySecondFilter();
+	}
+
+	private void OnPropertiesClick(object sender, EventArgs e)
+	{
+		this.ShowPropertiesDialog();
+	}
+
+	private void OnSortByNameClick(object sender, EventArgs e)
+	{
+		this.SortByNameAndRefresh();
+	}
+
+	private void OnSortByDateClick(object sender, EventArgs e)
+	{
+		this.SortByDateAndRefresh();
+	}
+
+	private void OnSortBySizeClick(object sender, EventArgs e)
+	{
+		this.SortBySizeAndRefresh();
+	}
+
+	private void OnCopyAllClick(object sender, EventArgs e)
+	{
+		this.ApplySeventhFilter();
+	}
+
+	private void OnDeleteClick(object sender, EventArgs e)
+	{
+		this.SortByTypeAndRefresh();
+	}
+
+	private string GetNodePath(TreeNode item)
+	{
+		if (item == null)
+		{
+			return null;
+		}
+		// FullPath starts with a four-character root prefix that is cut off here; a path shorter
+		// than four characters throws ArgumentOutOfRangeException.
+		return item.FullPath.Substring(4);
+	}
+
+	private ListViewItem FindListItemByText(string name)
+	{
+		IEnumerator enumerator = this.pageList.Items.GetEnumerator();
+		while (enumerator.MoveNext())
+		{
+			ListViewItem listViewItem = (ListViewItem)enumerator.Current;
+			// This is an ordinal, case-sensitive comparison, and the first match wins when texts
+			// are duplicated.
+			if (0 == string.Compare(listViewItem.Text, name))
+			{
+				return listViewItem;
+			}
+		}
+		return null;
+	}
+
+	private void OnTreeAfterSelect(object sender, TreeViewEventArgs e)
+	{
+		TreeNode node = e.Node;
+		if (node != null)
+		{
+			this.ShowNode(node, (string[])null);
+		}
+	}
+
+	private void OnEmptyTick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnKeyPressed(object sender, KeyPressEventArgs e)
+	{
+	}
+
+	private void OnListSelectionChanged(object sender, EventArgs e)
+	{
+		// The tree follows the list only for a single selection. When several items are selected
+		// the tree is left unchanged.
+		if (this.pageList.SelectedItems.Count == 1)
+		{
+			this.SelectTreeNodeFor(this.pageList.SelectedItems[0]);
+		}
+	}
+
+	private void OnLabelEdited(object sender, LabelEditEventArgs e)
+	{
+		// The rename item is disabled only while a rename is active, which OnListEditStarted or
+		// ApplyView set.
+		if (this.renameActive)
+		{
+			this.renameItem.Enabled = false;
+		}
+	}
+
+	private void OnListEditStarted(object sender, EventArgs e)
+	{
+		this.renameActive = true;
+		this.renameItem.Enabled = true;
+	}
+
+	private void OnListEditFinished(object sender, EventArgs e)
+	{
+		this.renameItem.Enabled = false;
+		this.renameActive = false;
+	}
+
+	private void OnRefreshClick(object sender, EventArgs e)
+	{
+		this.RefreshCurrentView();
+	}
+
+	private void OnSplitCheckChanged(object sender, EventArgs e)
+	{
+		if (this.splitCheck.Checked)
+		{
+			// Both sub-lists get half of topList's height, read before they become visible.
+			int height = this.topList.Height / 2;
+			this.topSubList.Visible = true;
+			this.bottomSubList.Visible = true;
+			this.topSubList.Height = height;
+			this.bottomSubList.Height = height;
+			int num = 0;
+			// Column widths are copied by index up to topList's column count, so each sub-list
+			// needs at least that many columns. bottomList is also read at the same index, so it
+			// must have as many columns as topList.
+			if (num < this.topList.Columns.Count)
+			{
+				do
+				{
+					this.topSubList.Columns[num].Width = this.topList.Columns[num].Width;
+					this.bottomSubList.Columns[num].Width = this.bottomList.Columns[num].Width;
+					num++;
+				}
+				while (num < this.topList.Columns.Count);
+			}
+		}
+		else
+		{
+			this.topSubList.Visible = false;
+			this.bottomSubList.Visible = false;
+		}
+		// Runs in both branches so the lists are refreshed after they are shown or hidden.
+		this.RefreshCurrentView();
+	}
+
+	private void ApplyView(object sender, EventArgs e)
+	{
+		this.renameActive = true;
+		this.renameItem.Enabled = true;
+	}
+
+	private void OnTreeEditFinished(object sender, EventArgs e)
+	{
+		this.renameItem.Enabled = false;
+		this.renameActive = false;
+	}
+
+	public void ReleaseResources()
+	{
+		// Finalization is suppressed before Dispose(false), so the finalizer will not dispose
+		// again.
+		GC.SuppressFinalize(this);
+		this.Dispose(false);
+	}
+}
