@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 public class AbstractForm : Form
 {
     protected uint CustomMessage;
-    private System.ComponentModel.Container components;
+    protected System.ComponentModel.Container components;
 
     /// <summary>
     /// Clean up any resources being used.

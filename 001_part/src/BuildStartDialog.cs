@@ -724,4 +724,38 @@ public partial class BuildStartDialog : AbstractForm
         this.tabPageEmuHdd.ResumeLayout(false);
         this.ResumeLayout(false);
     }
+
+    private void OnSelectFileClick(object sender, EventArgs e)
+    {
+    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+    }
+
+    private void OnTabSelectedIndexChanged(object sender, EventArgs e)
+    {
+    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+    }
+
+    private void Cleanup()
+    {
+    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+    }
+
+    private void OnEraseImageClick(object sender, EventArgs e)
+    {
+    }
+
+    private void OnEmuHddTreeAfterSelect(object sender, TreeViewEventArgs e)
+    {
+    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+    }
+
+    private void UpdateDriveInfo()
+    {
+    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+    }
+
+    private void CheckMedia()
+    {
+    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+    }
 }

@@ -295,8 +295,8 @@ public partial class ImageInfoDialog : AbstractForm
 		int* drives = null;
 		// The native side fills the combo and returns a buffer through drives. The buffer is
 		// released at once because nothing here reads it.
-		NativeMethods.FillDriveList( this.Handle, ref drives, this.comboDriveList, 1u );
-		NativeMethods.FreeMemory( (void*)drives );
+		Module.FillDriveList( this.Handle, ref drives, this.comboDriveList, 1u );
+		Module.FreeMemory( (void*)drives );
 		// The list has just been rebuilt, so any shown disc info may belong to a drive that is no
 		// longer selected.
 		this.ClearDiscInfo();
@@ -1334,5 +1334,53 @@ public partial class ImageInfoDialog : AbstractForm
 		// not run for this object afterwards.
 		System.GC.SuppressFinalize(this);
 		this.FreeNativeResources();
+	}
+
+	public ImageInfoDialog(string path)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void OnSelectFile(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void RunFileAnalyze(string path, bool showError)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void ClearDiscInfo()
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void ScanIso(MenuItem menuItem)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void SaveImage(MenuItem menuItem)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void OnDecrypt(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void FreeNativeResources()
+	{
+		throw new NotImplementedException("Show Disc Image Information");
+	}
+
+	private void OnContextBase(object sender, EventArgs e)
+	{
+	}
+
+	private void OnContextIso2Pkg(object sender, EventArgs e)
+	{
 	}
 }

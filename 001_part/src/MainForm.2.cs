@@ -6,6 +6,46 @@ using System.Windows.Forms;
 
 public partial class MainForm : AbstractForm
 {
+	private const int MaxItemCount = 16;
+
+	private static readonly string[] FsTypeNames = new string[] { "ISO 9660", "ISO 9660 + Joliet", "ISO 9660 + UDF 1.02", "ISO 9660 + UDF 2.50" };
+
+	private static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
+
+	private string currentPath;
+	private bool unsavedChanges;
+	private bool suppressUpdates;
+	private bool suppressLevelLoad;
+	private bool renameActive;
+	private DiscProject project = new DiscProject();
+
+	public MainForm()
+	{
+		this.InitializeComponent();
+		foreach (ListView listView in new ListView[] { this.topSubList, this.bottomList, this.bottomSubList })
+		{
+			foreach (ColumnHeader column in this.topList.Columns)
+			{
+				listView.Columns.Add(column.Text, column.Width, column.TextAlign);
+			}
+		}
+		this.suppressLevelLoad = true;
+		this.comboDiscType.Items.AddRange(DiscTypeInfo.All);
+		this.comboFsType.Items.AddRange(FsTypeNames);
+		this.comboFsType.Enabled = true;
+		for (int num = 1; num <= MaxItemCount; num++)
+		{
+			this.comboNumPkg.Items.Add(num.ToString());
+			this.comboNumContentVideo.Items.Add(num.ToString());
+			this.levelCombo.Items.Add(num.ToString());
+		}
+		this.suppressLevelLoad = false;
+		this.OnViewTabChanged(null, EventArgs.Empty);
+		this.LoadPages(false, true);
+		this.UpdateStatus();
+		this.MarkClean();
+	}
+
 	private void ShowPagesView(object sender, EventArgs e)
 	{
 		this.LoadPages(true, false);
@@ -64,6 +104,8 @@ public partial class MainForm : AbstractForm
 
 	private void OnBlankMenuClick(object sender, EventArgs e)
 	{
+		this.statusBarItem.Checked = !this.statusBarItem.Checked;
+		this.statusBar.Visible = this.statusBarItem.Checked;
 	}
 
 	private void ShowTabOne(object sender, EventArgs e)
@@ -1209,5 +1251,610 @@ public partial class MainForm : AbstractForm
 		// again.
 		GC.SuppressFinalize(this);
 		this.Dispose(false);
+	}
+
+	/// <summary>
+	/// File > New Project. With confirm set, unsaved changes are only discarded after a Yes. The
+	/// start-up call leaves the view refresh to the constructor.
+	/// </summary>
+	private bool LoadPages(bool confirm, bool startUp)
+	{
+		if (confirm && this.IsDirty() && MessageBox.Show(this, "Discard the unsaved changes?", "New Project", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+		{
+			return false;
+		}
+		this.ShowProject(new DiscProject(), null, startUp);
+		return true;
+	}
+
+	/// <summary>
+	/// File > Open Project; a null path asks for the file. A file that cannot be read is reported
+	/// and the current project stays.
+	/// </summary>
+	internal void NewDocument(string path)
+	{
+		if (path == null)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "Disc Project (*.dproj)|*.dproj|All Files (*.*)|*.*";
+			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			path = openFileDialog.FileName;
+		}
+		DiscProject discProject;
+		try
+		{
+			discProject = DiscProject.Load(path);
+		}
+		catch (Exception ex)
+		{
+			this.ShowError("Open Project", "Cannot open " + path + ":\n" + ex.Message);
+			return;
+		}
+		this.ShowProject(discProject, path, false);
+	}
+
+	private void ShowProject(DiscProject discProject, string path, bool startUp)
+	{
+		this.project = discProject;
+		this.SuppressUpdates();
+		this.comboDiscType.SelectedIndex = discProject.DiscType;
+		this.tboxDiscName1.Text = (discProject.TitleId.Length > 4) ? discProject.TitleId.Substring(0, 4) : discProject.TitleId;
+		this.tboxDiscName2.Text = (discProject.TitleId.Length > 5) ? discProject.TitleId.Substring(5) : "";
+		this.labelDiscName.Text = discProject.TitleId;
+		this.tboxDiscVersion.Text = discProject.DiscVersion;
+		this.datetimeMdi.Value = discProject.DiscDate;
+		this.tboxCopyright.Text = discProject.Copyright;
+		this.tboxProducer.Text = discProject.Producer;
+		this.checkRegion.Checked = discProject.RegionRestricted;
+		this.tboxRegion.Text = discProject.Region;
+		this.tboxVolName.Text = discProject.VolumeId;
+		this.datetimeFs.Value = discProject.VolumeTimestamp;
+		this.comboFsType.SelectedIndex = discProject.FsType;
+		this.suppressLevelLoad = true;
+		this.comboNumPkg.SelectedIndex = discProject.PackageCount - 1;
+		this.comboNumContentVideo.SelectedIndex = discProject.VideoCount - 1;
+		this.levelCombo.SelectedIndex = discProject.ContentCount - 1;
+		this.suppressLevelLoad = false;
+		this.ResumeUpdates();
+		this.ShowFlags();
+		this.RebuildItemMenus();
+		this.navTree.Nodes.Clear();
+		this.pageList.Items.Clear();
+		this.currentPath = path;
+		if (!startUp)
+		{
+			this.RefreshCurrentView();
+		}
+		this.MarkClean();
+	}
+
+	/// <summary>
+	/// Copies the Volume-tab inputs into the project, before it is written or built.
+	/// </summary>
+	private void StoreVolume()
+	{
+		this.project.TitleId = this.tboxDiscName1.Text + "-" + this.tboxDiscName2.Text;
+		this.project.DiscVersion = this.tboxDiscVersion.Text;
+		this.project.DiscDate = this.datetimeMdi.Value;
+		this.project.Copyright = this.tboxCopyright.Text;
+		this.project.Producer = this.tboxProducer.Text;
+		this.project.RegionRestricted = this.checkRegion.Checked;
+		this.project.Region = this.tboxRegion.Text;
+		this.project.VolumeId = this.tboxVolName.Text;
+		this.project.VolumeTimestamp = this.datetimeFs.Value;
+	}
+
+	private void SaveDocumentAs()
+	{
+		SaveFileDialog saveFileDialog = new SaveFileDialog();
+		saveFileDialog.Filter = "Disc Project (*.dproj)|*.dproj|All Files (*.*)|*.*";
+		saveFileDialog.DefaultExt = "dproj";
+		if (saveFileDialog.ShowDialog(this) == DialogResult.OK && this.WriteDocument(saveFileDialog.FileName))
+		{
+			this.currentPath = saveFileDialog.FileName;
+			this.MarkClean();
+		}
+	}
+
+	private bool WriteDocument(string path)
+	{
+		this.StoreVolume();
+		try
+		{
+			this.project.Save(path);
+		}
+		catch (Exception ex)
+		{
+			this.ShowError("Save Project", "Cannot write " + path + ":\n" + ex.Message);
+			return false;
+		}
+		return true;
+	}
+
+	private void UpdateTitle()
+	{
+		string name = (this.currentPath == null) ? "Untitled" : System.IO.Path.GetFileName(this.currentPath);
+		this.Text = name + (this.unsavedChanges ? " *" : "") + " - Disc Image Generator";
+	}
+
+	/// <summary>
+	/// The status bar and the capacity labels: the sectors used in each layer against the disc
+	/// type's capacity.
+	/// </summary>
+	private void UpdateStatus()
+	{
+		this.project.Allocate();
+		DiscTypeInfo discTypeInfo = this.project.DiscTypeInfo;
+		long used = this.project.UsedSectors();
+		long layer0 = Math.Min(used, discTypeInfo.Layer0Sectors);
+		long layer1 = used - layer0;
+		this.labelDiscType.Text = discTypeInfo.Name;
+		this.labelCapacityL0.Text = string.Format("Layer0: {0:N0} / {1:N0} sectors", layer0, discTypeInfo.Layer0Sectors);
+		this.labelCapacityL1.Text = (discTypeInfo.Layer1Sectors == 0) ? "Layer1: none" : string.Format("Layer1: {0:N0} / {1:N0} sectors", layer1, discTypeInfo.Layer1Sectors);
+		this.statusBar.Text = string.Format("{0} files, {1:N0} of {2:N0} sectors used{3}", this.project.Layout.Count, used, discTypeInfo.TotalSectors, (used > discTypeInfo.TotalSectors) ? " (over capacity)" : "");
+	}
+
+	private void OnDiscTypeChanged(object sender, EventArgs e)
+	{
+		if (this.IsSuppressed() || this.comboDiscType.SelectedIndex < 0)
+		{
+			return;
+		}
+		this.project.DiscType = this.comboDiscType.SelectedIndex;
+		this.UpdateStatus();
+		this.MarkDirty();
+	}
+
+	private void OnFsTypeChanged(object sender, EventArgs e)
+	{
+		if (this.IsSuppressed() || this.comboFsType.SelectedIndex < 0)
+		{
+			return;
+		}
+		this.project.FsType = this.comboFsType.SelectedIndex;
+		this.MarkDirty();
+	}
+
+	/// <summary>
+	/// Title ID changed.
+	/// </summary>
+	private void CollapseAll()
+	{
+		this.labelDiscName.Text = this.tboxDiscName1.Text + "-" + this.tboxDiscName2.Text;
+		this.MarkDirty();
+	}
+
+	/// <summary>
+	/// Disc Version changed.
+	/// </summary>
+	private void LoadLevel()
+	{
+		this.MarkDirty();
+	}
+
+	private void OnRegionCheckClick(object sender, EventArgs e)
+	{
+		this.checkRegion.Checked = !this.checkRegion.Checked;
+		this.MarkDirty();
+	}
+
+	private void OnOptionsMenuPopup(object sender, EventArgs e)
+	{
+		this.optionsMenu.MenuItems.Clear();
+		foreach (string region in RegionNames)
+		{
+			MenuItem menuItem = new MenuItem(region, new EventHandler(this.OnRegionMenuItemClick));
+			menuItem.Checked = this.tboxRegion.Text == region;
+			this.optionsMenu.MenuItems.Add(menuItem);
+		}
+	}
+
+	private void OnRegionMenuItemClick(object sender, EventArgs e)
+	{
+		this.tboxRegion.Text = ((MenuItem)sender).Text;
+		this.MarkDirty();
+	}
+
+	/// <summary>
+	/// Toggles a bit of the first content flag word (the check boxes have AutoCheck off).
+	/// </summary>
+	private void SetFlag(uint flag)
+	{
+		this.project.FlagsA ^= flag;
+		this.ShowFlags();
+		this.MarkDirty();
+	}
+
+	/// <summary>
+	/// Toggles a bit of the second content flag word.
+	/// </summary>
+	private void ClearFlag(uint flag)
+	{
+		this.project.FlagsB ^= flag;
+		this.ShowFlags();
+		this.MarkDirty();
+	}
+
+	private void ShowFlags()
+	{
+		uint flagsA = this.project.FlagsA;
+		uint flagsB = this.project.FlagsB;
+		this.checkGame.Checked = this.discBootGameItem.Checked = (flagsA & 1u) != 0;
+		this.checkPkg.Checked = this.installPackagesItem.Checked = (flagsA & 2u) != 0;
+		this.checkTrop.Checked = (flagsA & 4u) != 0;
+		this.checkGameC00.Checked = (flagsA & 8u) != 0;
+		this.checkLicDat.Checked = (flagsA & 16u) != 0;
+		this.checkHtml.Checked = (flagsA & 32u) != 0;
+		this.checkAutoPkg.Checked = (flagsA & 64u) != 0;
+		this.checkContentVideo.Checked = this.videoItemsItem.Checked = (flagsB & 1u) != 0;
+		this.checkContentTheme.Checked = this.themeItemsItem.Checked = (flagsB & 8u) != 0;
+		this.checkExtraNew.Checked = this.extraContentsItem.Checked = (flagsB & 16u) != 0;
+		this.OnContentCheckChanged(null, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Enables the Setup buttons, menu items and sub-panels of each checked content.
+	/// </summary>
+	private void OnContentCheckChanged(object sender, EventArgs e)
+	{
+		bool game = this.checkGame.Checked;
+		this.buttonSetupGame.Enabled = this.setupGameItem.Enabled = game;
+		this.panelGameC00.Enabled = this.panelTrop.Enabled = this.panelHtml.Enabled = this.panelAutoPkg.Enabled = game;
+		this.buttonSetupGameC00.Enabled = game && this.checkGameC00.Checked;
+		this.buttonSetupTrophy.Visible = this.buttonSetupTrophy.Enabled = game && this.checkTrop.Checked;
+		this.buttonSetupAutoPkgRoot.Enabled = this.buttonSetupAutoPkgItem.Enabled = game && this.checkAutoPkg.Checked;
+		bool packages = this.checkPkg.Checked;
+		this.buttonSetupPkgRoot.Enabled = this.panelPkg.Enabled = this.setupPackageRootItem.Enabled = this.setupPackageItem.Enabled = packages;
+		bool video = this.checkContentVideo.Checked;
+		this.buttonSetupContentVideoRoot.Enabled = this.panelContentVideo.Enabled = this.setupVideoRootItem.Enabled = this.setupVideoItemItem.Enabled = video;
+		bool theme = this.checkContentTheme.Checked;
+		this.buttonSetupContentThemeRoot.Enabled = this.panelContentTheme.Enabled = this.setupThemeRootItem.Enabled = this.setupThemeItemsItem.Enabled = theme;
+		bool extra = this.checkExtraNew.Checked;
+		this.buttonSetupExtraNewRoot.Enabled = this.panelExtraNew.Enabled = this.setupContentRootItem.Enabled = this.recentMenu.Enabled = extra;
+	}
+
+	private void OnPackageCountChanged(object sender, EventArgs e)
+	{
+		if (this.suppressLevelLoad || this.comboNumPkg.SelectedIndex < 0)
+		{
+			return;
+		}
+		this.project.PackageCount = this.comboNumPkg.SelectedIndex + 1;
+		this.RebuildItemMenus();
+		this.MarkDirty();
+	}
+
+	private void OnVideoCountChanged(object sender, EventArgs e)
+	{
+		if (this.suppressLevelLoad || this.comboNumContentVideo.SelectedIndex < 0)
+		{
+			return;
+		}
+		this.project.VideoCount = this.comboNumContentVideo.SelectedIndex + 1;
+		this.RebuildItemMenus();
+		this.MarkDirty();
+	}
+
+	/// <summary>
+	/// Sets the number of items of a content kind of the second flag word (16: extra contents).
+	/// Fewer items than set up are only taken after a Yes; otherwise the old count is shown again.
+	/// </summary>
+	private bool ApplyLevel(uint kind, int count)
+	{
+		string prefix = "content";
+		int dropped = 0;
+		for (int num = count + 1; num <= this.project.ContentCount; num++)
+		{
+			if (this.project.GetSetup(prefix + num) != null)
+			{
+				dropped++;
+			}
+		}
+		if (dropped > 0 && MessageBox.Show(this, "The setups of " + dropped + " content items will be removed, OK?", "Number of Content Items", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+		{
+			this.suppressLevelLoad = true;
+			this.levelCombo.SelectedIndex = this.project.ContentCount - 1;
+			this.suppressLevelLoad = false;
+			return false;
+		}
+		for (int num = count + 1; num <= this.project.ContentCount; num++)
+		{
+			this.project.Setups.Remove(prefix + num);
+		}
+		this.project.ContentCount = count;
+		this.MarkDirty();
+		return true;
+	}
+
+	/// <summary>
+	/// One entry per package and per video item in the Command submenus.
+	/// </summary>
+	private void RebuildItemMenus()
+	{
+		this.FillItemMenu(this.setupPackageItem.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnTreeSelectItemClick));
+		this.FillItemMenu(this.setupVideoItemItem.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnRemovePageClick));
+	}
+
+	private void FillItemMenu(Menu.MenuItemCollection items, string name, int count, EventHandler handler)
+	{
+		items.Clear();
+		for (int num = 1; num <= count; num++)
+		{
+			items.Add(new MenuItem("Setup " + name + " " + num + " ...", handler));
+		}
+	}
+
+	private void OnToolsMenuPopup(object sender, EventArgs e)
+	{
+		this.FillItemMenu(this.toolsMenu.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnTreeSelectItemClick));
+	}
+
+	private void OnActionMenuPopup(object sender, EventArgs e)
+	{
+		this.FillItemMenu(this.actionMenu.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnRemovePageClick));
+	}
+
+	private void OnAddLicenseInfoClick(object sender, EventArgs e)
+	{
+		if ((this.project.FlagsA & 16u) == 0)
+		{
+			this.SetFlag(16u);
+		}
+	}
+
+	private CheckBox FindCheckBox(Panel panel)
+	{
+		foreach (Control control in panel.Controls)
+		{
+			if (control is CheckBox)
+			{
+				return (CheckBox)control;
+			}
+		}
+		return null;
+	}
+
+	private Label FindLabel(Panel panel)
+	{
+		foreach (Control control in panel.Controls)
+		{
+			if (control is Label)
+			{
+				return (Label)control;
+			}
+		}
+		return null;
+	}
+
+	private ComboBox FindComboBox(Panel panel)
+	{
+		foreach (Control control in panel.Controls)
+		{
+			if (control is ComboBox)
+			{
+				return (ComboBox)control;
+			}
+		}
+		return null;
+	}
+
+	private Button FindButton(Panel panel)
+	{
+		foreach (Control control in panel.Controls)
+		{
+			if (control is Button)
+			{
+				return (Button)control;
+			}
+		}
+		return null;
+	}
+
+	private void ToggleView(int area, bool on, bool userAction)
+	{
+	}
+
+	private void OpenPage(int area)
+	{
+	}
+
+	private void SetOptionOne(bool on)
+	{
+	}
+
+	private void SetOptionTwo(bool on)
+	{
+	}
+
+	private void ApplyFlagState(bool on)
+	{
+	}
+
+	private void Restore()
+	{
+	}
+
+	private void DuplicateSelection()
+	{
+	}
+
+	private void RefreshAll()
+	{
+	}
+
+	private void ApplySeventhFilter()
+	{
+	}
+
+	private void OnExtraMenuPopup(object sender, EventArgs e)
+	{
+	}
+
+	private void RefreshPageList(bool rebuild, bool expand)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void ShowNode(TreeNode node, string[] select)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private TreeNode FindTreeNode(ListViewItem item)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OpenSelectedItem()
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnAfterLabelEdit(object sender, LabelEditEventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnListContextMenuPopup(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnNewDirectoryClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnEncryptionMenuClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnAddressLockMenuClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnMoveSectorClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnReserveSizeClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnExportFileClick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnDirListDragDrop(object sender, DragEventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void OnNavTreeDragDrop(object sender, DragEventArgs e)
+	{
+		throw new NotImplementedException("Directory tab: the disc's files and their layout");
+	}
+
+	private void RefreshTopLists()
+	{
+		throw new NotImplementedException("Layout tab");
+	}
+
+	private void RefreshList()
+	{
+		throw new NotImplementedException("Layout tab");
+	}
+
+	private void OnSplitLayerCheckChanged(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Layout tab");
+	}
+
+	private void OnLayoutListDragDrop(object sender, DragEventArgs e)
+	{
+		throw new NotImplementedException("Layout tab");
+	}
+
+	private void ApplyFirstFilter()
+	{
+		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+	}
+
+	private void RefreshActiveTab()
+	{
+		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+	}
+
+	private void ApplySecondFilter()
+	{
+		throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+	}
+
+	private void ShowDetails()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void RefreshPanel()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void Export()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void Import()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void CloseAll()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void SelectTreeItem(int index)
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void ResetAll()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void RemovePage(int index)
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void MoveUp()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void MoveDown()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void CopySelection()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
+	}
+
+	private void PasteSelection()
+	{
+		throw new NotImplementedException("System file editor and the Setup commands");
 	}
 }

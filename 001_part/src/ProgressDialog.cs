@@ -247,4 +247,19 @@ public partial class ProgressDialog : AbstractForm {
 		GC.SuppressFinalize(this);
 		Dispose(false);
 	}
+
+	private void timerUpdate_Tick(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+	}
+
+	private void comboLogFilter_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+	}
+
+	private void buttonSaveLog_Click(object sender, EventArgs e)
+	{
+		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+	}
 }
