@@ -4,12 +4,12 @@ using System.Xml;
 
 /// <summary>
 /// The setup of one content kind (game, C00, patch, package N, video item N, ...): its system
-/// file, its content information files and its extra (package) file.
+/// file (SystemFile's bytes), its content information files and its extra (package) file.
 /// </summary>
 public class ContentSetup
 {
 	public byte[] SystemFile;
-	public readonly List<string> ContentFiles = new List<string>();
+	public readonly List<ContentFile> ContentFiles = new List<ContentFile>();
 	public string ExtraFile;
 
 	public void WriteXml(XmlElement element)
@@ -22,11 +22,13 @@ public class ContentSetup
 		{
 			element.SetAttribute("ExtraFile", this.ExtraFile);
 		}
-		foreach (string file in this.ContentFiles)
+		foreach (ContentFile file in this.ContentFiles)
 		{
 			XmlElement child = element.OwnerDocument.CreateElement("ContentFile");
 			element.AppendChild(child);
-			child.SetAttribute("Path", file);
+			child.SetAttribute("Path", file.Path);
+			child.SetAttribute("Name", file.Name);
+			child.SetAttribute("Type", file.Type);
 		}
 	}
 
@@ -42,7 +44,11 @@ public class ContentSetup
 		}
 		foreach (XmlElement child in element.GetElementsByTagName("ContentFile"))
 		{
-			this.ContentFiles.Add(child.GetAttribute("Path"));
+			ContentFile file = new ContentFile();
+			file.Path = child.GetAttribute("Path");
+			file.Name = child.GetAttribute("Name");
+			file.Type = child.GetAttribute("Type");
+			this.ContentFiles.Add(file);
 		}
 	}
 }

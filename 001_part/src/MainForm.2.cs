@@ -10,7 +10,7 @@ public partial class MainForm : AbstractForm
 
 	private static readonly string[] FsTypeNames = new string[] { "ISO 9660", "ISO 9660 + Joliet", "ISO 9660 + UDF 1.02", "ISO 9660 + UDF 2.50" };
 
-	private static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
+	internal static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
 
 	private string currentPath;
 	private bool unsavedChanges;
@@ -1686,10 +1686,6 @@ public partial class MainForm : AbstractForm
 	}
 
 	private void ApplySeventhFilter()
-	{
-	}
-
-	private void OnExtraMenuPopup(object sender, EventArgs e)
 	{
 	}
 }

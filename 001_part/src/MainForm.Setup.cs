@@ -6,63 +6,136 @@ using System.Windows.Forms;
 
 public partial class MainForm : AbstractForm
 {
+	/// <summary>
+	/// Setup Game ...
+	/// </summary>
 	private void ShowDetails()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("game", "Setup Game");
 	}
 
+	/// <summary>
+	/// Setup Game (C00) ...
+	/// </summary>
 	private void RefreshPanel()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("c00", "Setup Game (C00)");
 	}
 
+	/// <summary>
+	/// Setup Patch Param ...
+	/// </summary>
 	private void Export()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("patch", "Setup Patch Param");
 	}
 
+	/// <summary>
+	/// Setup Patch Files ...
+	/// </summary>
 	private void Import()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("patchfiles", "Setup Patch Files");
 	}
 
+	/// <summary>
+	/// Setup Package Root ...
+	/// </summary>
 	private void CloseAll()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("pkgroot", "Setup Package Root");
 	}
 
+	/// <summary>
+	/// Setup Package index+1 ...
+	/// </summary>
 	private void SelectTreeItem(int index)
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("pkg" + (index + 1), "Setup Package " + (index + 1));
 	}
 
+	/// <summary>
+	/// Setup Video Root ...
+	/// </summary>
 	private void ResetAll()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("videoroot", "Setup Video Root");
 	}
 
+	/// <summary>
+	/// Setup Video Item index+1 ...
+	/// </summary>
 	private void RemovePage(int index)
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("video" + (index + 1), "Setup Video Item " + (index + 1));
 	}
 
+	/// <summary>
+	/// Setup Theme Root ...
+	/// </summary>
 	private void MoveUp()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("themeroot", "Setup Theme Root");
 	}
 
+	/// <summary>
+	/// Setup Theme Items ...
+	/// </summary>
 	private void MoveDown()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("themeitems", "Setup Theme Items");
 	}
 
+	/// <summary>
+	/// Setup Content Root ...
+	/// </summary>
 	private void CopySelection()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		this.EditSetup("contentroot", "Setup Content Root");
 	}
 
+	/// <summary>
+	/// Setup Content Items ...: the menu of the content items, at its button.
+	/// </summary>
 	private void PasteSelection()
 	{
-		throw new NotImplementedException("System file editor and the Setup commands");
+		Button button = this.buttonSetupExtraNewItem;
+		this.extraMenu.Show(button, new Point(button.Width / 2, button.Height / 2));
+	}
+
+	private void OnExtraMenuPopup(object sender, EventArgs e)
+	{
+		this.FillItemMenu(this.extraMenu.MenuItems, "Content Item", this.project.ContentCount, new EventHandler(this.OnContentItemClick));
+	}
+
+	private void OnContentItemClick(object sender, EventArgs e)
+	{
+		int index = ((MenuItem)sender).Index;
+		this.EditSetup("content" + (index + 1), "Setup Content Item " + (index + 1));
+	}
+
+	/// <summary>
+	/// Opens the system file editor on one content setup; its OK stores the setup.
+	/// </summary>
+	private void EditSetup(string kind, string caption)
+	{
+		using (SystemFileDialog dialog = this.CreateSetupDialog(kind, caption))
+		{
+			dialog.ShowDialog(this);
+		}
+	}
+
+	private SystemFileDialog CreateSetupDialog(string kind, string caption)
+	{
+		SystemFileDialog dialog = new SystemFileDialog(kind, caption, this.project.GetSetup(kind));
+		dialog.Stored += new EventHandler(this.OnSetupStored);
+		return dialog;
+	}
+
+	private void OnSetupStored(object sender, EventArgs e)
+	{
+		SystemFileDialog dialog = (SystemFileDialog)sender;
+		this.project.Setups[dialog.Kind] = dialog.Setup;
+		this.MarkDirty();
 	}
 }
