@@ -32,6 +32,6 @@ public static class Module
 
 	public static unsafe void AbortOperation(NativeSession* session)
 	{
-		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+		System.Threading.Volatile.Write(ref session->AbortRequested, 1);
 	}
 }

@@ -13,6 +13,7 @@ public partial class ProgressDialog : AbstractForm {
 	protected bool isDone;
 	protected ArrayList logEntries;
 	protected DateTime startTime;
+	private DiscOperation operation;
 	private ProgressBar progbarProgress;
 	private Button buttonAbort;
 	private Label labelProgress;
@@ -205,6 +206,20 @@ public partial class ProgressDialog : AbstractForm {
 		groupDetailLog.ResumeLayout(false);
 		base.ResumeLayout(false);
 	}
+	/// <summary>
+	/// Follows an operation the caller has started (or one that has finished, to show its log).
+	/// </summary>
+	public unsafe ProgressDialog(DiscOperation operation)
+	{
+		this.InitializeComponent();
+		this.operation = operation;
+		this.nativeHandle = operation.Session;
+		this.logEntries = new ArrayList();
+		this.startTime = operation.StartTime;
+		this.Text = operation.Name;
+		this.statusText = "";
+		this.timerUpdate.Start();
+	}
 	private void buttonClose_Click(object sender, EventArgs e)
 	{
 		base.Close();
@@ -250,16 +265,93 @@ public partial class ProgressDialog : AbstractForm {
 
 	private void timerUpdate_Tick(object sender, EventArgs e)
 	{
-		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+		bool finished = this.operation.IsDone;
+		long done;
+		long total;
+		this.operation.GetProgress(out done, out total);
+		int percent = (total > 0) ? (int)Math.Min(100L, done * 100L / total) : (finished ? 100 : 0);
+		this.progbarProgress.Value = percent;
+		this.labelPercent.Text = percent + "%";
+		if (this.statusText != this.operation.Status)
+		{
+			this.statusText = this.operation.Status;
+			this.labelProgress.Text = this.statusText;
+		}
+		foreach (DiscOperation.LogEntry entry in this.operation.GetLog(this.logEntries.Count))
+		{
+			this.logEntries.Add(entry);
+			this.AddLogItem(entry);
+		}
+		TimeSpan elapsed = DateTime.Now - this.startTime;
+		if (!finished)
+		{
+			this.labelRemTime.Text = (done > 0 && total > 0) ? "Remaining: " + TimeText(TimeSpan.FromTicks((long)(elapsed.Ticks * (double)(total - done) / done))) : "Remaining: --:--:--";
+			return;
+		}
+		this.timerUpdate.Stop();
+		this.isDone = true;
+		this.isCancelled = this.operation.IsAbortRequested;
+		this.labelRemTime.Text = "Elapsed: " + TimeText(this.operation.EndTime - this.startTime);
+		this.buttonAbort.Enabled = false;
+		this.buttonClose.Enabled = true;
+		this.buttonSaveLog.Enabled = true;
+		this.comboLogFilter.Enabled = true;
+		this.comboLogFilter.SelectedIndex = 0;
+		this.panelResult.BackColor = this.operation.Succeeded ? Color.LightGreen : Color.Red;
+		this.panelResult.Visible = true;
+		this.buttonClose.Focus();
+	}
+
+	private static string TimeText(TimeSpan time)
+	{
+		return string.Format("{0:00}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
+	}
+
+	private static readonly string[] LevelNames = new string[] { "Info", "Warning", "Error" };
+
+	private void AddLogItem(DiscOperation.LogEntry entry)
+	{
+		if (entry.Level < this.comboLogFilter.SelectedIndex - 1)
+		{
+			return;
+		}
+		ListViewItem item = new ListViewItem(entry.Time.ToString("yyyy-MM-dd HH:mm:ss"));
+		item.SubItems.Add(LevelNames[entry.Level]);
+		item.SubItems.Add(entry.Message);
+		this.lviewLog.Items.Add(item);
+		item.EnsureVisible();
 	}
 
 	private void comboLogFilter_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+		this.lviewLog.BeginUpdate();
+		this.lviewLog.Items.Clear();
+		foreach (DiscOperation.LogEntry entry in this.logEntries)
+		{
+			this.AddLogItem(entry);
+		}
+		this.lviewLog.EndUpdate();
 	}
 
 	private void buttonSaveLog_Click(object sender, EventArgs e)
 	{
-		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+		SaveFileDialog dialog = new SaveFileDialog();
+		dialog.Filter = "Log File (*.log)|*.log|Text File (*.txt)|*.txt";
+		if (dialog.ShowDialog(this) != DialogResult.OK)
+		{
+			return;
+		}
+		this.SaveLog(dialog.FileName);
+	}
+
+	private void SaveLog(string path)
+	{
+		using (System.IO.StreamWriter writer = new System.IO.StreamWriter(path))
+		{
+			foreach (DiscOperation.LogEntry entry in this.logEntries)
+			{
+				writer.WriteLine(entry.Time.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + LevelNames[entry.Level] + "\t" + entry.Message);
+			}
+		}
 	}
 }
