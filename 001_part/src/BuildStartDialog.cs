@@ -727,17 +727,59 @@ public partial class BuildStartDialog : AbstractForm
 
     private void OnSelectFileClick(object sender, EventArgs e)
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        var iso = (sender == buttonSelectFileIso);
+        var box = iso ? tboxFileNameIso : tboxFileNameEmu;
+        using (var dialog = new SaveFileDialog())
+        {
+            dialog.Filter = iso ? "Disc Image (*.iso)|*.iso" : "BD Emulator Image (*.emu)|*.emu";
+            dialog.DefaultExt = iso ? "iso" : "emu";
+            dialog.FileName = box.Text;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                box.Text = dialog.FileName;
+            }
+        }
     }
 
     private void OnTabSelectedIndexChanged(object sender, EventArgs e)
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        if (this.IsEmuHddTabSelected())
+        {
+            this.ScanEmuHdd();
+            buttonOK.Enabled = tboxEmuHdd.Text.Length > 0;
+        }
+        else
+        {
+            this.OnFileNameTextChanged(sender, e);
+        }
     }
 
-    private void Cleanup()
+    unsafe private void Cleanup()
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        timer.Stop();
+        if (this.driveIds != null)
+        {
+            Module.FreeMemory(this.driveIds);
+            this.driveIds = null;
+        }
+        Marshal.FreeHGlobal((IntPtr)this.discContext);
+        this.discContext = null;
+    }
+
+    public unsafe BuildStartDialog()
+    {
+        this.InitializeComponent();
+        this.discContext = (DiscContext*)Marshal.AllocHGlobal(sizeof(DiscContext));
+        *this.discContext = new DiscContext();
+        labelCurMediaType.Text = "";
+    }
+
+    /// <summary>
+    /// The memo of the emulator image (file or HDD slot), up to 32 characters.
+    /// </summary>
+    public string GetMemo()
+    {
+        return this.IsEmuHddTabSelected() ? tboxMemoEmuHdd.Text : tboxMemoEmu.Text;
     }
 
     private void OnEraseImageClick(object sender, EventArgs e)

@@ -89,14 +89,17 @@ public unsafe class DiscOperation
 		{
 			this.body(this);
 			ok = !this.IsAbortRequested;
-			if (!ok)
-			{
-				this.Log(Error, "Aborted by the user.");
-			}
 		}
 		catch (Exception ex)
 		{
-			this.Log(Error, ex.Message);
+			if (!(ex is OperationCanceledException))
+			{
+				this.Log(Error, ex.Message);
+			}
+		}
+		if (this.IsAbortRequested)
+		{
+			this.Log(Error, "Aborted by the user.");
 		}
 		this.EndTime = DateTime.Now;
 		this.Status = this.Name + (ok ? " finished." : " failed.");

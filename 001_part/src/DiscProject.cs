@@ -26,6 +26,10 @@ public class DiscProject
 	public string Producer = "";
 	public bool RegionRestricted;
 	public string Region = "";
+	/// <summary>
+	/// The licence areas ticked on the Volume tab, by name ("ALL LA ..."); set before a build.
+	/// </summary>
+	public string LicenseAreas = "";
 	public string VolumeId = "";
 	public DateTime VolumeTimestamp = DateTime.Now;
 	public int FsType;

@@ -21,6 +21,19 @@ public class ErrorDispDialog : AbstractForm
 
 	private System.ComponentModel.Container components;
 
+	/// <summary>
+	/// Lists the messages; where they are only warnings OK goes on, otherwise only Cancel is left.
+	/// </summary>
+	public ErrorDispDialog(string[] messages, bool warningsOnly)
+	{
+		this.InitializeComponent();
+		this.tboxErrMsg.Text = string.Join("\r\n", messages);
+		this.pboxIcon.Image = (warningsOnly ? SystemIcons.Warning : SystemIcons.Error).ToBitmap();
+		this.buttonOK.Enabled = warningsOnly;
+		this.labelTips.Text = warningsOnly ? "OK goes on despite the warnings; Cancel stops." : "Correct the errors and try again.";
+		this.labelTips.Visible = true;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		// Managed parts are released only on an explicit dispose, not from a finalizer.

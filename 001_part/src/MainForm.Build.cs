@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,9 +9,141 @@ public partial class MainForm : AbstractForm
 {
 	private DiscOperation lastOperation;
 
+	/// <summary>
+	/// Build Disc Image ...: checks the project, lists its problems, asks for the output and
+	/// builds the image in the progress window.
+	/// </summary>
 	private void ApplyFirstFilter()
 	{
-		throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+		this.StoreBuildValues();
+		List<string> errors = new List<string>();
+		List<string> warnings = new List<string>();
+		this.CheckProject(errors, warnings);
+		if (errors.Count + warnings.Count > 0)
+		{
+			errors.AddRange(warnings);
+			using (ErrorDispDialog check = new ErrorDispDialog(errors.ToArray(), errors.Count == warnings.Count))
+			{
+				if (check.ShowDialog(this) != DialogResult.OK)
+				{
+					return;
+				}
+			}
+		}
+		using (BuildStartDialog dialog = new BuildStartDialog())
+		{
+			if (dialog.ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			if (dialog.IsEmuHddTabSelected() || dialog.IsBurnChecked())
+			{
+				throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+			}
+			this.RunOperation(this.CreateBuildOperation(dialog.GetImagePath(), !dialog.IsIsoTabSelected(), dialog.GetMemo()));
+		}
+	}
+
+	/// <summary>
+	/// The Volume-tab values a build needs in the project.
+	/// </summary>
+	private void StoreBuildValues()
+	{
+		this.StoreVolume();
+		List<string> areas = new List<string>();
+		foreach (CheckBox check in new CheckBox[] { this.checkLicenseAll, this.checkLicenseLa, this.checkLicenseCh, this.checkLicenseRs, this.checkLicenseAs, this.checkLicenseAu, this.checkLicenseEu, this.checkLicenseUc, this.checkLicenseJp })
+		{
+			if (check.Checked)
+			{
+				areas.Add(check.Text);
+			}
+		}
+		this.project.LicenseAreas = string.Join(" ", areas.ToArray());
+	}
+
+	/// <summary>
+	/// The problems that stop a build (errors) or that the user may build with (warnings).
+	/// </summary>
+	private void CheckProject(List<string> errors, List<string> warnings)
+	{
+		DiscProject p = this.project;
+		p.Allocate();
+		if (p.Layout.Count == 0)
+		{
+			errors.Add("Error: the project holds no files.");
+		}
+		if (Array.IndexOf(p.TitleId.Split('-'), "") >= 0)
+		{
+			errors.Add("Error: the Title ID is empty or incomplete.");
+		}
+		if (p.VolumeId.Length == 0)
+		{
+			errors.Add("Error: the Volume ID is empty.");
+		}
+		if (p.UsedSectors() > p.DiscTypeInfo.TotalSectors)
+		{
+			errors.Add(string.Format("Error: the files need {0:N0} sectors; {1} holds {2:N0}.", p.UsedSectors(), p.DiscTypeInfo.Name, p.DiscTypeInfo.TotalSectors));
+		}
+		foreach (DiscEntry file in p.Layout)
+		{
+			if (!System.IO.File.Exists(file.HostPath))
+			{
+				errors.Add("Error: " + file.DiscPath + ": its file " + file.HostPath + " is missing.");
+			}
+			else if (new System.IO.FileInfo(file.HostPath).Length != file.Length)
+			{
+				errors.Add("Error: " + file.DiscPath + ": its file " + file.HostPath + " has changed size since it was added.");
+			}
+			else if (file.Length > uint.MaxValue)
+			{
+				errors.Add("Error: " + file.DiscPath + " is larger than 4 GB.");
+			}
+		}
+		foreach (string kind in DiscImage.EnabledSetupKinds(p))
+		{
+			ContentSetup setup = p.GetSetup(kind);
+			if (setup == null)
+			{
+				errors.Add("Error: the content setup \"" + kind + "\" is missing; its content is switched on.");
+				continue;
+			}
+			foreach (string hostPath in DiscImage.HostFiles(setup))
+			{
+				if (!System.IO.File.Exists(hostPath))
+				{
+					errors.Add("Error: the content setup \"" + kind + "\" names a missing file " + hostPath + ".");
+				}
+			}
+			if (setup.SystemFile == null)
+			{
+				warnings.Add("Warning: the content setup \"" + kind + "\" has no system file.");
+			}
+		}
+		if (p.DiscVersion.Length == 0)
+		{
+			warnings.Add("Warning: the Disc Version is empty.");
+		}
+		if (p.Producer.Length == 0)
+		{
+			warnings.Add("Warning: the Producer Name is empty.");
+		}
+		if (p.Copyright.Length == 0)
+		{
+			warnings.Add("Warning: the Copyright Holder is empty.");
+		}
+	}
+
+	/// <summary>
+	/// The build itself, to run on a worker thread.
+	/// </summary>
+	private DiscOperation CreateBuildOperation(string path, bool emulator, string memo)
+	{
+		DiscProject buildProject = this.project;
+		return new DiscOperation("Build Disc Image", delegate(DiscOperation operation)
+		{
+			operation.Status = "Building " + System.IO.Path.GetFileName(path);
+			DiscImage.Build(buildProject, path, emulator, memo, operation);
+		});
 	}
 
 	/// <summary>
