@@ -117,6 +117,14 @@ public class DiscProject
 		return (file.StartLsn < this.DiscTypeInfo.Layer0Sectors) ? 0 : 1;
 	}
 
+	/// <summary>
+	/// True when the file's extent ends past the disc type's capacity (both layers).
+	/// </summary>
+	public bool PastCapacity(DiscEntry file)
+	{
+		return file.StartLsn + file.Sectors > this.DiscTypeInfo.TotalSectors;
+	}
+
 	public DiscEntry AddEntry(DiscEntry parent, string name, bool isDirectory)
 	{
 		DiscEntry entry = new DiscEntry();
