@@ -1,6 +1,9 @@
 using System;
 using System.Reflection;
 
+// Forms are not thread-safe under Mono: test classes that make forms must not run at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Reaches the forms' private fields and handlers, as their own events would.
 /// </summary>

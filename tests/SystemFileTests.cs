@@ -110,7 +110,7 @@ public class SystemFileTests
 	{
 		string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
-		string icon = Path.Combine(dir, "icon0.png");
+		string icon = Path.Combine(dir, "logo.png");
 		File.WriteAllBytes(icon, new byte[] { 1 });
 		using (MainForm form = new MainForm())
 		{
@@ -120,6 +120,11 @@ public class SystemFileTests
 			Private.Get<TextBox>(dialog, "tboxDiscName2").Text = "12345";
 			DataObject data = new DataObject(DataFormats.FileDrop, new string[] { icon });
 			Private.Call(dialog, "tabBrowserFiles_DragDrop", dialog, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			ListView files = Private.Get<ListView>(dialog, "listViewBrowserFiles");
+			// Mono keeps a list's selection only once its handle exists.
+			Assert.NotEqual(IntPtr.Zero, files.Handle);
+			files.Items[0].Selected = true;
+			Private.Call(dialog, "menuDefaultFile_Click", Private.Get<MenuItem>(dialog, "menuIcon0Default"), EventArgs.Empty);
 			Private.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
 			dialog.Dispose();
 			Assert.EndsWith("* - Disc Image Generator", form.Text);
@@ -131,6 +136,14 @@ public class SystemFileTests
 			Assert.Equal("ICON0.PNG", setup.ContentFiles[0].Name);
 			Assert.Equal("Still Image Icon (ICON0)", setup.ContentFiles[0].Type);
 			Assert.Equal(icon, setup.ContentFiles[0].Path);
+
+			// The image writer puts the setup's system file and files, under their names, into its directory.
+			string iso = Path.Combine(dir, "game.iso");
+			Private.Call(form, "SetFlag", 1u);
+			DiscImage.Build(Private.Get<DiscProject>(form, "project"), iso, false, null, new DiscOperation("t", null));
+			DiscImage image = DiscImage.Read(iso);
+			Assert.Equal("ABCD12345", SystemFile.Read(image.ReadFile(image.FindFile("/SETUP/GAME/" + DiscImage.SystemFileName))).GetText("TITLE_ID"));
+			Assert.Equal(new byte[] { 1 }, image.ReadFile(image.FindFile("/SETUP/GAME/ICON0.PNG")));
 
 			Private.Call(form, "OnExtraMenuPopup", null, EventArgs.Empty);
 			Assert.Equal("Setup Content Item 1 ...", Private.Get<ContextMenu>(form, "extraMenu").MenuItems[0].Text);

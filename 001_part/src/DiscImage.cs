@@ -148,14 +148,18 @@ public class DiscImage
 	}
 
 	/// <summary>
-	/// The host files a setup puts on the disc besides its system file.
+	/// The host files a setup puts on the disc besides its system file, with their names there:
+	/// its content information files and its extra file.
 	/// </summary>
-	public static List<string> HostFiles(ContentSetup setup)
+	public static List<ContentFile> HostFiles(ContentSetup setup)
 	{
-		List<string> files = new List<string>(setup.ContentFiles);
+		List<ContentFile> files = new List<ContentFile>(setup.ContentFiles);
 		if (setup.ExtraFile != null)
 		{
-			files.Add(setup.ExtraFile);
+			ContentFile extra = new ContentFile();
+			extra.Path = setup.ExtraFile;
+			extra.Name = Path.GetFileName(setup.ExtraFile);
+			files.Add(extra);
 		}
 		return files;
 	}
@@ -311,11 +315,11 @@ public class DiscImage
 					file.LastModified = this.image.VolumeTimestamp;
 					this.data[file] = setup.SystemFile;
 				}
-				foreach (string hostPath in HostFiles(setup))
+				foreach (ContentFile hostFile in HostFiles(setup))
 				{
-					FileInfo info = new FileInfo(hostPath);
-					DiscEntry file = this.AddFile(dir, info.Name);
-					file.HostPath = hostPath;
+					FileInfo info = new FileInfo(hostFile.Path);
+					DiscEntry file = this.AddFile(dir, hostFile.Name);
+					file.HostPath = hostFile.Path;
 					file.Length = info.Length;
 					file.LastModified = info.LastWriteTime;
 				}

@@ -107,11 +107,11 @@ public partial class MainForm : AbstractForm
 				errors.Add("Error: the content setup \"" + kind + "\" is missing; its content is switched on.");
 				continue;
 			}
-			foreach (string hostPath in DiscImage.HostFiles(setup))
+			foreach (ContentFile hostFile in DiscImage.HostFiles(setup))
 			{
-				if (!System.IO.File.Exists(hostPath))
+				if (!System.IO.File.Exists(hostFile.Path))
 				{
-					errors.Add("Error: the content setup \"" + kind + "\" names a missing file " + hostPath + ".");
+					errors.Add("Error: the content setup \"" + kind + "\" names a missing file " + hostFile.Path + ".");
 				}
 			}
 			if (setup.SystemFile == null)
