@@ -606,7 +606,7 @@ public partial class SystemFileDialog : AbstractForm
 		case "PS3_SYSTEM_VER": control = this.buttonPs3SystemVer; break;
 		case "TARGET_APP_VER": control = this.tboxTargetAppVer; break;
 		case "REGION_DENY": control = this.checkRegion; break;
-		case "CATEGORY": case "BOOTABLE": control = this.radioCatDiscGame; break;
+		case "CATEGORY": case "BOOTABLE": control = this.gboxCat; break;
 		}
 		int index = Array.FindIndex(TitleLanguages, name => "TITLE_" + name.Substring(0, 2) == key);
 		if (index >= 0)
