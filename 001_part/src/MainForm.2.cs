@@ -473,8 +473,15 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
+	/// <summary>
+	/// Setup Trophy (debug): the trophy pack editor.
+	/// </summary>
 	private void PlaceholderStepB()
 	{
+		using (TrophyFileDialog trophyFileDialog = new TrophyFileDialog())
+		{
+			trophyFileDialog.ShowDialog(this);
+		}
 	}
 
 	private void PlaceholderStepC()

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
-public partial class TrophyFileDialog : DialogBase
+public partial class TrophyFileDialog : AbstractForm
 {
 	private Button buttonCancel;
 	private Button buttonOK;
@@ -147,11 +149,40 @@ public partial class TrophyFileDialog : DialogBase
 	private uint currentItem;
 	private int currentLanguage;
 
+	private static readonly int[] GradePoints = new int[] { 90, 30, 15, 180 };
+
+	/// <summary>
+	/// Builds the language tabs, the language menu and the combos from Module's language table,
+	/// and starts a new pack.
+	/// </summary>
+	public TrophyFileDialog()
+	{
+		InitializeComponent();
+		// Mono draws the General Setting group box over OK and Cancel: the buttons come to the front.
+		buttonOK.BringToFront();
+		buttonCancel.BringToFront();
+		languageTabs = new TabPage[17];
+		for (int i = 0; i < 17; i++)
+		{
+			languageTabs[i] = new TabPage(Module.LanguageNames[i]);
+			contextMenuLang.MenuItems.Add(new MenuItem(Module.LanguageNames[i], new EventHandler(menuItemLang_Click)));
+		}
+		comboPageTLang.Items.AddRange(Module.LanguageNames);
+		comboPageSLang.Items.Add("Default");
+		comboPageSLang.Items.AddRange(Module.LanguageNames);
+		lastDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+		ResetData();
+		RefreshAll();
+		currentFileName = null;
+		UpdateCaption();
+		comboPageSLang.SelectedIndex = 0;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
-		ClearTreeTags();
 		if (disposing)
 		{
+			ClearTreeTags();
 			if (components != null)
 			{
 				components.Dispose();
@@ -1750,8 +1781,29 @@ public partial class TrophyFileDialog : DialogBase
 		comboPageTTno.Items.RemoveAt(comboPageTTno.Items.Count - 1);
 	}
 
+	/// <summary>
+	/// Gives the selected row's icon the place of file id file: an assigned icon leaves its old
+	/// place, an unassigned file is taken from its path; an icon already there is replaced.
+	/// </summary>
 	private void ChangeImageFileType(int file)
 	{
+		ListViewItem row = lviewCoFiles.SelectedItems[0];
+		TrophyPack pack = GetPack();
+		long length, offset;
+		string path;
+		if (pack.GetIcon(Module.FileNameToId(row.Text), out length, out offset, out path))
+		{
+			pack.SetIcon(Module.FileNameToId(row.Text), 0L, 0L, null);
+		}
+		else
+		{
+			path = row.SubItems[2].Text;
+		}
+		lviewCoFiles.Items.Remove(row);
+		pack.SetIcon(file, length, offset, path);
+		SetModified();
+		UpdateFileList(0);
+		InvalidatePreviews();
 	}
 
 	private void ChangeLanguageFileType(int file, bool sggflag)
@@ -1947,6 +1999,7 @@ public partial class TrophyFileDialog : DialogBase
 			panelPageTropRoot.SuspendLayout();
 			panelPageTropRoot.Parent = tabPageLangDefault;
 			panelPageTropRoot.ResumeLayout();
+			if (tabControlMain.SelectedTab == tabPageViewSfm) UpdateSfmView();
 		}
 	}
 
@@ -1957,7 +2010,11 @@ public partial class TrophyFileDialog : DialogBase
 			SetModified();
 			RecordBase record = GetSelectedRecord();
 			int num = currentLanguage;
-			if (num == -3) Module.ReportError(0, 0);
+			if (num == -3)
+			{
+				Module.ReportError(0, 0);
+				return;
+			}
 			// The default language edits the record's own fields and the tree label. Other
 			// languages use the per-language arrays indexed by currentLanguage.
 			if (num == -1)
@@ -2223,17 +2280,15 @@ public partial class TrophyFileDialog : DialogBase
 			if (node != null)
 			{
 				treeUpdating = true;
-				// Temporarily selects the right-clicked node so the popup can read it. The
-				// previous selection is then restored, and the clicked node is kept in
-				// contextNode. treeUpdating stops these selection changes from refreshing the
-				// page.
-				contextNode = tviewMain.SelectedNode;
+				// Temporarily selects the right-clicked node so the popup can read it, and keeps
+				// it in contextNode before the menu shows: Mono runs the item's Click inside Show.
+				// The selection then goes back to the current item. treeUpdating stops these
+				// selection changes from refreshing the page.
+				contextNode = node;
 				tviewMain.SelectedNode = node;
 				contextMenuTree.Show(tviewMain, point);
-				TreeNode clicked = tviewMain.SelectedNode;
-				tviewMain.SelectedNode = contextNode;
-				contextNode = clicked;
 				treeUpdating = false;
+				SelectCurrentTreeNode();
 			}
 		}
 	}
@@ -2442,5 +2497,759 @@ public partial class TrophyFileDialog : DialogBase
 	private void lviewCoFiles_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		OnFileListSelected();
+	}
+
+	private void SetModified()
+	{
+		if (!modified)
+		{
+			modified = true;
+			UpdateCaption();
+		}
+	}
+
+	private void UpdateCaption()
+	{
+		string name = (currentFileName != null) ? Path.GetFileName(currentFileName) : (modified ? "Untitled" : null);
+		Text = (name == null) ? "Trophy Pack File Utility" : name + (modified ? " *" : "") + " - Trophy Pack File Utility";
+	}
+
+	/// <summary>
+	/// A new pack: the trophy set alone, in the default language only.
+	/// </summary>
+	private void ResetData()
+	{
+		LoadPack(new TrophyPack());
+	}
+
+	/// <summary>
+	/// Makes pack the document, unmodified, on the trophy set in the default language.
+	/// </summary>
+	private void LoadPack(TrophyPack pack)
+	{
+		currentItem = 65536u;
+		currentLanguage = -1;
+		SelectCurrentTab();
+		LoadTree(pack);
+		lviewCoFiles.Items.Clear();
+		lviewPageT.Items.Clear();
+		rtboxSfm.Text = "";
+		modified = false;
+	}
+
+	/// <summary>
+	/// Rebuilds the tree, the Trophy combo's rows and the language tabs from the pack's records.
+	/// </summary>
+	private void LoadTree(TrophyPack pack)
+	{
+		ClearTreeTags();
+		treeUpdating = true;
+		tviewMain.BeginUpdate();
+		tviewMain.Nodes.Clear();
+		TreeNode root = NewNode(pack.Game);
+		for (int group = 0; group < pack.Groups.Count; group++)
+		{
+			TreeNode node = NewNode(pack.Groups[group]);
+			foreach (Option option in pack.Trophies[group])
+			{
+				node.Nodes.Add(NewNode(option));
+			}
+			root.Nodes.Add(node);
+		}
+		tviewMain.Nodes.Add(root);
+		tviewMain.ExpandAll();
+		tviewMain.EndUpdate();
+		treeUpdating = false;
+		comboUpdating = true;
+		comboPageTTno.Items.Clear();
+		for (int i = pack.GetRecords().Count; i > 0; i--)
+		{
+			comboPageTTno.Items.Add("");
+		}
+		comboUpdating = false;
+		RelabelComboRows();
+		UpdateLanguageTabs();
+	}
+
+	private TreeNode NewNode(RecordBase record)
+	{
+		TreeNode node = new TreeNode(record.Name);
+		node.Tag = record;
+		return node;
+	}
+
+	/// <summary>
+	/// The records of the tree as a pack (the same record objects).
+	/// </summary>
+	private TrophyPack GetPack()
+	{
+		TrophyPack pack = new TrophyPack();
+		pack.Game = GetGameRecord();
+		foreach (TreeNode group in GetRootNode().Nodes)
+		{
+			List<Option> trophies = new List<Option>();
+			foreach (TreeNode trophy in group.Nodes)
+			{
+				trophies.Add((Option)trophy.Tag);
+			}
+			pack.Groups.Add((Segment)group.Tag);
+			pack.Trophies.Add(trophies);
+		}
+		return pack;
+	}
+
+	/// <summary>
+	/// The Trophy combo's rows are positional: each is labelled after its place.
+	/// </summary>
+	private void RelabelComboRows()
+	{
+		comboUpdating = true;
+		for (int i = 0; i < comboPageTTno.Items.Count; i++)
+		{
+			comboPageTTno.Items[i] = GetItemLabel(GetItemFromComboIndex(i));
+		}
+		comboUpdating = false;
+	}
+
+	private string GetItemLabel(uint item)
+	{
+		switch ((byte)(item >> 16))
+		{
+			case 1: return "Set";
+			case 2: return "GR" + ((byte)item).ToString("000");
+			default: return (GetComboIndex(item) - GetGroupCount() - 1).ToString("000");
+		}
+	}
+
+	/// <summary>
+	/// The file id of item's icon in language lang; a trophy's icon has no language.
+	/// </summary>
+	private int GetFileId(uint item, int lang)
+	{
+		int offset = (lang < 0) ? 0 : 1 + lang;
+		switch ((byte)(item >> 16))
+		{
+			case 1: return 20 + offset;
+			case 2: return 38 + 18 * (byte)item + offset;
+			default: return 632 + GetComboIndex(item) - GetGroupCount() - 1;
+		}
+	}
+
+	/// <summary>
+	/// Shows the tab of each language of the pack, in language order after the default tab. The
+	/// caller has moved off a tab that goes.
+	/// </summary>
+	private void UpdateLanguageTabs()
+	{
+		GameRecord game = GetGameRecord();
+		int index = tabControlMain.TabPages.IndexOf(tabPageLangDefault) + 1;
+		tabUpdating = true;
+		for (int i = 0; i < 17; i++)
+		{
+			bool shown = tabControlMain.TabPages.Contains(languageTabs[i]);
+			if (game.IsFlagSet(i))
+			{
+				if (!shown)
+				{
+					tabControlMain.TabPages.Insert(index, languageTabs[i]);
+				}
+				index++;
+			}
+			else if (shown)
+			{
+				tabControlMain.TabPages.Remove(languageTabs[i]);
+			}
+		}
+		tabUpdating = false;
+	}
+
+	/// <summary>
+	/// A language menu item adds its language and tab to the pack, or drops the language with its
+	/// texts and icons.
+	/// </summary>
+	private void menuItemLang_Click(object sender, EventArgs e)
+	{
+		int lang = ((MenuItem)sender).Index;
+		GameRecord game = GetGameRecord();
+		bool on = !game.IsFlagSet(lang);
+		if (!on)
+		{
+			GetPack().ClearLanguage(lang);
+			if (currentLanguage == lang) currentLanguage = -1;
+		}
+		game.SetFlag(lang, on);
+		SelectCurrentTab();
+		UpdateLanguageTabs();
+		SetModified();
+		RefreshAll();
+	}
+
+	/// <summary>
+	/// The settings of the trophy set, and its counters: trophies, points by grade, the platinum
+	/// trophy.
+	/// </summary>
+	private void UpdateRootControls()
+	{
+		GameRecord game = GetGameRecord();
+		rootUpdating = true;
+		tboxRootCommId.Text = game.Title;
+		tboxRootVersion.Text = game.Owner;
+		comboRootParental.SelectedIndex = game.Count;
+		checkRootOverwrite.Checked = game.Revision != 0;
+		checkForPs3.Checked = game.IsHidden;
+		checkForPsp2.Checked = game.IsLocked;
+		rootUpdating = false;
+		List<Option> trophies = GetPack().GetTrophies();
+		int points = 0;
+		int platinum = -1;
+		for (int n = 0; n < trophies.Count; n++)
+		{
+			points += GradePoints[trophies[n].Index];
+			if (trophies[n].Index == 3 && platinum < 0) platinum = n;
+		}
+		labelRootNumTrops.Text = trophies.Count + " Trophies";
+		labelRootTotalPoints.Text = points + " Points";
+		labelRootPlatNo.Text = (platinum < 0) ? "No Platinum" : "Platinum " + platinum.ToString("000");
+	}
+
+	/// <summary>
+	/// The name and detail of the selected item in the current language; the boxes are disabled
+	/// for a language that is not in the pack.
+	/// </summary>
+	private void UpdateNameDetail()
+	{
+		RecordBase record = GetSelectedRecord();
+		int lang = currentLanguage;
+		textUpdating = true;
+		tboxPageTName.Text = (lang == -1) ? record.Name : ((lang >= 0) ? record.Keywords[lang] : "");
+		tboxPageTDesc.Text = (lang == -1) ? record.Caption : ((lang >= 0) ? record.Aliases[lang] : "");
+		tboxPageTName.Enabled = tboxPageTDesc.Enabled = GetGameRecord().IsFlagSet(lang);
+		textUpdating = false;
+	}
+
+	/// <summary>
+	/// Brings the page in line with the current item and language: the name and detail boxes and
+	/// the hidden language combo.
+	/// </summary>
+	private void UpdatePageControls()
+	{
+		UpdateNameDetail();
+		langComboUpdating = true;
+		comboPageTLang.SelectedIndex = (currentLanguage >= 0) ? currentLanguage : -1;
+		langComboUpdating = false;
+	}
+
+	/// <summary>
+	/// The parameter list: a row per item and language, for the current item (every item with
+	/// "List all trophies") in the current language (every language with "List all languages").
+	/// Mode 1 only selects the current row; the others (0 all, 2 filter, 3 text) rebuild the rows.
+	/// </summary>
+	private void UpdateParamList(int mode)
+	{
+		int current = GetComboIndex(currentItem);
+		paramListUpdating = true;
+		if (mode != 1)
+		{
+			TrophyPack pack = GetPack();
+			List<RecordBase> records = pack.GetRecords();
+			lviewPageT.BeginUpdate();
+			lviewPageT.Items.Clear();
+			for (int index = 0; index < records.Count; index++)
+			{
+				for (int lang = -1; lang < 17; lang++)
+				{
+					if ((checkPageTAllTrop.Checked || index == current) && (checkPageTAllLang.Checked ? pack.Game.IsFlagSet(lang) : lang == currentLanguage))
+					{
+						uint item = GetItemFromComboIndex(index);
+						RecordBase record = records[index];
+						Option option = record as Option;
+						ListViewItem row = new ListViewItem(GetItemLabel(item));
+						row.SubItems.Add((lang < 0) ? "Default" : Module.LanguageNames[lang]);
+						row.SubItems.Add(pack.HasIcon(GetFileId(item, lang)) ? "Yes" : "");
+						row.SubItems.Add((option == null) ? "" : comboPageTItemType.Items[option.Index].ToString().Substring(0, 1) + (option.IsEnabled ? " H" : "") + (option.IsDefault ? " L" : ""));
+						row.SubItems.Add(((lang < 0) ? record.Name : record.Keywords[lang]) ?? "");
+						row.SubItems.Add(((lang < 0) ? record.Caption : record.Aliases[lang]) ?? "");
+						row.Tag = new int[] { index, lang };
+						lviewPageT.Items.Add(row);
+					}
+				}
+			}
+			lviewPageT.EndUpdate();
+		}
+		foreach (ListViewItem row in lviewPageT.Items)
+		{
+			int[] key = (int[])row.Tag;
+			row.Selected = key[0] == current && key[1] == currentLanguage;
+		}
+		paramListUpdating = false;
+	}
+
+	private void OnParamListSelected()
+	{
+		if (!paramListUpdating && lviewPageT.SelectedItems.Count == 1)
+		{
+			int[] key = (int[])lviewPageT.SelectedItems[0].Tag;
+			currentItem = GetItemFromComboIndex(key[0]);
+			currentLanguage = key[1];
+			SelectCurrentTreeNode();
+			SelectCurrentComboItem();
+			SelectCurrentTab();
+			UpdateAttributes();
+			InvalidatePreviews();
+			UpdatePageControls();
+			UpdateFileList(1);
+		}
+	}
+
+	private void ApplyAttributes()
+	{
+		if (!attribUpdating)
+		{
+			SetModified();
+			Option option = (Option)GetSelectedRecord();
+			option.IsEnabled = checkPageTItemHidden.Checked;
+			option.Index = comboPageTItemType.SelectedIndex;
+			option.IsDefault = comboPageTItemPltId.SelectedIndex == 1;
+			UpdateRootControls();
+			UpdateParamList(3);
+		}
+	}
+
+	/// <summary>
+	/// The Trophy Icons list: mode 0 rebuilds the rows of the records' icons (rows of unassigned
+	/// files stay); every mode then selects the row of the current item and language.
+	/// </summary>
+	private void UpdateFileList(int mode)
+	{
+		fileListUpdating = true;
+		if (mode == 0)
+		{
+			TrophyPack pack = GetPack();
+			lviewCoFiles.BeginUpdate();
+			for (int i = lviewCoFiles.Items.Count - 1; i >= 0; i--)
+			{
+				if (Module.FileNameToId(lviewCoFiles.Items[i].Text) != ushort.MaxValue) lviewCoFiles.Items.RemoveAt(i);
+			}
+			for (int id = 20; id < 760; id++)
+			{
+				long length, offset;
+				string path;
+				if (pack.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+				{
+					AddFileRow(Module.FileIdToName(id), (id < 38) ? "Trophy Set Icon" : ((id < 632) ? "Group Icon" : "Trophy Icon"), path, (path == null) ? offset.ToString() : "", (path == null) ? length.ToString() : "");
+				}
+			}
+			lviewCoFiles.EndUpdate();
+		}
+		int current = GetFileId(currentItem, currentLanguage);
+		foreach (ListViewItem row in lviewCoFiles.Items)
+		{
+			row.Selected = Module.FileNameToId(row.Text) == current;
+		}
+		fileListUpdating = false;
+	}
+
+	private void AddFileRow(string target, string type, string path, string offset, string length)
+	{
+		ListViewItem row = new ListViewItem(target);
+		row.SubItems.Add(type);
+		row.SubItems.Add(path ?? "");
+		row.SubItems.Add(offset);
+		row.SubItems.Add(length);
+		lviewCoFiles.Items.Add(row);
+	}
+
+	/// <summary>
+	/// Dropped files named after an icon (ICON0, TROP001.png, ...) take that place; the others
+	/// are listed unassigned ("-") until their File Type is set.
+	/// </summary>
+	private void tabPageIcon_DragDrop(object sender, DragEventArgs e)
+	{
+		string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+		if (files != null)
+		{
+			TrophyPack pack = GetPack();
+			SetModified();
+			foreach (string file in files)
+			{
+				if (!pack.SetIcon(Module.FileNameToId(Path.GetFileNameWithoutExtension(file)), 0L, 0L, file))
+				{
+					AddFileRow("-", "", file, "", "");
+				}
+			}
+			UpdateFileList(0);
+			InvalidatePreviews();
+		}
+	}
+
+	/// <summary>
+	/// Builds the File Type entries: the trophy set icon per language of the pack, and the icon
+	/// of each trophy.
+	/// </summary>
+	private void contextMenuFileType_Popup(object sender, EventArgs e)
+	{
+		int count = lviewCoFiles.SelectedItems.Count;
+		GameRecord game = GetGameRecord();
+		menuItemTypeSetIcon.MenuItems.Clear();
+		menuItemTypeTrophyIcon.MenuItems.Clear();
+		for (int lang = -1; lang < 17; lang++)
+		{
+			if (game.IsFlagSet(lang))
+			{
+				AddTypeItem(menuItemTypeSetIcon, GetFileId(65536u, lang), (lang < 0) ? "Default" : Module.LanguageNames[lang]);
+			}
+		}
+		for (int n = 0; n < GetTrophyCount(); n++)
+		{
+			AddTypeItem(menuItemTypeTrophyIcon, 632 + n, GetTrophyOption(n).Name);
+		}
+		menuItemTypeSetIcon.Enabled = count == 1;
+		menuItemTypeTrophyIcon.Enabled = count == 1 && GetTrophyCount() > 0;
+		menuItemTypeDelete.Enabled = count > 0;
+	}
+
+	private void AddTypeItem(MenuItem parent, int id, string text)
+	{
+		MenuItem item = new MenuItem(Module.FileIdToName(id) + "  " + text, new EventHandler(menuItemTypeFile_Click));
+		item.Tag = id;
+		parent.MenuItems.Add(item);
+	}
+
+	private void menuItemTypeFile_Click(object sender, EventArgs e)
+	{
+		ChangeImageFileType((int)((MenuItem)sender).Tag);
+	}
+
+	/// <summary>
+	/// Draws the icon of the selected row, or of the current item and language, to fit the box.
+	/// </summary>
+	private void pboxCoPreview_Paint(object sender, PaintEventArgs e)
+	{
+		int id = (lviewCoFiles.SelectedItems.Count == 1) ? Module.FileNameToId(lviewCoFiles.SelectedItems[0].Text) : GetFileId(currentItem, currentLanguage);
+		TrophyPack pack = GetPack();
+		string file = currentFileName;
+		long length, offset;
+		string path;
+		if (pack.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+		{
+			Image image = pack.GetIconRecord(id).GetImage(id + "|" + path + "|" + offset + "|" + length + "|" + file, delegate { return TrophyPack.ReadIcon(file, length, offset, path); });
+			if (image != null)
+			{
+				float scale = Math.Min((float)pboxCoPreview.Width / image.Width, (float)pboxCoPreview.Height / image.Height);
+				e.Graphics.DrawImage(image, 0f, 0f, image.Width * scale, image.Height * scale);
+			}
+		}
+	}
+
+	private void pboxPageTIcon_Paint(object sender, PaintEventArgs e)
+	{
+	}
+
+	private void buttonRootAddDelTrop_Click(object sender, EventArgs e)
+	{
+		Size size = buttonRootAddDelTrop.Size;
+		contextNode = tviewMain.SelectedNode;
+		contextMenuTree.Show(buttonRootAddDelTrop, new Point(size.Width / 2, size.Height / 2));
+	}
+
+	private void menuItemTreeAddGroup_Click(object sender, EventArgs e)
+	{
+		if (GetGroupCount() >= 33)
+		{
+			ShowWarning("Add Group", "A trophy pack holds at most 33 groups.");
+			return;
+		}
+		TreeNode node = NewNode(new Segment());
+		treeUpdating = true;
+		GetRootNode().Nodes.Add(node);
+		treeUpdating = false;
+		comboUpdating = true;
+		comboPageTTno.Items.Insert(GetGroupComboIndex(GetGroupCount() - 1), "");
+		comboUpdating = false;
+		currentItem = GetItemCode(node);
+		AfterTreeChanged();
+	}
+
+	/// <summary>
+	/// A new trophy goes after the clicked trophy, or at the end of the clicked group.
+	/// </summary>
+	private void menuItemTreeAddTrophy_Click(object sender, EventArgs e)
+	{
+		if (GetTrophyCount() >= 128)
+		{
+			ShowWarning("Add Trophy", "A trophy pack holds at most 128 trophies.");
+			return;
+		}
+		TreeNode group = (contextNode.Parent.Parent == null) ? contextNode : contextNode.Parent;
+		TreeNode node = NewNode(new Option());
+		treeUpdating = true;
+		group.Nodes.Insert((group == contextNode) ? group.Nodes.Count : contextNode.Index + 1, node);
+		treeUpdating = false;
+		comboUpdating = true;
+		comboPageTTno.Items.Add("");
+		comboUpdating = false;
+		currentItem = GetItemCode(node);
+		AfterTreeChanged();
+	}
+
+	private void menuItemTreeDelTrophy_Click(object sender, EventArgs e)
+	{
+		if (MessageBox.Show(this, "Do you really delete the trophy?", "Deleting trophy", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+		{
+			DeleteNode(contextNode);
+		}
+	}
+
+	private void menuItemTreeDelGroup_Click(object sender, EventArgs e)
+	{
+		if (MessageBox.Show(this, "Do you really delete the group and its trophies?", "Deleting group", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+		{
+			DeleteNode(contextNode);
+		}
+	}
+
+	/// <summary>
+	/// Deletes the group or trophy of node and keeps the Trophy combo and the tree in step.
+	/// </summary>
+	private void DeleteNode(TreeNode node)
+	{
+		if (node.Parent.Parent == null)
+		{
+			DeleteGroup(node.Index);
+			// DeleteGroup selected the group before, or the root.
+			currentItem = GetSelectedItem();
+		}
+		else
+		{
+			DeleteTrophy((byte)ToGlobalTrophyItem(GetItemCode(node)));
+			// DeleteTrophy kept the Trophy combo's selection on the same entry.
+			currentItem = GetItemFromComboIndex(comboPageTTno.SelectedIndex);
+		}
+		AfterTreeChanged();
+	}
+
+	private void AfterTreeChanged()
+	{
+		SetModified();
+		RelabelComboRows();
+		GetRootNode().ExpandAll();
+		RefreshAll();
+	}
+
+	/// <summary>
+	/// Reorder/Regroup: the trophies keep their records, so texts and icons move with them.
+	/// </summary>
+	private void ShowReorderDialog()
+	{
+		TrophyPack pack = GetPack();
+		using (ReorderDialog dialog = new ReorderDialog(pack.Groups, pack.Trophies))
+		{
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				pack.Trophies = dialog.GetTrophies();
+				currentItem = 65536u;
+				LoadTree(pack);
+				SetModified();
+				RefreshAll();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Asks for a file of the kind to open (save: to write), starting in the last folder; null
+	/// when cancelled.
+	/// </summary>
+	private string AskFileName(bool save, string kind, string extension)
+	{
+		FileDialog dialog = save ? (FileDialog)new SaveFileDialog() : new OpenFileDialog();
+		dialog.Filter = kind + " (*." + extension + ")|*." + extension + "|All Files (*.*)|*.*";
+		dialog.DefaultExt = extension;
+		dialog.InitialDirectory = lastDirectory;
+		if (dialog.ShowDialog(this) != DialogResult.OK)
+		{
+			return null;
+		}
+		lastDirectory = Path.GetDirectoryName(dialog.FileName);
+		return dialog.FileName;
+	}
+
+	private bool OpenPackFile(string name)
+	{
+		if (!ConfirmDiscard()) return false;
+		if (name == null) name = AskFileName(false, "Trophy Pack File", "tpak");
+		if (name == null) return false;
+		TrophyPack pack;
+		try
+		{
+			pack = TrophyPack.Open(name);
+		}
+		catch (Exception ex)
+		{
+			ShowError("Open Trophy Pack File", "Cannot open " + name + ":\n" + ex.Message);
+			return false;
+		}
+		LoadPack(pack);
+		currentFileName = name;
+		RefreshAll();
+		UpdateCaption();
+		return true;
+	}
+
+	/// <summary>
+	/// Writes the pack in format 257 (1.1) or 256 (1.0: no groups); a null name asks for one.
+	/// asCurrent makes the written file the document's file; otherwise it is a copy.
+	/// </summary>
+	private bool SavePackFile(string name, int version, bool asCurrent)
+	{
+		if (name == null) name = AskFileName(true, "Trophy Pack File", "tpak");
+		if (name == null) return false;
+		try
+		{
+			GetPack().Save(name, version, currentFileName, asCurrent);
+		}
+		catch (Exception ex)
+		{
+			ShowError("Save Trophy Pack File", "Cannot write " + name + ":\n" + ex.Message);
+			return false;
+		}
+		if (asCurrent)
+		{
+			currentFileName = name;
+			modified = false;
+			UpdateCaption();
+			UpdateFileList(0);
+			InvalidatePreviews();
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// A description file (the whole pack, icons as file paths) becomes a new, unsaved pack.
+	/// </summary>
+	private void OpenDescriptionFile(string name)
+	{
+		if (!ConfirmDiscard()) return;
+		if (name == null) name = AskFileName(false, "Trophy Description File", "xml");
+		if (name == null) return;
+		TrophyPack pack = new TrophyPack();
+		try
+		{
+			pack.ReadXml(File.ReadAllText(name), true, true);
+		}
+		catch (Exception ex)
+		{
+			ShowError("Open Trophy Description File", "Cannot open " + name + ":\n" + ex.Message);
+			return;
+		}
+		LoadPack(pack);
+		currentFileName = null;
+		SetModified();
+		RefreshAll();
+	}
+
+	private void SaveDescriptionFile(string name, int version)
+	{
+		WriteXmlFile(name, "Trophy Description File", GetPack().ToXml(version, true, TrophyPack.AllLanguages));
+	}
+
+	/// <summary>
+	/// Exports the config (settings, structure, attributes, icon paths) or the current language's
+	/// texts.
+	/// </summary>
+	private void ExportInformation(bool config, int version)
+	{
+		WriteXmlFile(null, config ? "Trophy Config File" : "Trophy Language File", GetPack().ToXml(version, config, config ? TrophyPack.NoText : currentLanguage));
+	}
+
+	private void WriteXmlFile(string name, string kind, string xml)
+	{
+		if (name == null) name = AskFileName(true, kind, "xml");
+		if (name == null) return;
+		try
+		{
+			File.WriteAllText(name, xml);
+		}
+		catch (Exception ex)
+		{
+			ShowError("Save " + kind, "Cannot write " + name + ":\n" + ex.Message);
+		}
+	}
+
+	/// <summary>
+	/// Imports a config (settings, structure, attributes, icon paths; the records keep their
+	/// texts by position) or the texts of a language file.
+	/// </summary>
+	private void ImportInformation(bool config)
+	{
+		string kind = config ? "Trophy Config File" : "Trophy Language File";
+		string name = AskFileName(false, kind, "xml");
+		if (name == null) return;
+		TrophyPack pack = GetPack();
+		try
+		{
+			pack.ReadXml(File.ReadAllText(name), config, !config);
+		}
+		catch (Exception ex)
+		{
+			ShowError("Import " + kind, "Cannot import " + name + ":\n" + ex.Message);
+			return;
+		}
+		if (config)
+		{
+			currentItem = 65536u;
+			currentLanguage = -1;
+			SelectCurrentTab();
+		}
+		LoadTree(pack);
+		SetModified();
+		RefreshAll();
+	}
+
+	/// <summary>
+	/// Checks a pack file (null: asks for one). With report its problems are listed, and "no
+	/// problems" is told unless quiet. True when there is none.
+	/// </summary>
+	private bool CheckPackFile(string name, bool report, bool quiet)
+	{
+		if (name == null) name = AskFileName(false, "Trophy Pack File", "tpak");
+		if (name == null) return false;
+		List<string> messages;
+		try
+		{
+			messages = TrophyPack.Open(name).Check();
+		}
+		catch (Exception ex)
+		{
+			messages = new List<string>();
+			messages.Add("Cannot open " + name + ": " + ex.Message);
+		}
+		if (report && messages.Count > 0)
+		{
+			ShowProblems(messages);
+		}
+		else if (report && !quiet)
+		{
+			ShowInformation("Check Trophy Pack File", name + ": no problems found.");
+		}
+		return messages.Count == 0;
+	}
+
+	private void ShowProblems(List<string> messages)
+	{
+		ShowWarning("Check Trophy Pack File", string.Join("\n", messages.ToArray()));
+	}
+
+	private void UpdateSfmView()
+	{
+		rtboxSfm.Text = GetPack().ToXml(checkPageSSfmVer11.Checked ? 257 : 256, true, comboPageSLang.SelectedIndex - 1);
+	}
+
+	// The SFM file items are hidden and nothing shows them.
+	private void OpenSfmFile(int kind)
+	{
+	}
+
+	private void SaveSfmFile()
+	{
 	}
 }
