@@ -26,6 +26,10 @@ public class DiscProject
 	public string Producer = "";
 	public bool RegionRestricted;
 	public string Region = "";
+	/// <summary>
+	/// The licence areas ticked on the Volume tab, by name ("ALL LA ..."); set before a build.
+	/// </summary>
+	public string LicenseAreas = "";
 	public string VolumeId = "";
 	public DateTime VolumeTimestamp = DateTime.Now;
 	public int FsType;
@@ -115,6 +119,14 @@ public class DiscProject
 	public int LayerOf(DiscEntry file)
 	{
 		return (file.StartLsn < this.DiscTypeInfo.Layer0Sectors) ? 0 : 1;
+	}
+
+	/// <summary>
+	/// True when the file's extent ends past the disc type's capacity (both layers).
+	/// </summary>
+	public bool PastCapacity(DiscEntry file)
+	{
+		return file.StartLsn + file.Sectors > this.DiscTypeInfo.TotalSectors;
 	}
 
 	public DiscEntry AddEntry(DiscEntry parent, string name, bool isDirectory)
