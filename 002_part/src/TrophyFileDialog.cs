@@ -3225,18 +3225,16 @@ public partial class TrophyFileDialog : AbstractForm
 		}
 		if (report && messages.Count > 0)
 		{
-			ShowProblems(messages);
+			using (ErrorDispDialog dialog = new ErrorDispDialog(messages.ToArray(), false))
+			{
+				dialog.ShowDialog(this);
+			}
 		}
 		else if (report && !quiet)
 		{
 			ShowInformation("Check Trophy Pack File", name + ": no problems found.");
 		}
 		return messages.Count == 0;
-	}
-
-	private void ShowProblems(List<string> messages)
-	{
-		ShowWarning("Check Trophy Pack File", string.Join("\n", messages.ToArray()));
 	}
 
 	private void UpdateSfmView()
