@@ -401,6 +401,10 @@ public class TrophyPack
 			this.Game.Title = set.GetAttribute("commid");
 			this.Game.Owner = set.GetAttribute("setversion");
 			this.Game.Count = int.Parse(set.GetAttribute("parental"));
+			if (this.Game.Count < -1 || this.Game.Count > 11)
+			{
+				throw new FormatException("The parental level " + this.Game.Count + " is not 0..11.");
+			}
 			this.Game.Revision = uint.Parse(set.GetAttribute("development"));
 			this.Game.IsHidden = set.GetAttribute("ps3") == "1";
 			this.Game.IsLocked = set.GetAttribute("psp2") == "1";
