@@ -788,16 +788,40 @@ public partial class BuildStartDialog : AbstractForm
 
     private void OnEmuHddTreeAfterSelect(object sender, TreeViewEventArgs e)
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        // A slot node gives "<hdd>:ImageNN" as GetImagePath and GetEmuHddImageNumber read it, and
+        // the memo of the image it holds; the HDD node gives no target.
+        if (e.Node.Parent != null)
+        {
+            var slot = (int)e.Node.Tag;
+            tboxEmuHdd.Text = e.Node.Parent.Name + ":" + e.Node.Name;
+            tboxMemoEmuHdd.Text = EmulatorHdd.IsUsed(slot) ? EmulatorHdd.ReadMemo(slot) : "";
+        }
+        else
+        {
+            tboxEmuHdd.Text = "";
+        }
+        buttonOK.Enabled = tboxEmuHdd.Text.Length > 0;
     }
 
     private void UpdateDriveInfo()
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        // The inserted media is checked every second while a drive is chosen.
+        var chosen = comboDriveList.SelectedIndex >= 0;
+        buttonLoad.Enabled = chosen;
+        buttonEject.Enabled = chosen;
+        timer.Enabled = chosen;
+        this.CheckMedia();
     }
 
-    private void CheckMedia()
+    unsafe private void CheckMedia()
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        var index = comboDriveList.SelectedIndex;
+        labelCurMediaType.Text = (index >= 0) ? OpticalDrive.Get(this.driveIds[index]).DescribeMedium() : "";
+    }
+
+    public string GetDriveName()
+    {
+        // The drive chosen for "Burn after Build" (its item is "<name> <kind>"), or "".
+        return comboDriveList.Text.Split(' ')[0];
     }
 }
