@@ -62,7 +62,9 @@ public class DiscImage
 	}
 
 	private string imagePath;
+	private Func<Stream> open;
 	private long baseOffset;
+	private byte[] pvd;
 
 	public bool IsEmulatorImage;
 	public string Memo = "";
@@ -78,6 +80,10 @@ public class DiscImage
 	public bool RegionRestricted;
 	public string Region;
 	public string LicenseAreas;
+	public long TerminatorLsn;
+	public bool Joliet;
+	public bool Udf1;
+	public bool Udf2;
 	public readonly List<long[]> EncryptedRanges = new List<long[]>();
 	public readonly List<FileRecord> Files = new List<FileRecord>();
 
@@ -170,19 +176,27 @@ public class DiscImage
 	/// </summary>
 	public static void Build(DiscProject project, string path, bool emulator, string memo, DiscOperation operation)
 	{
+		CreateFile(path, emulator, memo, operation, delegate(Stream stream)
+		{
+			if (emulator)
+			{
+				WriteEmulatorImage(project, stream, memo, operation);
+			}
+			else
+			{
+				WriteIso(project, stream, operation);
+			}
+		});
+	}
+
+	private static void CreateFile(string path, bool emulator, string memo, DiscOperation operation, Action<Stream> write)
+	{
 		operation.Log(DiscOperation.Info, "Output: " + path + (emulator ? " (BD emulator image, memo \"" + memo + "\")" : " (ISO image)"));
 		try
 		{
 			using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
 			{
-				if (emulator)
-				{
-					WriteEmulatorImage(project, stream, memo, operation);
-				}
-				else
-				{
-					WriteIso(project, stream, operation);
-				}
+				write(stream);
 			}
 		}
 		catch
@@ -198,12 +212,17 @@ public class DiscImage
 	/// </summary>
 	public static void WriteEmulatorImage(DiscProject project, Stream output, string memo, DiscOperation operation)
 	{
+		WriteEmulatorHeader(output, memo);
+		WriteIso(project, output, operation);
+	}
+
+	private static void WriteEmulatorHeader(Stream output, string memo)
+	{
 		byte[] header = new byte[EmuHeaderSize];
 		EmuMagic.CopyTo(header, 0);
 		memo = memo ?? "";
 		Encoding.Unicode.GetBytes(memo, 0, Math.Min(memo.Length, MemoLength), header, EmuMagic.Length);
 		output.Write(header, 0, header.Length);
-		WriteIso(project, output, operation);
 	}
 
 	public static void WriteIso(DiscProject project, Stream output, DiscOperation operation)
@@ -642,9 +661,19 @@ public class DiscImage
 	/// </summary>
 	public static DiscImage Read(string path)
 	{
+		return Read(path, delegate { return File.OpenRead(path); });
+	}
+
+	/// <summary>
+	/// Reads the image that <paramref name="open"/> gives (a file, or the medium in a drive),
+	/// named <paramref name="name"/> in messages.
+	/// </summary>
+	public static DiscImage Read(string name, Func<Stream> open)
+	{
 		DiscImage image = new DiscImage();
-		image.imagePath = path;
-		using (FileStream stream = File.OpenRead(path))
+		image.imagePath = name;
+		image.open = open;
+		using (Stream stream = open())
 		{
 			byte[] header = new byte[EmuHeaderSize];
 			stream.Read(header, 0, header.Length);
@@ -654,10 +683,10 @@ public class DiscImage
 				image.Memo = Encoding.Unicode.GetString(header, EmuMagic.Length, MemoLength * 2).TrimEnd('\0');
 				image.baseOffset = EmuHeaderSize;
 			}
-			byte[] pvd = image.ReadRaw(stream, 16, 1);
+			byte[] pvd = image.pvd = image.ReadRaw(stream, 16, 1);
 			if (pvd[0] != 1 || Encoding.ASCII.GetString(pvd, 1, 5) != "CD001")
 			{
-				throw new InvalidDataException(path + " is not an ISO 9660 image.");
+				throw new InvalidDataException(name + " is not an ISO 9660 image.");
 			}
 			image.VolumeSectors = Get32(pvd, 80);
 			image.VolumeId = GetText(pvd, 40, 32);
@@ -680,9 +709,211 @@ public class DiscImage
 					image.EncryptedRanges.Add(new long[] { Get32(area, 12 + i * 8), Get32(area, 16 + i * 8) });
 				}
 			}
+			for (long lsn = 17; lsn < 32 && image.TerminatorLsn == 0; lsn++)
+			{
+				byte[] descriptor = image.ReadRaw(stream, lsn, 1);
+				if (Encoding.ASCII.GetString(descriptor, 1, 5) != "CD001")
+				{
+					break;
+				}
+				image.TerminatorLsn = (descriptor[0] == 255) ? lsn : 0;
+				image.Joliet |= descriptor[0] == 2 && descriptor[88] == '%' && descriptor[89] == '/';
+			}
+			for (long lsn = image.TerminatorLsn + 1; image.TerminatorLsn > 0 && lsn < Math.Min(image.TerminatorLsn + 8, image.VolumeSectors); lsn++)
+			{
+				string id = Encoding.ASCII.GetString(image.ReadRaw(stream, lsn, 1), 1, 5);
+				image.Udf1 |= id == "NSR02";
+				image.Udf2 |= id == "NSR03";
+			}
 			image.ReadDirectory(stream, "", Get32(pvd, 156 + 2), Get32(pvd, 156 + 10));
 		}
 		return image;
+	}
+
+	/// <summary>
+	/// Verify Image: the image's size, descriptor set, path tables and encrypted ranges, and
+	/// every file's and directory's extent, each file read through. Problems are logged as
+	/// errors and fail the operation.
+	/// </summary>
+	public void Verify(DiscOperation operation)
+	{
+		int problems = 0;
+		long imageSectors;
+		using (Stream stream = this.open())
+		{
+			imageSectors = (stream.Length - this.baseOffset) / Sector;
+		}
+		operation.Log(DiscOperation.Info, string.Format(CultureInfo.InvariantCulture, "{0}: {1} sectors, the volume {2}.", Path.GetFileName(this.imagePath), imageSectors, this.VolumeSectors));
+		List<string> found = new List<string>();
+		if (imageSectors < this.VolumeSectors)
+		{
+			found.Add("The image ends before the volume's last sector " + (this.VolumeSectors - 1) + ".");
+		}
+		if (this.TerminatorLsn == 0)
+		{
+			found.Add("The volume descriptor set has no terminator.");
+		}
+		foreach (long[] range in this.EncryptedRanges)
+		{
+			if (range[0] < DiscProject.FirstFileLsn || range[1] < range[0] || range[1] >= this.VolumeSectors)
+			{
+				found.Add("The encrypted range LSN " + range[0] + "-" + range[1] + " lies outside the file area.");
+			}
+		}
+		List<FileRecord> extents = new List<FileRecord>();
+		FileRecord root = new FileRecord();
+		root.Path = "/";
+		root.IsDirectory = true;
+		root.Lsn = Get32(this.pvd, 156 + 2);
+		root.Length = Get32(this.pvd, 156 + 10);
+		extents.Add(root);
+		List<long> dirLsns = new List<long>();
+		foreach (FileRecord record in this.Files)
+		{
+			if (record.Length > 0)
+			{
+				extents.Add(record);
+			}
+		}
+		long tableSize = Get32(this.pvd, 132);
+		foreach (long lsn in new long[] { Get32(this.pvd, 140), (long)this.pvd[148] << 24 | (long)this.pvd[149] << 16 | (long)this.pvd[150] << 8 | this.pvd[151] })
+		{
+			FileRecord table = new FileRecord();
+			table.Path = "(path table)";
+			table.Lsn = lsn;
+			table.Length = tableSize;
+			extents.Add(table);
+		}
+		extents.Sort(delegate(FileRecord a, FileRecord b) { return a.Lsn.CompareTo(b.Lsn); });
+		FileRecord previous = null;
+		foreach (FileRecord record in extents)
+		{
+			long end = record.Lsn + DiscProject.SectorsOf(record.Length);
+			if (record.Lsn < DiscProject.FirstFileLsn || end > this.VolumeSectors)
+			{
+				found.Add(string.Format(CultureInfo.InvariantCulture, "{0}: its extent LSN {1}-{2} lies outside the volume's file area.", record.Path, record.Lsn, end - 1));
+			}
+			else if (previous != null && record.Lsn < previous.Lsn + DiscProject.SectorsOf(previous.Length))
+			{
+				found.Add(record.Path + " overlaps " + previous.Path + " at LSN " + record.Lsn + ".");
+			}
+			previous = record;
+			if (record.IsDirectory)
+			{
+				dirLsns.Add(record.Lsn);
+			}
+		}
+		using (Stream stream = this.open())
+		{
+			try
+			{
+				byte[] table = this.ReadRaw(stream, Get32(this.pvd, 140), (int)DiscProject.SectorsOf(tableSize));
+				List<long> tableLsns = new List<long>();
+				for (int at = 0; at < tableSize && table[at] > 0; at += 8 + table[at] + (table[at] & 1))
+				{
+					tableLsns.Add(Get32(table, at + 2));
+				}
+				tableLsns.Sort();
+				dirLsns.Sort();
+				if (string.Join(",", tableLsns) != string.Join(",", dirLsns))
+				{
+					found.Add("The path table does not list the image's directories.");
+				}
+			}
+			catch (InvalidDataException ex)
+			{
+				found.Add("The path table cannot be read: " + ex.Message);
+			}
+			foreach (string problem in found)
+			{
+				operation.Log(DiscOperation.Error, problem);
+			}
+			problems += found.Count;
+			long done = 0;
+			foreach (FileRecord record in extents)
+			{
+				long sectors = DiscProject.SectorsOf(record.Length);
+				if (record.IsDirectory || record.Path.StartsWith("(") || record.Lsn + sectors > this.VolumeSectors)
+				{
+					continue;
+				}
+				operation.Status = "Reading " + record.Path;
+				try
+				{
+					for (long lsn = record.Lsn; lsn < record.Lsn + sectors; lsn += ChunkSectors)
+					{
+						int count = (int)Math.Min(ChunkSectors, record.Lsn + sectors - lsn);
+						this.ReadRaw(stream, lsn, count);
+						done += count;
+						operation.SetProgress(done, this.VolumeSectors);
+						if (operation.IsAbortRequested)
+						{
+							throw new OperationCanceledException();
+						}
+					}
+					operation.Log(DiscOperation.Info, string.Format(CultureInfo.InvariantCulture, "LSN {0}-{1}: {2} ({3} bytes){4}", record.Lsn, record.Lsn + sectors - 1, record.Path, record.Length, this.IsEncrypted(record.Lsn) ? ", encrypted" : ""));
+				}
+				catch (InvalidDataException ex)
+				{
+					operation.Log(DiscOperation.Error, record.Path + " cannot be read: " + ex.Message);
+					problems++;
+				}
+			}
+		}
+		operation.SetProgress(this.VolumeSectors, this.VolumeSectors);
+		if (problems > 0)
+		{
+			throw new InvalidDataException("Verify found " + problems + " problem(s).");
+		}
+		operation.Log(DiscOperation.Info, "No problems found.");
+	}
+
+	/// <summary>
+	/// Writes the image's volume to an ISO or emulator image file (or slot); with decrypt, the
+	/// encrypted sectors are written plain and the system area lists no encrypted ranges.
+	/// </summary>
+	public void Save(string path, bool emulator, string memo, bool decrypt, DiscOperation operation)
+	{
+		CreateFile(path, emulator, memo, operation, delegate(Stream output)
+		{
+			if (emulator)
+			{
+				WriteEmulatorHeader(output, memo);
+			}
+			foreach (long[] range in this.EncryptedRanges)
+			{
+				operation.Log(DiscOperation.Info, string.Format(CultureInfo.InvariantCulture, "LSN {0}-{1}: {2}", range[0], range[1], decrypt ? "decrypted" : "copied encrypted"));
+			}
+			using (Stream source = this.open())
+			{
+				for (long lsn = 0; lsn < this.VolumeSectors; lsn += ChunkSectors)
+				{
+					int count = (int)Math.Min(ChunkSectors, this.VolumeSectors - lsn);
+					byte[] buffer = this.ReadRaw(source, lsn, count);
+					for (int i = 0; i < count && decrypt; i++)
+					{
+						if (lsn + i < 16)
+						{
+							Array.Clear(buffer, i * Sector, Sector);
+						}
+						else if (this.IsEncrypted(lsn + i))
+						{
+							DiscCipher.DecryptSectors(buffer, i * Sector, 1, lsn + i);
+						}
+					}
+					if (lsn == 0 && decrypt)
+					{
+						RangesMagic.CopyTo(buffer, 0);
+					}
+					output.Write(buffer, 0, count * Sector);
+					operation.SetProgress(lsn + count, this.VolumeSectors);
+					if (operation.IsAbortRequested)
+					{
+						throw new OperationCanceledException();
+					}
+				}
+			}
+		});
 	}
 
 	private void ReadDirectory(Stream stream, string path, long lsn, long size)
@@ -749,7 +980,7 @@ public class DiscImage
 	public byte[] ReadSectors(long lsn, int count)
 	{
 		byte[] buffer;
-		using (FileStream stream = File.OpenRead(this.imagePath))
+		using (Stream stream = this.open())
 		{
 			buffer = this.ReadRaw(stream, lsn, count);
 		}

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.InteropServices;
 
 public partial class ImageInfoDialog : AbstractForm
 {
@@ -18,6 +19,7 @@ public partial class ImageInfoDialog : AbstractForm
 	protected ushort  Flags;
 	protected int InfoPanelHeight;
 	protected int SavedMinimumHeight;
+	private DiscImage image;
 	private System.Windows.Forms.Button mButtonClose;
 	private System.Windows.Forms.TextBox tboxFileName;
 	private System.Windows.Forms.TextBox mExtraInfoTbox;
@@ -1336,44 +1338,285 @@ public partial class ImageInfoDialog : AbstractForm
 		this.FreeNativeResources();
 	}
 
-	public ImageInfoDialog(string path)
+	public unsafe ImageInfoDialog(string path)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		this.InitializeComponent();
+		this.Handle = (DiscContext*)Marshal.AllocHGlobal(sizeof(DiscContext));
+		*this.Handle = new DiscContext();
+		this.RescanDrives();
+		this.tboxFileName.Text = path ?? "";
+		this.EnabledDrive(true);
+	}
+
+	~ImageInfoDialog()
+	{
+		this.FreeNativeResources();
 	}
 
 	private void OnSelectFile(object sender, EventArgs e)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		using (OpenFileDialog dialog = new OpenFileDialog())
+		{
+			dialog.Filter = "Disc Image Files (*.iso;*.emu)|*.iso;*.emu|All Files (*.*)|*.*";
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				this.tboxFileName.Text = dialog.FileName;
+				this.EnabledDrive(true);
+			}
+		}
 	}
 
-	private void RunFileAnalyze(string path, bool showError)
+	/// <summary>
+	/// Reads the image file (or the medium in the drive) and fills the information panel; a
+	/// source that is not an image is reported and leaves the panel cleared.
+	/// </summary>
+	private void RunFileAnalyze(string path, bool isFile)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		this.ClearDiscInfo();
+		DiscImage read;
+		SystemFile game = null;
+		try
+		{
+			read = isFile ? DiscImage.Read(path) : DiscImage.Read(path, OpticalDrive.Find(path).OpenRead);
+			DiscImage.FileRecord record = read.FindFile("/" + DiscImage.SetupDirectory("game") + "/" + DiscImage.SystemFileName);
+			if (record != null)
+			{
+				game = SystemFile.Read(read.ReadFile(record));
+			}
+		}
+		catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is UnauthorizedAccessException || ex is ArgumentException)
+		{
+			this.ShowError("Disc Image Information", "No disc image could be read:\n" + ex.Message);
+			return;
+		}
+		this.image = read;
+		this.FilePath = path;
+		this.Flags = (ushort)(1 | (read.Joliet ? 2 : 0) | (read.Udf1 ? 4 : 0) | (read.Udf2 ? 8 : 0));
+		this.labelImageType.Text = (isFile ? "" : "Disc in " + path + " (" + OpticalDrive.Find(path).MediaType + "): ") + (read.IsEmulatorImage ? "BD emulator image" : "ISO 9660 image") + ((read.EncryptedRanges.Count > 0) ? ", encrypted (LSN ranges: " + read.EncryptedRanges.Count + ")" : ", plain");
+		this.labelDiscName.Text = read.TitleId;
+		if (game != null)
+		{
+			this.DiscTitle = game.GetText("TITLE");
+			this.labelTitle.Text = this.DiscTitle;
+			this.labelVersion.Text = game.GetText("VERSION");
+			this.labelParentLv.Text = game.GetText("PARENTAL_LEVEL");
+			this.labelSystemVersion.Text = game.GetText("PS3_SYSTEM_VER");
+		}
+		this.labelDiscType.Text = read.DiscType;
+		this.labelDiscDate.Text = (read.DiscDate == DateTime.MinValue) ? "" : read.DiscDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+		this.labelNumSectors.Text = string.Format("{0:N0} ({1:N0} bytes)", read.VolumeSectors, read.VolumeSectors * DiscProject.SectorSize);
+		this.labelVolumeId.Text = read.VolumeId;
+		this.labelVolumeTs.Text = read.VolumeTimestamp.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+		this.checkIso.Checked = (this.Flags & 1) != 0;
+		this.checkJol.Checked = (this.Flags & 2) != 0;
+		this.checkUdf1.Checked = (this.Flags & 4) != 0;
+		this.checkUdf2.Checked = (this.Flags & 8) != 0;
+		int files = 0;
+		foreach (DiscImage.FileRecord record in read.Files)
+		{
+			files += record.IsDirectory ? 0 : 1;
+		}
+		System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+		lines.Add("Disc Version: " + read.DiscVersion);
+		lines.Add("Publisher: " + read.Publisher);
+		lines.Add("Copyright: " + read.Copyright);
+		lines.Add("Region: " + (read.RegionRestricted ? read.Region + " (restricted)" : "not restricted"));
+		lines.Add("Licence Areas: " + read.LicenseAreas);
+		lines.Add(string.Format("Files: {0}, directories: {1}", files, read.Files.Count - files));
+		if (read.IsEmulatorImage)
+		{
+			lines.Add("Memo: " + read.Memo);
+			this.AddNote("Emulator image");
+		}
+		foreach (long[] range in read.EncryptedRanges)
+		{
+			lines.Add(string.Format("Encrypted: LSN {0}-{1}", range[0], range[1]));
+		}
+		if (read.EncryptedRanges.Count > 0)
+		{
+			this.AddNote("Encrypted");
+		}
+		if (read.RegionRestricted)
+		{
+			this.AddNote("Region restricted");
+		}
+		this.mExtraInfoTbox.Text = string.Join("\r\n", lines.ToArray());
+		this.IsInitialized = true;
+	}
+
+	private void AddNote(string text)
+	{
+		Label note = new Label();
+		note.AutoSize = true;
+		note.Text = text;
+		note.Location = new System.Drawing.Point(this.panelIcons.Controls.Count * 140, 4);
+		this.panelIcons.Controls.Add(note);
 	}
 
 	private void ClearDiscInfo()
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		foreach (Label label in new Label[] { this.labelImageType, this.labelDiscName, this.labelVersion, this.labelTitle, this.labelParentLv, this.labelSdkVersion, this.labelSystemVersion, this.labelUpdaterVersion, this.labelDiscType, this.labelDiscDate, this.labelNumSectors, this.labelVolumeId, this.labelVolumeTs })
+		{
+			label.Text = "";
+		}
+		foreach (CheckBox check in new CheckBox[] { this.checkIso, this.checkJol, this.checkUdf1, this.checkUdf2 })
+		{
+			check.Checked = false;
+		}
+		this.labelUpdaterVersion.Visible = false;
+		this.labelUpdaterVersion_Title.Visible = false;
+		this.panelIcons.Controls.Clear();
+		this.mExtraInfoTbox.Text = "";
+		this.image = null;
+		this.FilePath = null;
+		this.DiscTitle = null;
+		this.Flags = 0;
+		this.IsInitialized = false;
 	}
 
+	/// <summary>
+	/// Verify Image: checks the analysed image in the progress window.
+	/// </summary>
 	private void ScanIso(MenuItem menuItem)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		if (this.CheckAnalysed("Verify Image"))
+		{
+			this.RunOperation(this.CreateVerifyOperation());
+		}
 	}
 
+	private DiscOperation CreateVerifyOperation()
+	{
+		DiscImage verified = this.image;
+		string status = "Verifying " + Path.GetFileName(this.FilePath);
+		return new DiscOperation("Verify Image", delegate(DiscOperation operation)
+		{
+			operation.Status = status;
+			verified.Verify(operation);
+		});
+	}
+
+	/// <summary>
+	/// The Save / Emu menu: the analysed image to an ISO file, an emulator image file or an
+	/// emulator-HDD slot, or the HDD utility.
+	/// </summary>
 	private void SaveImage(MenuItem menuItem)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		if (menuItem == this.menuItemHddUtility)
+		{
+			using (HddUtilDialog dialog = new HddUtilDialog(0u))
+			{
+				dialog.ShowDialog(this);
+			}
+			return;
+		}
+		if (!this.CheckAnalysed(menuItem.Text))
+		{
+			return;
+		}
+		string name = menuItem.Text.Replace(" ...", "");
+		if (menuItem != this.menuItemSaveHDD)
+		{
+			this.WriteImage(name, this.AskOutputPath(menuItem == this.menuItemSaveEmu), menuItem == this.menuItemSaveEmu, false);
+			return;
+		}
+		long slot = 0;
+		while (slot < EmulatorHdd.SlotCount - 1 && EmulatorHdd.IsUsed((int)slot))
+		{
+			slot++;
+		}
+		if (NumberInputDialog.Ask(this, name, "BD Emulator HDD slot (0-" + (EmulatorHdd.SlotCount - 1) + "), overwritten if used:", slot, 0, out slot))
+		{
+			if (slot >= EmulatorHdd.SlotCount)
+			{
+				this.ShowError(name, "The BD Emulator HDD has the slots 0 to " + (EmulatorHdd.SlotCount - 1) + ".");
+				return;
+			}
+			this.WriteImage(name, EmulatorHdd.SlotPath((int)slot), true, false);
+		}
 	}
 
+	/// <summary>
+	/// Decrypt ...: a plain copy of an encrypted image, in the image's own format.
+	/// </summary>
 	private void OnDecrypt(object sender, EventArgs e)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		if (!this.CheckAnalysed("Decrypt"))
+		{
+			return;
+		}
+		if (this.image.EncryptedRanges.Count == 0)
+		{
+			this.ShowInformation("Decrypt", "The image is not encrypted; there is nothing to decrypt.");
+			return;
+		}
+		this.WriteImage("Decrypt", this.AskOutputPath(this.image.IsEmulatorImage), this.image.IsEmulatorImage, true);
 	}
 
-	private void FreeNativeResources()
+	private bool CheckAnalysed(string caption)
 	{
-		throw new NotImplementedException("Show Disc Image Information");
+		if (!this.IsInitialized)
+		{
+			this.ShowWarning(caption, "Select a disc image file or a drive with a disc first.");
+		}
+		return this.IsInitialized;
+	}
+
+	private string AskOutputPath(bool emulator)
+	{
+		using (SaveFileDialog dialog = new SaveFileDialog())
+		{
+			dialog.Filter = emulator ? "BD Emulator Image Files (*.emu)|*.emu" : "Disc Image Files (*.iso)|*.iso";
+			return (dialog.ShowDialog(this) == DialogResult.OK) ? dialog.FileName : null;
+		}
+	}
+
+	private void WriteImage(string name, string path, bool emulator, bool decrypt)
+	{
+		if (path == null)
+		{
+			return;
+		}
+		if (string.Equals(Path.GetFullPath(path), Path.GetFullPath(this.FilePath), StringComparison.OrdinalIgnoreCase))
+		{
+			this.ShowError(name, "The image cannot be written over itself; choose another file.");
+			return;
+		}
+		this.RunOperation(this.CreateSaveOperation(name, path, emulator, decrypt));
+	}
+
+	/// <summary>
+	/// Writing the analysed image, to run on a worker thread; an emulator image keeps the
+	/// source's memo, or takes its Volume ID.
+	/// </summary>
+	private DiscOperation CreateSaveOperation(string name, string path, bool emulator, bool decrypt)
+	{
+		DiscImage source = this.image;
+		string memo = (source.Memo.Length > 0) ? source.Memo : source.VolumeId;
+		return new DiscOperation(name, delegate(DiscOperation operation)
+		{
+			operation.Status = name + ": " + Path.GetFileName(path);
+			source.Save(path, emulator, memo, decrypt, operation);
+		});
+	}
+
+	private bool RunOperation(DiscOperation operation)
+	{
+		operation.Start();
+		using (ProgressDialog dialog = new ProgressDialog(operation))
+		{
+			dialog.ShowDialog(this);
+		}
+		return operation.Succeeded;
+	}
+
+	private unsafe void FreeNativeResources()
+	{
+		if (this.Handle != null)
+		{
+			Marshal.FreeHGlobal((IntPtr)this.Handle);
+			this.Handle = null;
+		}
 	}
 
 	private void OnContextBase(object sender, EventArgs e)
