@@ -55,6 +55,29 @@ public class DriveTests : IDisposable
 	}
 
 	[Fact]
+	public void BurnWithVerifyPassesAndVerifyCatchesACorruptedMedium()
+	{
+		string image = Path.Combine(this.folder, "disc.iso");
+		byte[] bytes = new byte[OpticalDrive.SectorSize * 3 + 100];
+		new Random(7).NextBytes(bytes);
+		Directory.CreateDirectory(this.folder);
+		File.WriteAllBytes(image, bytes);
+		OpticalDrive drive = OpticalDrive.Find("BD0");
+		DiscOperation operation = new DiscOperation("Burn", null);
+		using (MainForm form = new MainForm())
+		{
+			Private.Call(form, "BurnImage", operation, image, drive, true);
+			Assert.Equal("Verify passed: the disc matches the image.", operation.GetLog(0)[2].Message);
+			Assert.Equal("BD-RE SL, Erasable, Not Blank", drive.DescribeMedium());
+			string medium = Path.Combine(drive.Folder, "medium.iso");
+			bytes[OpticalDrive.SectorSize * 2 + 5] ^= 1;
+			File.WriteAllBytes(medium, bytes);
+			IOException error = Assert.Throws<IOException>(() => Private.Call(form, "VerifyBurn", operation, image, drive));
+			Assert.Equal("Verify failed: sector 2 on the disc differs from the image.", error.Message);
+		}
+	}
+
+	[Fact]
 	public void EmuHddTreeSelectionGivesTheSlotAsImagePathAndNumber()
 	{
 		WriteSlot(7, "seven");

@@ -36,11 +36,21 @@ public partial class MainForm : AbstractForm
 			{
 				return;
 			}
-			if (dialog.IsEmuHddTabSelected() || dialog.IsBurnChecked())
+			// An HDD slot holds the emulator-image bytes, so the build writes its file; an ISO may
+			// then be burnt to the chosen drive.
+			int slot = dialog.GetEmuHddImageNumber();
+			string path = (slot >= 0) ? EmulatorHdd.SlotPath(slot) : dialog.GetImagePath();
+			if (this.RunOperation(this.CreateBuildOperation(path, !dialog.IsIsoTabSelected(), dialog.GetMemo())))
 			{
-				throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+				if (slot >= 0 && dialog.IsDefaultImageChecked())
+				{
+					EmulatorHdd.SetDefault(slot);
+				}
+				if (dialog.IsIsoTabSelected() && dialog.IsBurnChecked())
+				{
+					this.RunBurn(path, OpticalDrive.Find(dialog.GetDriveName()), dialog.IsVerifyChecked());
+				}
 			}
-			this.RunOperation(this.CreateBuildOperation(dialog.GetImagePath(), !dialog.IsIsoTabSelected(), dialog.GetMemo()));
 		}
 	}
 
