@@ -727,17 +727,59 @@ public partial class BuildStartDialog : AbstractForm
 
     private void OnSelectFileClick(object sender, EventArgs e)
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        var iso = (sender == buttonSelectFileIso);
+        var box = iso ? tboxFileNameIso : tboxFileNameEmu;
+        using (var dialog = new SaveFileDialog())
+        {
+            dialog.Filter = iso ? "Disc Image (*.iso)|*.iso" : "BD Emulator Image (*.emu)|*.emu";
+            dialog.DefaultExt = iso ? "iso" : "emu";
+            dialog.FileName = box.Text;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                box.Text = dialog.FileName;
+            }
+        }
     }
 
     private void OnTabSelectedIndexChanged(object sender, EventArgs e)
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        if (this.IsEmuHddTabSelected())
+        {
+            this.ScanEmuHdd();
+            buttonOK.Enabled = tboxEmuHdd.Text.Length > 0;
+        }
+        else
+        {
+            this.OnFileNameTextChanged(sender, e);
+        }
     }
 
-    private void Cleanup()
+    unsafe private void Cleanup()
     {
-    	throw new NotImplementedException("Build Disc Image: checks, output dialog, progress, image writer");
+        timer.Stop();
+        if (this.driveIds != null)
+        {
+            Module.FreeMemory(this.driveIds);
+            this.driveIds = null;
+        }
+        Marshal.FreeHGlobal((IntPtr)this.discContext);
+        this.discContext = null;
+    }
+
+    public unsafe BuildStartDialog()
+    {
+        this.InitializeComponent();
+        this.discContext = (DiscContext*)Marshal.AllocHGlobal(sizeof(DiscContext));
+        *this.discContext = new DiscContext();
+        labelCurMediaType.Text = "";
+    }
+
+    /// <summary>
+    /// The memo of the emulator image (file or HDD slot), up to 32 characters.
+    /// </summary>
+    public string GetMemo()
+    {
+        return this.IsEmuHddTabSelected() ? tboxMemoEmuHdd.Text : tboxMemoEmu.Text;
     }
 
     private void OnEraseImageClick(object sender, EventArgs e)
@@ -746,16 +788,40 @@ public partial class BuildStartDialog : AbstractForm
 
     private void OnEmuHddTreeAfterSelect(object sender, TreeViewEventArgs e)
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        // A slot node gives "<hdd>:ImageNN" as GetImagePath and GetEmuHddImageNumber read it, and
+        // the memo of the image it holds; the HDD node gives no target.
+        if (e.Node.Parent != null)
+        {
+            var slot = (int)e.Node.Tag;
+            tboxEmuHdd.Text = e.Node.Parent.Name + ":" + e.Node.Name;
+            tboxMemoEmuHdd.Text = EmulatorHdd.IsUsed(slot) ? EmulatorHdd.ReadMemo(slot) : "";
+        }
+        else
+        {
+            tboxEmuHdd.Text = "";
+        }
+        buttonOK.Enabled = tboxEmuHdd.Text.Length > 0;
     }
 
     private void UpdateDriveInfo()
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        // The inserted media is checked every second while a drive is chosen.
+        var chosen = comboDriveList.SelectedIndex >= 0;
+        buttonLoad.Enabled = chosen;
+        buttonEject.Enabled = chosen;
+        timer.Enabled = chosen;
+        this.CheckMedia();
     }
 
-    private void CheckMedia()
+    unsafe private void CheckMedia()
     {
-    	throw new NotImplementedException("Drives, burning and the BD emulator HDD");
+        var index = comboDriveList.SelectedIndex;
+        labelCurMediaType.Text = (index >= 0) ? OpticalDrive.Get(this.driveIds[index]).DescribeMedium() : "";
+    }
+
+    public string GetDriveName()
+    {
+        // The drive chosen for "Burn after Build" (its item is "<name> <kind>"), or "".
+        return comboDriveList.Text.Split(' ')[0];
     }
 }
