@@ -1614,47 +1614,34 @@ public partial class MainForm : AbstractForm
 
 	private CheckBox FindCheckBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is CheckBox)
-			{
-				return (CheckBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<CheckBox>(panel);
 	}
 
 	private Label FindLabel(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is Label)
-			{
-				return (Label)control;
-			}
-		}
-		return null;
+		return this.FindChild<Label>(panel);
 	}
 
 	private ComboBox FindComboBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is ComboBox)
-			{
-				return (ComboBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<ComboBox>(panel);
 	}
 
 	private Button FindButton(Panel panel)
 	{
+		return this.FindChild<Button>(panel);
+	}
+
+	/// <summary>
+	/// The first direct child of the panel of that type, or null; nested panels are not searched.
+	/// </summary>
+	private T FindChild<T>(Panel panel) where T : Control
+	{
 		foreach (Control control in panel.Controls)
 		{
-			if (control is Button)
+			if (control is T)
 			{
-				return (Button)control;
+				return (T)control;
 			}
 		}
 		return null;
