@@ -10,7 +10,7 @@ public partial class MainForm : AbstractForm
 
 	private static readonly string[] FsTypeNames = new string[] { "ISO 9660", "ISO 9660 + Joliet", "ISO 9660 + UDF 1.02", "ISO 9660 + UDF 2.50" };
 
-	private static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
+	internal static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
 
 	private string currentPath;
 	private bool unsavedChanges;
@@ -1614,47 +1614,34 @@ public partial class MainForm : AbstractForm
 
 	private CheckBox FindCheckBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is CheckBox)
-			{
-				return (CheckBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<CheckBox>(panel);
 	}
 
 	private Label FindLabel(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is Label)
-			{
-				return (Label)control;
-			}
-		}
-		return null;
+		return this.FindChild<Label>(panel);
 	}
 
 	private ComboBox FindComboBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is ComboBox)
-			{
-				return (ComboBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<ComboBox>(panel);
 	}
 
 	private Button FindButton(Panel panel)
 	{
+		return this.FindChild<Button>(panel);
+	}
+
+	/// <summary>
+	/// The first direct child of the panel of that type, or null; nested panels are not searched.
+	/// </summary>
+	private T FindChild<T>(Panel panel) where T : Control
+	{
 		foreach (Control control in panel.Controls)
 		{
-			if (control is Button)
+			if (control is T)
 			{
-				return (Button)control;
+				return (T)control;
 			}
 		}
 		return null;
@@ -1693,10 +1680,6 @@ public partial class MainForm : AbstractForm
 	}
 
 	private void ApplySeventhFilter()
-	{
-	}
-
-	private void OnExtraMenuPopup(object sender, EventArgs e)
 	{
 	}
 }
