@@ -23,10 +23,7 @@ public class DriveTests : IDisposable
 
 	private static void WriteSlot(int slot, string memo)
 	{
-		using (FileStream stream = File.Create(EmulatorHdd.SlotPath(slot)))
-		{
-			DiscImage.WriteEmulatorImage(new DiscProject(), stream, memo, new DiscOperation("Build", null));
-		}
+		DiscImage.Build(new DiscProject(), EmulatorHdd.SlotPath(slot), true, memo, new DiscOperation("Build", null));
 	}
 
 	[Fact]

@@ -58,7 +58,6 @@ public class DiscImage
 		public bool IsDirectory;
 		public long Lsn;
 		public long Length;
-		public DateTime Time;
 	}
 
 	private string imagePath;
@@ -180,12 +179,9 @@ public class DiscImage
 		{
 			if (emulator)
 			{
-				WriteEmulatorImage(project, stream, memo, operation);
+				WriteEmulatorHeader(stream, memo);
 			}
-			else
-			{
-				WriteIso(project, stream, operation);
-			}
+			new Writer(project, stream, operation).Write();
 		});
 	}
 
@@ -207,15 +203,6 @@ public class DiscImage
 		operation.Log(DiscOperation.Info, "Image written: " + path + ", " + new FileInfo(path).Length.ToString("N0", CultureInfo.InvariantCulture) + " bytes.");
 	}
 
-	/// <summary>
-	/// The emulator-image bytes (as in an *.emu file or an emulator-HDD slot).
-	/// </summary>
-	public static void WriteEmulatorImage(DiscProject project, Stream output, string memo, DiscOperation operation)
-	{
-		WriteEmulatorHeader(output, memo);
-		WriteIso(project, output, operation);
-	}
-
 	private static void WriteEmulatorHeader(Stream output, string memo)
 	{
 		byte[] header = new byte[EmuHeaderSize];
@@ -223,11 +210,6 @@ public class DiscImage
 		memo = memo ?? "";
 		Encoding.Unicode.GetBytes(memo, 0, Math.Min(memo.Length, MemoLength), header, EmuMagic.Length);
 		output.Write(header, 0, header.Length);
-	}
-
-	public static void WriteIso(DiscProject project, Stream output, DiscOperation operation)
-	{
-		new Writer(project, output, operation).Write();
 	}
 
 	/// <summary>
@@ -936,7 +918,6 @@ public class DiscImage
 				record.Path = path + "/" + (record.IsDirectory ? name : name.Substring(0, name.LastIndexOf(';')));
 				record.Lsn = Get32(dir, at + 2);
 				record.Length = Get32(dir, at + 10);
-				record.Time = new DateTime(1900 + dir[at + 18], dir[at + 19], dir[at + 20], dir[at + 21], dir[at + 22], dir[at + 23]);
 				this.Files.Add(record);
 				if (record.IsDirectory)
 				{
@@ -974,26 +955,6 @@ public class DiscImage
 		return false;
 	}
 
-	/// <summary>
-	/// Sectors of the image, the encrypted ones decrypted.
-	/// </summary>
-	public byte[] ReadSectors(long lsn, int count)
-	{
-		byte[] buffer;
-		using (Stream stream = this.open())
-		{
-			buffer = this.ReadRaw(stream, lsn, count);
-		}
-		for (int i = 0; i < count; i++)
-		{
-			if (this.IsEncrypted(lsn + i))
-			{
-				DiscCipher.DecryptSectors(buffer, i * Sector, 1, lsn + i);
-			}
-		}
-		return buffer;
-	}
-
 	public FileRecord FindFile(string path)
 	{
 		foreach (FileRecord record in this.Files)
@@ -1011,7 +972,19 @@ public class DiscImage
 	/// </summary>
 	public byte[] ReadFile(FileRecord record)
 	{
-		byte[] bytes = this.ReadSectors(record.Lsn, (int)DiscProject.SectorsOf(record.Length));
+		int count = (int)DiscProject.SectorsOf(record.Length);
+		byte[] bytes;
+		using (Stream stream = this.open())
+		{
+			bytes = this.ReadRaw(stream, record.Lsn, count);
+		}
+		for (int i = 0; i < count; i++)
+		{
+			if (this.IsEncrypted(record.Lsn + i))
+			{
+				DiscCipher.DecryptSectors(bytes, i * Sector, 1, record.Lsn + i);
+			}
+		}
 		Array.Resize(ref bytes, (int)record.Length);
 		return bytes;
 	}
