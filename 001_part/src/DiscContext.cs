@@ -1,10 +1,8 @@
-using System;
 using System.Runtime.InteropServices;
 
-// The drive/emulator context a dialog opens; allocated with Module.CreateContext and freed in Cleanup.
+// The drive/emulator context a dialog opens; allocated with Marshal.AllocHGlobal, freed in Cleanup /
+// FreeNativeResources.
 [StructLayout(LayoutKind.Sequential)]
 public struct DiscContext
 {
-	public int DriveCount;
-	public int SelectedDrive;
 }

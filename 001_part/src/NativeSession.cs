@@ -1,10 +1,8 @@
-using System;
 using System.Runtime.InteropServices;
 
 // The state of one running operation that ProgressDialog follows.
 [StructLayout(LayoutKind.Sequential)]
 public struct NativeSession
 {
-	public int Id;
 	public int AbortRequested;
 }
