@@ -1463,8 +1463,6 @@ public partial class ImageInfoDialog : AbstractForm
 		{
 			check.Checked = false;
 		}
-		this.labelUpdaterVersion.Visible = false;
-		this.labelUpdaterVersion_Title.Visible = false;
 		this.panelIcons.Controls.Clear();
 		this.mExtraInfoTbox.Text = "";
 		this.image = null;
@@ -1600,14 +1598,13 @@ public partial class ImageInfoDialog : AbstractForm
 		});
 	}
 
-	private bool RunOperation(DiscOperation operation)
+	private void RunOperation(DiscOperation operation)
 	{
 		operation.Start();
 		using (ProgressDialog dialog = new ProgressDialog(operation))
 		{
 			dialog.ShowDialog(this);
 		}
-		return operation.Succeeded;
 	}
 
 	private unsafe void FreeNativeResources()
