@@ -757,11 +757,8 @@ public partial class BuildStartDialog : AbstractForm
     unsafe private void Cleanup()
     {
         timer.Stop();
-        if (this.driveIds != null)
-        {
-            Module.FreeMemory(this.driveIds);
-            this.driveIds = null;
-        }
+        Module.FreeMemory(this.driveIds);
+        this.driveIds = null;
         Marshal.FreeHGlobal((IntPtr)this.discContext);
         this.discContext = null;
     }
