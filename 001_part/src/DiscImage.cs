@@ -227,7 +227,6 @@ public class DiscImage
 		private readonly Dictionary<DiscEntry, long> dirSize = new Dictionary<DiscEntry, long>();
 		private readonly List<long[]> ranges = new List<long[]>();
 		private long pathTableSize;
-		private long pathTableSectors;
 		private long lPathLsn;
 		private long mPathLsn;
 		private long volumeSectors;
@@ -370,10 +369,10 @@ public class DiscImage
 			{
 				this.pathTableSize += 8 + Padded(Identifier(dir).Length);
 			}
-			this.pathTableSectors = DiscProject.SectorsOf(this.pathTableSize);
+			long pathTableSectors = DiscProject.SectorsOf(this.pathTableSize);
 			this.lPathLsn = this.image.UsedSectors();
-			this.mPathLsn = this.lPathLsn + this.pathTableSectors;
-			long next = this.mPathLsn + this.pathTableSectors;
+			this.mPathLsn = this.lPathLsn + pathTableSectors;
+			long next = this.mPathLsn + pathTableSectors;
 			foreach (DiscEntry dir in this.dirs)
 			{
 				this.dirLsn[dir] = next;
