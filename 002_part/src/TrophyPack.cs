@@ -19,7 +19,7 @@ public class TrophyPack
 	/// <summary>ToXml's text language for no text at all.</summary>
 	public const int NoText = -3;
 
-	private static readonly byte[] Magic = Encoding.ASCII.GetBytes("TPAK");
+	private const string Magic = "TPAK";
 
 	public GameRecord Game = new GameRecord();
 	public List<Segment> Groups = new List<Segment>();
@@ -198,7 +198,7 @@ public class TrophyPack
 		string temp = fileName + ".tmp";
 		using (BinaryWriter writer = new BinaryWriter(File.Create(temp)))
 		{
-			writer.Write(Magic);
+			writer.Write(Encoding.ASCII.GetBytes(Magic));
 			writer.Write((ushort)version);
 			writer.Write((ushort)entries.Count);
 			long position = 8 + 20 * entries.Count;
@@ -239,7 +239,7 @@ public class TrophyPack
 		TrophyPack pack = new TrophyPack();
 		using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
 		{
-			if (Encoding.ASCII.GetString(reader.ReadBytes(4)) != "TPAK")
+			if (Encoding.ASCII.GetString(reader.ReadBytes(Magic.Length)) != Magic)
 			{
 				throw new FormatException(fileName + " is no trophy pack file.");
 			}
