@@ -2834,7 +2834,7 @@ public partial class TrophyFileDialog : AbstractForm
 			{
 				long length, offset;
 				string path;
-				if (pack.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+				if (pack.GetIcon(id, out length, out offset, out path))
 				{
 					AddFileRow(Module.FileIdToName(id), (id < 38) ? "Trophy Set Icon" : ((id < 632) ? "Group Icon" : "Trophy Icon"), path, (path == null) ? offset.ToString() : "", (path == null) ? length.ToString() : "");
 				}
@@ -2930,7 +2930,7 @@ public partial class TrophyFileDialog : AbstractForm
 		string file = currentFileName;
 		long length, offset;
 		string path;
-		if (pack.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+		if (pack.GetIcon(id, out length, out offset, out path))
 		{
 			Image image = pack.GetIconRecord(id).GetImage(id + "|" + path + "|" + offset + "|" + length + "|" + file, delegate { return TrophyPack.ReadIcon(file, length, offset, path); });
 			if (image != null)

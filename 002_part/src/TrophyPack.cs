@@ -38,11 +38,15 @@ public class TrophyPack
 		return list;
 	}
 
+	/// <summary>
+	/// Gets the icon of file id: a file path, or a length and an offset in the pack file; false
+	/// when there is none.
+	/// </summary>
 	public bool GetIcon(int id, out long length, out long offset, out string path)
 	{
 		length = offset = 0L;
 		path = null;
-		return this.AccessIcon(id, false, ref length, ref offset, ref path);
+		return this.AccessIcon(id, false, ref length, ref offset, ref path) && (path != null || length > 0);
 	}
 
 	/// <summary>
@@ -58,7 +62,7 @@ public class TrophyPack
 	{
 		long length, offset;
 		string path;
-		return this.GetIcon(id, out length, out offset, out path) && (path != null || length > 0);
+		return this.GetIcon(id, out length, out offset, out path);
 	}
 
 	/// <summary>
@@ -190,7 +194,7 @@ public class TrophyPack
 		{
 			long length, offset;
 			string path;
-			if ((version != 256 || id < 38 || id >= 632) && this.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+			if ((version != 256 || id < 38 || id >= 632) && this.GetIcon(id, out length, out offset, out path))
 			{
 				entries[id] = ReadIcon(oldFile, length, offset, path);
 			}
