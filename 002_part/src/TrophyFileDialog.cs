@@ -167,7 +167,6 @@ public partial class TrophyFileDialog : AbstractForm
 			languageTabs[i] = new TabPage(Module.LanguageNames[i]);
 			contextMenuLang.MenuItems.Add(new MenuItem(Module.LanguageNames[i], new EventHandler(menuItemLang_Click)));
 		}
-		comboPageTLang.Items.AddRange(Module.LanguageNames);
 		comboPageSLang.Items.Add("Default");
 		comboPageSLang.Items.AddRange(Module.LanguageNames);
 		lastDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -2728,15 +2727,11 @@ public partial class TrophyFileDialog : AbstractForm
 	}
 
 	/// <summary>
-	/// Brings the page in line with the current item and language: the name and detail boxes and
-	/// the hidden language combo.
+	/// Brings the name and detail boxes in line with the current item and language.
 	/// </summary>
 	private void UpdatePageControls()
 	{
 		UpdateNameDetail();
-		langComboUpdating = true;
-		comboPageTLang.SelectedIndex = (currentLanguage >= 0) ? currentLanguage : -1;
-		langComboUpdating = false;
 	}
 
 	/// <summary>
