@@ -19,7 +19,7 @@ public class TrophyPack
 	/// <summary>ToXml's text language for no text at all.</summary>
 	public const int NoText = -3;
 
-	private static readonly byte[] Magic = Encoding.ASCII.GetBytes("TPAK");
+	private const string Magic = "TPAK";
 
 	public GameRecord Game = new GameRecord();
 	public List<Segment> Groups = new List<Segment>();
@@ -38,11 +38,15 @@ public class TrophyPack
 		return list;
 	}
 
+	/// <summary>
+	/// Gets the icon of file id: a file path, or a length and an offset in the pack file; false
+	/// when there is none.
+	/// </summary>
 	public bool GetIcon(int id, out long length, out long offset, out string path)
 	{
 		length = offset = 0L;
 		path = null;
-		return this.AccessIcon(id, false, ref length, ref offset, ref path);
+		return this.AccessIcon(id, false, ref length, ref offset, ref path) && (path != null || length > 0);
 	}
 
 	/// <summary>
@@ -58,7 +62,7 @@ public class TrophyPack
 	{
 		long length, offset;
 		string path;
-		return this.GetIcon(id, out length, out offset, out path) && (path != null || length > 0);
+		return this.GetIcon(id, out length, out offset, out path);
 	}
 
 	/// <summary>
@@ -190,7 +194,7 @@ public class TrophyPack
 		{
 			long length, offset;
 			string path;
-			if ((version != 256 || id < 38 || id >= 632) && this.GetIcon(id, out length, out offset, out path) && (path != null || length > 0))
+			if ((version != 256 || id < 38 || id >= 632) && this.GetIcon(id, out length, out offset, out path))
 			{
 				entries[id] = ReadIcon(oldFile, length, offset, path);
 			}
@@ -198,7 +202,7 @@ public class TrophyPack
 		string temp = fileName + ".tmp";
 		using (BinaryWriter writer = new BinaryWriter(File.Create(temp)))
 		{
-			writer.Write(Magic);
+			writer.Write(Encoding.ASCII.GetBytes(Magic));
 			writer.Write((ushort)version);
 			writer.Write((ushort)entries.Count);
 			long position = 8 + 20 * entries.Count;
@@ -239,7 +243,7 @@ public class TrophyPack
 		TrophyPack pack = new TrophyPack();
 		using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
 		{
-			if (Encoding.ASCII.GetString(reader.ReadBytes(4)) != "TPAK")
+			if (Encoding.ASCII.GetString(reader.ReadBytes(Magic.Length)) != Magic)
 			{
 				throw new FormatException(fileName + " is no trophy pack file.");
 			}
