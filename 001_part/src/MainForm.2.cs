@@ -29,7 +29,6 @@ public partial class MainForm : AbstractForm
 				listView.Columns.Add(column.Text, column.Width, column.TextAlign);
 			}
 		}
-		this.suppressLevelLoad = true;
 		this.comboDiscType.Items.AddRange(DiscTypeInfo.All);
 		this.comboFsType.Items.AddRange(FsTypeNames);
 		this.comboFsType.Enabled = true;
@@ -39,7 +38,6 @@ public partial class MainForm : AbstractForm
 			this.comboNumContentVideo.Items.Add(num.ToString());
 			this.levelCombo.Items.Add(num.ToString());
 		}
-		this.suppressLevelLoad = false;
 		this.OnViewTabChanged(null, EventArgs.Empty);
 		this.LoadPages(false, true);
 		this.UpdateStatus();
@@ -1264,14 +1262,13 @@ public partial class MainForm : AbstractForm
 	/// File > New Project. With confirm set, unsaved changes are only discarded after a Yes. The
 	/// start-up call leaves the view refresh to the constructor.
 	/// </summary>
-	private bool LoadPages(bool confirm, bool startUp)
+	private void LoadPages(bool confirm, bool startUp)
 	{
 		if (confirm && this.IsDirty() && MessageBox.Show(this, "Discard the unsaved changes?", "New Project", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
 		{
-			return false;
+			return;
 		}
 		this.ShowProject(new DiscProject(), null, startUp);
-		return true;
 	}
 
 	/// <summary>
