@@ -130,17 +130,7 @@ public partial class MainForm : AbstractForm
 	private TreeNode FindTreeNode(ListViewItem item)
 	{
 		DiscEntry entry = (DiscEntry)item.Tag;
-		if (entry.IsDirectory && this.navTree.SelectedNode != null)
-		{
-			foreach (TreeNode node in this.navTree.SelectedNode.Nodes)
-			{
-				if (node.Text == entry.Name)
-				{
-					return node;
-				}
-			}
-		}
-		return null;
+		return entry.IsDirectory ? this.FindNodeByPath(entry.DiscPath) : null;
 	}
 
 	private string[] SelectedNames()
