@@ -162,7 +162,7 @@ public class BuildTests : IDisposable
 			Private.Get<TextBox>(form, "tboxDiscName1").Text = "ABCD";
 			Private.Get<TextBox>(form, "tboxDiscName2").Text = "12345";
 			Private.Get<TextBox>(form, "tboxVolName").Text = "VOL";
-			Private.Call(form, "StoreBuildValues");
+			Private.Call(form, "StoreVolume");
 			List<string> errors = new List<string>();
 			Private.Call(form, "CheckProject", errors, new List<string>());
 			Assert.Empty(errors);

@@ -1349,6 +1349,15 @@ public partial class MainForm : AbstractForm
 		this.project.Region = this.tboxRegion.Text;
 		this.project.VolumeId = this.tboxVolName.Text;
 		this.project.VolumeTimestamp = this.datetimeFs.Value;
+		string areas = "";
+		foreach (CheckBox check in new CheckBox[] { this.checkLicenseAll, this.checkLicenseLa, this.checkLicenseCh, this.checkLicenseRs, this.checkLicenseAs, this.checkLicenseAu, this.checkLicenseEu, this.checkLicenseUc, this.checkLicenseJp })
+		{
+			if (check.Checked)
+			{
+				areas += " " + check.Text;
+			}
+		}
+		this.project.LicenseAreas = areas.Trim();
 	}
 
 	private void SaveDocumentAs()

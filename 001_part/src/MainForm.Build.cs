@@ -15,7 +15,7 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private void ApplyFirstFilter()
 	{
-		this.StoreBuildValues();
+		this.StoreVolume();
 		List<string> errors = new List<string>();
 		List<string> warnings = new List<string>();
 		this.CheckProject(errors, warnings);
@@ -52,23 +52,6 @@ public partial class MainForm : AbstractForm
 				}
 			}
 		}
-	}
-
-	/// <summary>
-	/// The Volume-tab values a build needs in the project.
-	/// </summary>
-	private void StoreBuildValues()
-	{
-		this.StoreVolume();
-		List<string> areas = new List<string>();
-		foreach (CheckBox check in new CheckBox[] { this.checkLicenseAll, this.checkLicenseLa, this.checkLicenseCh, this.checkLicenseRs, this.checkLicenseAs, this.checkLicenseAu, this.checkLicenseEu, this.checkLicenseUc, this.checkLicenseJp })
-		{
-			if (check.Checked)
-			{
-				areas.Add(check.Text);
-			}
-		}
-		this.project.LicenseAreas = string.Join(" ", areas.ToArray());
 	}
 
 	/// <summary>
