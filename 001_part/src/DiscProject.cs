@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 /// <summary>
@@ -290,8 +291,7 @@ public class DiscProject
 			value.ReadXml(setup);
 			project.Setups[setup.GetAttribute("Kind")] = value;
 		}
-		List<DiscEntry> files = new List<DiscEntry>();
-		project.ReadEntries(Child(top, "Tree"), project.Root, files);
+		project.ReadEntries(Child(top, "Tree"), project.Root);
 		foreach (XmlElement item in Child(top, "Layout").GetElementsByTagName("Item"))
 		{
 			DiscEntry file = project.FindEntry(item.GetAttribute("Path"));
@@ -301,7 +301,7 @@ public class DiscProject
 			}
 			project.Layout.Add(file);
 		}
-		if (project.Layout.Count != files.Count)
+		if (project.Layout.Count != project.Root.AllFiles().Count())
 		{
 			throw new InvalidDataException("The layout does not list every file.");
 		}
@@ -309,7 +309,7 @@ public class DiscProject
 		return project;
 	}
 
-	private void ReadEntries(XmlElement element, DiscEntry dir, List<DiscEntry> files)
+	private void ReadEntries(XmlElement element, DiscEntry dir)
 	{
 		foreach (XmlNode node in element.ChildNodes)
 		{
@@ -325,7 +325,7 @@ public class DiscProject
 			dir.Children.Add(entry);
 			if (entry.IsDirectory)
 			{
-				this.ReadEntries(child, entry, files);
+				this.ReadEntries(child, entry);
 				continue;
 			}
 			entry.HostPath = child.GetAttribute("HostPath");
@@ -335,7 +335,6 @@ public class DiscProject
 			entry.AddressLocked = child.GetAttribute("AddressLocked") == "1";
 			entry.ReservedSize = long.Parse(child.GetAttribute("ReservedSize"), CultureInfo.InvariantCulture);
 			entry.FixedLsn = long.Parse(child.GetAttribute("FixedLsn"), CultureInfo.InvariantCulture);
-			files.Add(entry);
 		}
 	}
 
