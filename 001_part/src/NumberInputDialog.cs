@@ -13,6 +13,7 @@ public class NumberInputDialog : AbstractForm
 	private Button buttonOk;
 	private Button buttonCancel;
 	private long minimum;
+	private long value;
 
 	public NumberInputDialog(string caption, string prompt, long value, long minimum)
 	{
@@ -23,11 +24,6 @@ public class NumberInputDialog : AbstractForm
 		this.minimum = minimum;
 	}
 
-	public long Value
-	{
-		get { return long.Parse(this.tboxValue.Text.Trim()); }
-	}
-
 	/// <summary>
 	/// Shows the dialog; true with the number when OK was pressed.
 	/// </summary>
@@ -35,15 +31,14 @@ public class NumberInputDialog : AbstractForm
 	{
 		NumberInputDialog dialog = new NumberInputDialog(caption, prompt, value, minimum);
 		bool ok = dialog.ShowDialog(owner) == DialogResult.OK;
-		result = ok ? dialog.Value : value;
+		result = ok ? dialog.value : value;
 		dialog.Dispose();
 		return ok;
 	}
 
 	private void OnOkClick(object sender, EventArgs e)
 	{
-		long value;
-		if (!long.TryParse(this.tboxValue.Text.Trim(), out value) || value < this.minimum)
+		if (!long.TryParse(this.tboxValue.Text.Trim(), out this.value) || this.value < this.minimum)
 		{
 			this.ShowError(this.Text, "Enter a whole number from " + this.minimum + ".");
 			return;
