@@ -29,7 +29,6 @@ public partial class MainForm : AbstractForm
 				listView.Columns.Add(column.Text, column.Width, column.TextAlign);
 			}
 		}
-		this.suppressLevelLoad = true;
 		this.comboDiscType.Items.AddRange(DiscTypeInfo.All);
 		this.comboFsType.Items.AddRange(FsTypeNames);
 		this.comboFsType.Enabled = true;
@@ -39,7 +38,6 @@ public partial class MainForm : AbstractForm
 			this.comboNumContentVideo.Items.Add(num.ToString());
 			this.levelCombo.Items.Add(num.ToString());
 		}
-		this.suppressLevelLoad = false;
 		this.OnViewTabChanged(null, EventArgs.Empty);
 		this.LoadPages(false, true);
 		this.UpdateStatus();
@@ -473,8 +471,15 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
+	/// <summary>
+	/// Setup Trophy (debug): the trophy pack editor.
+	/// </summary>
 	private void PlaceholderStepB()
 	{
+		using (TrophyFileDialog trophyFileDialog = new TrophyFileDialog())
+		{
+			trophyFileDialog.ShowDialog(this);
+		}
 	}
 
 	private void PlaceholderStepC()
@@ -1257,14 +1262,13 @@ public partial class MainForm : AbstractForm
 	/// File > New Project. With confirm set, unsaved changes are only discarded after a Yes. The
 	/// start-up call leaves the view refresh to the constructor.
 	/// </summary>
-	private bool LoadPages(bool confirm, bool startUp)
+	private void LoadPages(bool confirm, bool startUp)
 	{
 		if (confirm && this.IsDirty() && MessageBox.Show(this, "Discard the unsaved changes?", "New Project", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
 		{
-			return false;
+			return;
 		}
 		this.ShowProject(new DiscProject(), null, startUp);
-		return true;
 	}
 
 	/// <summary>
@@ -1345,6 +1349,15 @@ public partial class MainForm : AbstractForm
 		this.project.Region = this.tboxRegion.Text;
 		this.project.VolumeId = this.tboxVolName.Text;
 		this.project.VolumeTimestamp = this.datetimeFs.Value;
+		string areas = "";
+		foreach (CheckBox check in new CheckBox[] { this.checkLicenseAll, this.checkLicenseLa, this.checkLicenseCh, this.checkLicenseRs, this.checkLicenseAs, this.checkLicenseAu, this.checkLicenseEu, this.checkLicenseUc, this.checkLicenseJp })
+		{
+			if (check.Checked)
+			{
+				areas += " " + check.Text;
+			}
+		}
+		this.project.LicenseAreas = areas.Trim();
 	}
 
 	private void SaveDocumentAs()
@@ -1607,47 +1620,34 @@ public partial class MainForm : AbstractForm
 
 	private CheckBox FindCheckBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is CheckBox)
-			{
-				return (CheckBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<CheckBox>(panel);
 	}
 
 	private Label FindLabel(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is Label)
-			{
-				return (Label)control;
-			}
-		}
-		return null;
+		return this.FindChild<Label>(panel);
 	}
 
 	private ComboBox FindComboBox(Panel panel)
 	{
-		foreach (Control control in panel.Controls)
-		{
-			if (control is ComboBox)
-			{
-				return (ComboBox)control;
-			}
-		}
-		return null;
+		return this.FindChild<ComboBox>(panel);
 	}
 
 	private Button FindButton(Panel panel)
 	{
+		return this.FindChild<Button>(panel);
+	}
+
+	/// <summary>
+	/// The first direct child of the panel of that type, or null; nested panels are not searched.
+	/// </summary>
+	private T FindChild<T>(Panel panel) where T : Control
+	{
 		foreach (Control control in panel.Controls)
 		{
-			if (control is Button)
+			if (control is T)
 			{
-				return (Button)control;
+				return (T)control;
 			}
 		}
 		return null;

@@ -15,7 +15,7 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private void ApplyFirstFilter()
 	{
-		this.StoreBuildValues();
+		this.StoreVolume();
 		List<string> errors = new List<string>();
 		List<string> warnings = new List<string>();
 		this.CheckProject(errors, warnings);
@@ -36,29 +36,22 @@ public partial class MainForm : AbstractForm
 			{
 				return;
 			}
-			if (dialog.IsEmuHddTabSelected() || dialog.IsBurnChecked())
+			// An HDD slot holds the emulator-image bytes, so the build writes its file; an ISO may
+			// then be burnt to the chosen drive.
+			int slot = dialog.GetEmuHddImageNumber();
+			string path = (slot >= 0) ? EmulatorHdd.SlotPath(slot) : dialog.GetImagePath();
+			if (this.RunOperation(this.CreateBuildOperation(path, !dialog.IsIsoTabSelected(), dialog.GetMemo())))
 			{
-				throw new NotImplementedException("Drives, burning and the BD emulator HDD");
-			}
-			this.RunOperation(this.CreateBuildOperation(dialog.GetImagePath(), !dialog.IsIsoTabSelected(), dialog.GetMemo()));
-		}
-	}
-
-	/// <summary>
-	/// The Volume-tab values a build needs in the project.
-	/// </summary>
-	private void StoreBuildValues()
-	{
-		this.StoreVolume();
-		List<string> areas = new List<string>();
-		foreach (CheckBox check in new CheckBox[] { this.checkLicenseAll, this.checkLicenseLa, this.checkLicenseCh, this.checkLicenseRs, this.checkLicenseAs, this.checkLicenseAu, this.checkLicenseEu, this.checkLicenseUc, this.checkLicenseJp })
-		{
-			if (check.Checked)
-			{
-				areas.Add(check.Text);
+				if (slot >= 0 && dialog.IsDefaultImageChecked())
+				{
+					EmulatorHdd.SetDefault(slot);
+				}
+				if (dialog.IsIsoTabSelected() && dialog.IsBurnChecked())
+				{
+					this.RunBurn(path, OpticalDrive.Find(dialog.GetDriveName()), dialog.IsVerifyChecked());
+				}
 			}
 		}
-		this.project.LicenseAreas = string.Join(" ", areas.ToArray());
 	}
 
 	/// <summary>
