@@ -54,6 +54,26 @@ public class ProjectDocumentTests
 	}
 
 	[Fact]
+	public void AnEmptyTitleIdOpensEmpty()
+	{
+		string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dproj");
+		try
+		{
+			using (MainForm form = new MainForm())
+			{
+				Assert.True((bool)Private.Call(form, "WriteDocument", path));
+				Private.Call(form, "NewDocument", path);
+				Assert.Equal("", Private.Get<TextBox>(form, "tboxDiscName1").Text);
+				Assert.Equal("", Private.Get<TextBox>(form, "tboxDiscName2").Text);
+			}
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
+	[Fact]
 	public void AForeignFileIsNotAProject()
 	{
 		string path = Path.GetTempFileName();

@@ -1305,8 +1305,9 @@ public partial class MainForm : AbstractForm
 		this.project = discProject;
 		this.SuppressUpdates();
 		this.comboDiscType.SelectedIndex = discProject.DiscType;
-		this.tboxDiscName1.Text = (discProject.TitleId.Length > 4) ? discProject.TitleId.Substring(0, 4) : discProject.TitleId;
-		this.tboxDiscName2.Text = (discProject.TitleId.Length > 5) ? discProject.TitleId.Substring(5) : "";
+		int dash = discProject.TitleId.IndexOf('-');
+		this.tboxDiscName1.Text = (dash < 0) ? discProject.TitleId : discProject.TitleId.Substring(0, dash);
+		this.tboxDiscName2.Text = (dash < 0) ? "" : discProject.TitleId.Substring(dash + 1);
 		this.labelDiscName.Text = discProject.TitleId;
 		this.tboxDiscVersion.Text = discProject.DiscVersion;
 		this.datetimeMdi.Value = discProject.DiscDate;
