@@ -94,12 +94,12 @@ public class SystemFile
 
 	public void SetText(string key, string text)
 	{
-		this.Get(key, FormatUtf8).Text = text;
+		this.Get(key).Text = text;
 	}
 
 	public void SetNumber(string key, int number)
 	{
-		this.Get(key, FormatInt32).Number = number;
+		this.Get(key).Number = number;
 	}
 
 	public void Remove(string key)
@@ -107,7 +107,10 @@ public class SystemFile
 		this.parameters.Remove(key);
 	}
 
-	private Param Get(string key, ushort format)
+	/// <summary>
+	/// The parameter of a known key, added with the key's format and max length when absent.
+	/// </summary>
+	private Param Get(string key)
 	{
 		Param param;
 		if (!this.parameters.TryGetValue(key, out param))
@@ -115,8 +118,8 @@ public class SystemFile
 			object[] known = Known(key);
 			param = new Param();
 			param.Key = key;
-			param.Format = (known != null) ? (ushort)known[2] : format;
-			param.MaxLength = (known != null) ? (int)known[3] : 4;
+			param.Format = (ushort)known[2];
+			param.MaxLength = (int)known[3];
 			this.parameters.Add(key, param);
 		}
 		return param;
