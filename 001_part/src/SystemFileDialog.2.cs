@@ -124,7 +124,6 @@ public partial class SystemFileDialog : AbstractForm
 		this.regionMask = file.GetNumber("REGION_DENY", 0);
 		this.tboxRegion.Text = this.RegionText();
 		this.comboTitleLang.SelectedIndex = 0;
-		this.ShowTitleLang();
 		this.updating = false;
 		this.StoreControls();
 	}
@@ -254,14 +253,6 @@ public partial class SystemFileDialog : AbstractForm
 	private string TitleLangKey()
 	{
 		return "TITLE_" + this.comboTitleLang.SelectedIndex.ToString("00");
-	}
-
-	private void ShowTitleLang()
-	{
-		bool updating = this.updating;
-		this.updating = true;
-		this.tboxTitleLang.Text = (this.sysFile.GetText(this.TitleLangKey()) ?? "").Replace("\n", "\r\n");
-		this.updating = updating;
 	}
 
 	private string RegionText()
@@ -515,12 +506,15 @@ public partial class SystemFileDialog : AbstractForm
 		this.Changed();
 	}
 
+	/// <summary>
+	/// Shows the title of the chosen language.
+	/// </summary>
 	private void comboTitleLang_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		if (this.sysFile != null)
-		{
-			this.ShowTitleLang();
-		}
+		bool updating = this.updating;
+		this.updating = true;
+		this.tboxTitleLang.Text = (this.sysFile.GetText(this.TitleLangKey()) ?? "").Replace("\n", "\r\n");
+		this.updating = updating;
 	}
 
 	private void tboxTitleLang_TextChanged(object sender, EventArgs e)
