@@ -589,18 +589,43 @@ public partial class SystemFileDialog : AbstractForm
 		Control control = null;
 		switch (key)
 		{
-		case "TITLE_ID": control = this.tboxDiscName1; break;
-		case "TITLE": control = this.tboxTitle; break;
-		case "VERSION": control = this.tboxVersion; break;
-		case "APP_VER": control = this.tboxAppVer; break;
-		case "PARENTAL_LEVEL": control = this.comboParental; break;
-		case "RESOLUTION": control = this.check1080; break;
-		case "SOUND_FORMAT": control = this.check71ch; break;
-		case "ATTRIBUTE": control = this.checkPremo; break;
-		case "PS3_SYSTEM_VER": control = this.buttonPs3SystemVer; break;
-		case "TARGET_APP_VER": control = this.tboxTargetAppVer; break;
-		case "REGION_DENY": control = this.checkRegion; break;
-		case "CATEGORY": case "BOOTABLE": control = this.gboxCat; break;
+		case "TITLE_ID":
+			control = this.tboxDiscName1;
+			break;
+		case "TITLE":
+			control = this.tboxTitle;
+			break;
+		case "VERSION":
+			control = this.tboxVersion;
+			break;
+		case "APP_VER":
+			control = this.tboxAppVer;
+			break;
+		case "PARENTAL_LEVEL":
+			control = this.comboParental;
+			break;
+		case "RESOLUTION":
+			control = this.check1080;
+			break;
+		case "SOUND_FORMAT":
+			control = this.check71ch;
+			break;
+		case "ATTRIBUTE":
+			control = this.checkPremo;
+			break;
+		case "PS3_SYSTEM_VER":
+			control = this.buttonPs3SystemVer;
+			break;
+		case "TARGET_APP_VER":
+			control = this.tboxTargetAppVer;
+			break;
+		case "REGION_DENY":
+			control = this.checkRegion;
+			break;
+		case "CATEGORY":
+		case "BOOTABLE":
+			control = this.gboxCat;
+			break;
 		}
 		int index = Array.FindIndex(TitleLanguages, name => "TITLE_" + name.Substring(0, 2) == key);
 		if (index >= 0)
