@@ -80,7 +80,14 @@ public class OpticalDrive
 
 	public static OpticalDrive Find(string name)
 	{
-		return All().Find(drive => drive.Name == name);
+		foreach (OpticalDrive drive in All())
+		{
+			if (drive.Name == name)
+			{
+				return drive;
+			}
+		}
+		return null;
 	}
 
 	private string TypeFile

@@ -19,6 +19,8 @@ public class DirectoryTabTests : IDisposable
 		File.WriteAllBytes(Path.Combine(this.host, "DATA", "a.bin"), new byte[3000]);
 		File.WriteAllBytes(Path.Combine(this.host, "DATA", "SUB", "b.bin"), new byte[10]);
 		File.WriteAllBytes(Path.Combine(this.host, "top.txt"), new byte[100]);
+		File.SetLastWriteTime(Path.Combine(this.host, "DATA", "a.bin"), new DateTime(2021, 3, 4, 5, 6, 7));
+		File.SetLastWriteTime(Path.Combine(this.host, "top.txt"), new DateTime(2022, 11, 12, 13, 14, 15));
 		this.form.Show();
 		Private.Get<TabControl>(this.form, "mainTabs").SelectedIndex = 1;
 		this.Drop("OnDirListDragDrop", Path.Combine(this.host, "DATA"), Path.Combine(this.host, "top.txt"));
@@ -86,7 +88,7 @@ public class DirectoryTabTests : IDisposable
 	public void DroppedFoldersComeInWithTheirContentsOnTheListOrOnATreeNode()
 	{
 		Assert.Equal(new string[] { "DATA", "top.txt" }, new string[] { this.List.Items[0].Text, this.List.Items[1].Text });
-		Assert.Equal(new string[] { "top.txt", "100", this.Row("top.txt")[2], "1", "21", "21" }, this.Row("top.txt"));
+		Assert.Equal(new string[] { "top.txt", "100", "2022-11-12 13:14:15", "1", "21", "21" }, this.Row("top.txt"));
 		Assert.Equal("SUB", this.Tree.Nodes[0].Nodes[0].Nodes[0].Text);
 		Assert.Equal("/DATA/SUB/b.bin", this.Project.Layout[0].DiscPath);
 		Assert.Contains(" *", this.form.Text);
@@ -101,7 +103,7 @@ public class DirectoryTabTests : IDisposable
 	{
 		this.Tree.SelectedNode = this.Tree.Nodes[0].Nodes[0];
 		Assert.Equal(new string[] { "SUB" }, this.Row("SUB"));
-		Assert.Equal(new string[] { "a.bin", "3000", this.Row("a.bin")[2], "2", "19", "20" }, this.Row("a.bin"));
+		Assert.Equal(new string[] { "a.bin", "3000", "2021-03-04 05:06:07", "2", "19", "20" }, this.Row("a.bin"));
 		this.Select("SUB");
 		Private.Call(this.form, "OnListSelectionChanged", this.List, EventArgs.Empty);
 		Assert.Equal("SUB", this.Tree.SelectedNode.Text);

@@ -98,7 +98,7 @@ public class ImageInfoTests : IDisposable
 			Assert.Equal("2023/11/30", text("labelDiscDate"));
 			Assert.Equal("INFODISC", text("labelVolumeId"));
 			Assert.Equal("2023/12/01 08:09:10", text("labelVolumeTs"));
-			long sectors = DiscImage.Read(path).VolumeSectors;
+			long sectors = BitConverter.ToUInt32(File.ReadAllBytes(path), DiscImage.EmuHeaderSize + 16 * 2048 + 80);
 			Assert.Equal(string.Format("{0:N0} ({1:N0} bytes)", sectors, sectors * 2048), text("labelNumSectors"));
 			Assert.True(Private.Get<CheckBox>(dialog, "checkIso").Checked);
 			Assert.False(Private.Get<CheckBox>(dialog, "checkJol").Checked || Private.Get<CheckBox>(dialog, "checkUdf1").Checked || Private.Get<CheckBox>(dialog, "checkUdf2").Checked);
@@ -139,7 +139,7 @@ public class ImageInfoTests : IDisposable
 		using (ImageInfoDialog dialog = new ImageInfoDialog(path))
 		{
 			Assert.True(Run((DiscOperation)Private.Call(dialog, "CreateVerifyOperation")).Succeeded);
-			long sectors = DiscImage.Read(path).VolumeSectors;
+			long sectors = BitConverter.ToUInt32(File.ReadAllBytes(path), 16 * 2048 + 80);
 			using (FileStream stream = new FileStream(path, FileMode.Open))
 			{
 				stream.Position = 16 * 2048 + 80;

@@ -65,7 +65,7 @@ public class LayoutTabTests : IDisposable
 		Assert.Equal(this.Rows("topList"), this.Rows("topSubList"));
 		Assert.Equal(this.Rows("bottomList"), this.Rows("bottomSubList"));
 		this.project.Layout.Reverse();
-		Private.Call(this.form, "OnFourthFilterClick", null, EventArgs.Empty);
+		Private.Call(this.form, "OnRefreshViewClick", null, EventArgs.Empty);
 		Assert.Equal("/D@18 /B@19 /A@21", this.Rows("topList"));
 		this.Check("checkLayoutSplitLayer", false);
 		Assert.Equal("Files in Layer0 and Layer1", Private.Get<GroupBox>(this.form, "gboxLayoutLeft").Text);

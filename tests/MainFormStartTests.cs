@@ -9,7 +9,7 @@ public class MainFormStartTests
 	{
 		using (MainForm form = new MainForm())
 		{
-			Assert.Equal("Untitled - Disc Image Generator", form.Text);
+			Assert.Equal("Untitled - Disc Tool", form.Text);
 			Assert.Equal(0, Private.Get<TabControl>(form, "mainTabs").SelectedIndex);
 			Assert.True(Private.Get<MenuItem>(form, "viewItemOne").Checked);
 			ComboBox discType = Private.Get<ComboBox>(form, "comboDiscType");

@@ -26,13 +26,13 @@ public class ProjectDocumentTests
 				Private.Call(form, "SetFlag", 2u);
 				Private.Get<ComboBox>(form, "comboNumPkg").SelectedIndex = 2;
 				Private.Call(form, "ClearFlag", 8u);
-				Assert.EndsWith("Untitled * - Disc Image Generator", form.Text);
+				Assert.EndsWith("Untitled * - Disc Tool", form.Text);
 				Assert.True((bool)Private.Call(form, "WriteDocument", path));
 			}
 			using (MainForm form = new MainForm())
 			{
 				Private.Call(form, "NewDocument", path);
-				Assert.Equal(Path.GetFileName(path) + " - Disc Image Generator", form.Text);
+				Assert.Equal(Path.GetFileName(path) + " - Disc Tool", form.Text);
 				Assert.Equal(1, Private.Get<ComboBox>(form, "comboDiscType").SelectedIndex);
 				Assert.Equal("BD-ROM DL (50GB)", Private.Get<Label>(form, "labelDiscType").Text);
 				Assert.Equal("12345", Private.Get<TextBox>(form, "tboxDiscName2").Text);

@@ -127,7 +127,7 @@ public class SystemFileTests
 			Private.Call(dialog, "menuDefaultFile_Click", Private.Get<MenuItem>(dialog, "menuIcon0Default"), EventArgs.Empty);
 			Private.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
 			dialog.Dispose();
-			Assert.EndsWith("* - Disc Image Generator", form.Text);
+			Assert.EndsWith("* - Disc Tool", form.Text);
 
 			string path = Path.Combine(dir, "game.dproj");
 			Private.Get<DiscProject>(form, "project").Save(path);

@@ -507,7 +507,7 @@ public class DiscImage
 			PutText(pvd, 190, 128, "");
 			PutText(pvd, 318, 128, p.Producer);
 			PutText(pvd, 446, 128, "");
-			PutText(pvd, 574, 128, "DISC IMAGE GENERATOR");
+			PutText(pvd, 574, 128, "DISC TOOL");
 			PutText(pvd, 702, 37, p.Copyright);
 			PutText(pvd, 739, 37, "");
 			PutText(pvd, 776, 37, "");

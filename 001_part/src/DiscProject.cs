@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Xml;
 
 /// <summary>
@@ -301,7 +300,7 @@ public class DiscProject
 			}
 			project.Layout.Add(file);
 		}
-		if (project.Layout.Count != project.Root.AllFiles().Count())
+		if (project.Layout.Count != new List<DiscEntry>(project.Root.AllFiles()).Count)
 		{
 			throw new InvalidDataException("The layout does not list every file.");
 		}

@@ -1384,8 +1384,12 @@ public partial class ImageInfoDialog : AbstractForm
 				game = SystemFile.Read(read.ReadFile(record));
 			}
 		}
-		catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is UnauthorizedAccessException || ex is ArgumentException)
+		catch (Exception ex)
 		{
+			if (!(ex is IOException || ex is InvalidDataException || ex is UnauthorizedAccessException || ex is ArgumentException))
+			{
+				throw;
+			}
 			this.ShowError("Disc Image Information", "No disc image could be read:\n" + ex.Message);
 			return;
 		}

@@ -1391,7 +1391,7 @@ public partial class MainForm : AbstractForm
 	private void UpdateTitle()
 	{
 		string name = (this.currentPath == null) ? "Untitled" : System.IO.Path.GetFileName(this.currentPath);
-		this.Text = name + (this.unsavedChanges ? " *" : "") + " - Disc Image Generator";
+		this.Text = name + (this.unsavedChanges ? " *" : "") + " - Disc Tool";
 	}
 
 	/// <summary>

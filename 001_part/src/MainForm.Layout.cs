@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 public partial class MainForm : AbstractForm
@@ -23,7 +20,17 @@ public partial class MainForm : AbstractForm
 			listView.BeginUpdate();
 			listView.Items.Clear();
 		}
-		foreach (DiscEntry file in this.project.Layout.OrderBy(entry => entry.StartLsn))
+		List<DiscEntry> layout = new List<DiscEntry>();
+		foreach (DiscEntry file in this.project.Layout)
+		{
+			int index = layout.Count;
+			while (index > 0 && layout[index - 1].StartLsn > file.StartLsn)
+			{
+				index--;
+			}
+			layout.Insert(index, file);
+		}
+		foreach (DiscEntry file in layout)
 		{
 			if (!(file.Encrypted ? this.checkShowEncryptFile.Checked : this.checkShowPlainFile.Checked))
 			{

@@ -243,8 +243,12 @@ public class SystemFile
 				file.parameters[param.Key] = param;
 			}
 		}
-		catch (Exception ex) when (ex is EndOfStreamException || ex is ArgumentException)
+		catch (Exception ex)
 		{
+			if (!(ex is EndOfStreamException || ex is ArgumentException))
+			{
+				throw;
+			}
 			throw new InvalidDataException("Not a system file.", ex);
 		}
 		return file;

@@ -627,11 +627,14 @@ public partial class SystemFileDialog : AbstractForm
 			control = this.gboxCat;
 			break;
 		}
-		int index = Array.FindIndex(TitleLanguages, name => "TITLE_" + name.Substring(0, 2) == key);
-		if (index >= 0)
+		for (int index = 0; index < TitleLanguages.Length; index++)
 		{
-			this.comboTitleLang.SelectedIndex = index;
-			control = this.tboxTitleLang;
+			if ("TITLE_" + TitleLanguages[index].Substring(0, 2) == key)
+			{
+				this.comboTitleLang.SelectedIndex = index;
+				control = this.tboxTitleLang;
+				break;
+			}
 		}
 		Control page = control;
 		while (page != null && !(page is TabPage))
@@ -854,8 +857,12 @@ public partial class SystemFileDialog : AbstractForm
 				stream.Read(head, 0, head.Length);
 			}
 		}
-		catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+		catch (Exception ex)
 		{
+			if (!(ex is IOException || ex is UnauthorizedAccessException))
+			{
+				throw;
+			}
 			this.labelPkgProductId.Text = "(cannot read the file)";
 			return;
 		}

@@ -26,7 +26,7 @@ public class VersionDialog : AbstractForm
 		this.labelName.Font = new Font("Tahoma", 9.75f, FontStyle.Bold);
 		this.labelName.Location = new Point(16, 16);
 		this.labelName.Size = new Size(264, 20);
-		this.labelName.Text = "Disc Image Generator";
+		this.labelName.Text = "Disc Tool";
 		this.labelVersion.Location = new Point(16, 44);
 		this.labelVersion.Size = new Size(264, 20);
 		this.buttonOk.DialogResult = DialogResult.OK;
