@@ -31,6 +31,7 @@ public class ImageInfoTests : IDisposable
 		this.AddFile(dir, "GAME.BIN", 9000, 2).Encrypted = true;
 		SystemFile system = new SystemFile();
 		system.SetText("TITLE", "Info Game");
+		system.SetText("TITLE_ID", "QRST24680");
 		system.SetText("VERSION", "01.03");
 		system.SetNumber("PARENTAL_LEVEL", 5);
 		system.SetText("PS3_SYSTEM_VER", "03.5500");
@@ -89,7 +90,7 @@ public class ImageInfoTests : IDisposable
 		{
 			Func<string, string> text = delegate(string name) { return Private.Get<Control>(dialog, name).Text; };
 			Assert.Equal("BD emulator image, encrypted (LSN ranges: 1)", text("labelImageType"));
-			Assert.Equal("WXYZ-54321", text("labelDiscName"));
+			Assert.Equal("QRST-24680", text("labelDiscName"));
 			Assert.Equal("Info Game", text("labelTitle"));
 			Assert.Equal("01.03", text("labelVersion"));
 			Assert.Equal("5", text("labelParentLv"));
@@ -126,7 +127,7 @@ public class ImageInfoTests : IDisposable
 			Private.Get<RadioButton>(dialog, "radioDrive").Checked = true;
 			drives.SelectedIndex = 1;
 			Assert.Equal("Disc in BD1 (BD-ROM): ISO 9660 image, encrypted (LSN ranges: 1)", Private.Get<Label>(dialog, "labelImageType").Text);
-			Assert.Equal("WXYZ-54321", Private.Get<Label>(dialog, "labelDiscName").Text);
+			Assert.Equal("QRST-24680", Private.Get<Label>(dialog, "labelDiscName").Text);
 			Assert.Equal("Info Game", Private.Get<Label>(dialog, "labelTitle").Text);
 			Assert.True(Run((DiscOperation)Private.Call(dialog, "CreateVerifyOperation")).Succeeded);
 		}

@@ -22,7 +22,6 @@ public class ProjectDocumentTests
 				Private.Call(form, "OnRegionCheckClick", null, EventArgs.Empty);
 				Private.Call(form, "OnOptionsMenuPopup", null, EventArgs.Empty);
 				Private.Get<ContextMenu>(form, "optionsMenu").MenuItems[2].PerformClick();
-				Private.Get<ComboBox>(form, "comboFsType").SelectedIndex = 3;
 				Private.Call(form, "SetFlag", 2u);
 				Private.Get<ComboBox>(form, "comboNumPkg").SelectedIndex = 2;
 				Private.Call(form, "ClearFlag", 8u);
@@ -41,7 +40,6 @@ public class ProjectDocumentTests
 				Assert.Equal("VOLUME", Private.Get<TextBox>(form, "tboxVolName").Text);
 				Assert.True(Private.Get<CheckBox>(form, "checkRegion").Checked);
 				Assert.Equal("SCEE (Europe)", Private.Get<TextBox>(form, "tboxRegion").Text);
-				Assert.Equal(3, Private.Get<ComboBox>(form, "comboFsType").SelectedIndex);
 				Assert.True(Private.Get<CheckBox>(form, "checkPkg").Checked);
 				Assert.True(Private.Get<CheckBox>(form, "checkContentTheme").Checked);
 				Assert.Equal(3, Private.Get<MenuItem>(form, "setupPackageItem").MenuItems.Count);
@@ -74,12 +72,18 @@ public class ProjectDocumentTests
 	}
 
 	[Fact]
-	public void AForeignFileIsNotAProject()
+	public void AForeignFileOrOneWithValuesOutOfRangeIsNotAProject()
 	{
 		string path = Path.GetTempFileName();
 		try
 		{
 			File.WriteAllText(path, "<Other version=\"1\"/>");
+			Assert.Throws<InvalidDataException>(() => DiscProject.Load(path));
+			new DiscProject().Save(path);
+			string saved = File.ReadAllText(path);
+			File.WriteAllText(path, saved.Replace("FsType=\"0\"", "FsType=\"9\""));
+			Assert.Throws<InvalidDataException>(() => DiscProject.Load(path));
+			File.WriteAllText(path, saved.Replace("PackageCount=\"1\"", "PackageCount=\"40\""));
 			Assert.Throws<InvalidDataException>(() => DiscProject.Load(path));
 		}
 		finally

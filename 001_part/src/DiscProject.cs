@@ -18,6 +18,11 @@ public class DiscProject
 	/// </summary>
 	public const long FirstFileLsn = 18;
 
+	/// <summary>
+	/// The most packages, video items or content items a project holds.
+	/// </summary>
+	public const int MaxItemCount = 16;
+
 	public int DiscType;
 	public string TitleId = "";
 	public string DiscVersion = "";
@@ -278,12 +283,23 @@ public class DiscProject
 		project.VolumeId = volume.GetAttribute("VolumeId");
 		project.VolumeTimestamp = DateTime.Parse(volume.GetAttribute("VolumeTimestamp"), CultureInfo.InvariantCulture);
 		project.FsType = int.Parse(volume.GetAttribute("FsType"), CultureInfo.InvariantCulture);
+		if (project.FsType != 0)
+		{
+			throw new InvalidDataException("Unknown file system type.");
+		}
 		XmlElement content = Child(top, "Content");
 		project.FlagsA = uint.Parse(content.GetAttribute("FlagsA"), CultureInfo.InvariantCulture);
 		project.FlagsB = uint.Parse(content.GetAttribute("FlagsB"), CultureInfo.InvariantCulture);
 		project.PackageCount = int.Parse(content.GetAttribute("PackageCount"), CultureInfo.InvariantCulture);
 		project.VideoCount = int.Parse(content.GetAttribute("VideoCount"), CultureInfo.InvariantCulture);
 		project.ContentCount = int.Parse(content.GetAttribute("ContentCount"), CultureInfo.InvariantCulture);
+		foreach (int count in new int[] { project.PackageCount, project.VideoCount, project.ContentCount })
+		{
+			if (count < 1 || count > MaxItemCount)
+			{
+				throw new InvalidDataException("A content count is out of range.");
+			}
+		}
 		foreach (XmlElement setup in content.GetElementsByTagName("Setup"))
 		{
 			ContentSetup value = new ContentSetup();

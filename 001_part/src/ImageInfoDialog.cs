@@ -1405,6 +1405,11 @@ public partial class ImageInfoDialog : AbstractForm
 			this.labelVersion.Text = game.GetText("VERSION");
 			this.labelParentLv.Text = game.GetText("PARENTAL_LEVEL");
 			this.labelSystemVersion.Text = game.GetText("PS3_SYSTEM_VER");
+			string titleId = game.GetText("TITLE_ID") ?? "";
+			if (titleId != "")
+			{
+				this.labelDiscName.Text = (titleId.Length > 4) ? titleId.Insert(4, "-") : titleId;
+			}
 		}
 		this.labelDiscType.Text = read.DiscType;
 		this.labelDiscDate.Text = (read.DiscDate == DateTime.MinValue) ? "" : read.DiscDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);

@@ -6,10 +6,6 @@ using System.Windows.Forms;
 
 public partial class MainForm : AbstractForm
 {
-	private const int MaxItemCount = 16;
-
-	private static readonly string[] FsTypeNames = new string[] { "ISO 9660", "ISO 9660 + Joliet", "ISO 9660 + UDF 1.02", "ISO 9660 + UDF 2.50" };
-
 	internal static readonly string[] RegionNames = new string[] { "SCEJ (Japan)", "SCEA (America)", "SCEE (Europe)", "SCEH (Asia)", "SCEK (Korea)", "SCH (China)" };
 
 	private string currentPath;
@@ -30,9 +26,8 @@ public partial class MainForm : AbstractForm
 			}
 		}
 		this.comboDiscType.Items.AddRange(DiscTypeInfo.All);
-		this.comboFsType.Items.AddRange(FsTypeNames);
-		this.comboFsType.Enabled = true;
-		for (int num = 1; num <= MaxItemCount; num++)
+		this.comboFsType.Items.Add("ISO 9660");
+		for (int num = 1; num <= DiscProject.MaxItemCount; num++)
 		{
 			this.comboNumPkg.Items.Add(num.ToString());
 			this.comboNumContentVideo.Items.Add(num.ToString());

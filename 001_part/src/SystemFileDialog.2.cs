@@ -697,10 +697,20 @@ public partial class SystemFileDialog : AbstractForm
 
 	/// <summary>
 	/// Gives a content information file a type: its name becomes the type's code with the
-	/// file's extension. A type belongs to one file at a time.
+	/// file's extension. A type belongs to one file at a time; a name another file keeps is refused.
 	/// </summary>
 	private void SetType(ListViewItem row, string type)
 	{
+		string name = type.Substring(type.LastIndexOf('(') + 1).TrimEnd(')') + Path.GetExtension(row.SubItems[2].Text).ToUpperInvariant();
+		foreach (ListViewItem item in this.listViewBrowserFiles.Items)
+		{
+			string kept = (item.SubItems[1].Text == type) ? Path.GetFileName(item.SubItems[2].Text) : item.Text;
+			if (item != row && string.Equals(kept, name, StringComparison.OrdinalIgnoreCase))
+			{
+				this.ShowError("Rename", "\"" + name + "\" cannot be used as a file name here.");
+				return;
+			}
+		}
 		foreach (ListViewItem item in this.listViewBrowserFiles.Items)
 		{
 			if (item.SubItems[1].Text == type)
@@ -710,7 +720,7 @@ public partial class SystemFileDialog : AbstractForm
 			}
 		}
 		row.SubItems[1].Text = type;
-		row.Text = type.Substring(type.LastIndexOf('(') + 1).TrimEnd(')') + Path.GetExtension(row.SubItems[2].Text).ToUpperInvariant();
+		row.Text = name;
 	}
 
 	private void tabBrowserFiles_DragEnter(object sender, DragEventArgs e)

@@ -387,8 +387,30 @@ public class TrophyPack
 	/// settings, the group and trophy structure (records kept by position), the attributes and
 	/// the icon paths; with texts, the texts of the set, the groups and the trophies by position,
 	/// each adding its language to the pack. A document without groups puts its trophies in one.
+	/// It is read first into new records of the same shape, so that a refused document changes
+	/// nothing.
 	/// </summary>
 	public void ReadXml(string xml, bool settings, bool texts)
+	{
+		TrophyPack trial = new TrophyPack();
+		for (int lang = 0; lang < 17; lang++)
+		{
+			trial.Game.SetFlag(lang, this.Game.IsFlagSet(lang));
+		}
+		foreach (List<Option> group in this.Trophies)
+		{
+			trial.Groups.Add(new Segment());
+			trial.Trophies.Add(new List<Option>());
+			foreach (Option option in group)
+			{
+				trial.Trophies[trial.Trophies.Count - 1].Add(new Option());
+			}
+		}
+		trial.ReadDocument(xml, settings, texts);
+		this.ReadDocument(xml, settings, texts);
+	}
+
+	private void ReadDocument(string xml, bool settings, bool texts)
 	{
 		XmlDocument document = new XmlDocument();
 		document.LoadXml(xml);
