@@ -721,6 +721,7 @@ public partial class SystemFileDialog : AbstractForm
 		}
 		row.SubItems[1].Text = type;
 		row.Text = name;
+		this.modified = true;
 	}
 
 	private void tabBrowserFiles_DragEnter(object sender, DragEventArgs e)
@@ -823,7 +824,6 @@ public partial class SystemFileDialog : AbstractForm
 	private void menuDefaultFile_Click(object sender, EventArgs e)
 	{
 		this.SetType(this.listViewBrowserFiles.SelectedItems[0], ((MenuItem)((MenuItem)sender).Parent).Text);
-		this.modified = true;
 	}
 
 	private void menuDelete_Click(object sender, EventArgs e)
