@@ -127,6 +127,11 @@ public class TrophyFileDialogTests
 				Assert.Equal(4, list.Items.Count);
 				Assert.Equal("3 Trophies", Private.Get<Label>(dialog, "labelRootNumTrops").Text);
 				Assert.Equal(new[] { "TROP001: the trophy icon is missing.", "Trophy set: no name in Japanese.", "Group 0: no name in Japanese.", "Trophy 0: no name in Japanese.", "Trophy 2: no name in Japanese." }, TrophyPack.Open(packFile).Check().ToArray());
+
+				dialog.DialogResult = DialogResult.OK;
+				System.ComponentModel.CancelEventArgs closing = new System.ComponentModel.CancelEventArgs();
+				Private.Call(dialog, "TrophyFileDialog_Closing", null, closing);
+				Assert.False(closing.Cancel);
 			}
 		}
 		finally
@@ -220,6 +225,13 @@ public class TrophyFileDialogTests
 			Assert.Same(last, tree.SelectedNode.Tag);
 			Assert.Equal(4, combo.SelectedIndex);
 			Assert.Equal("2 Trophies", Private.Get<Label>(dialog, "labelRootNumTrops").Text);
+
+			Private.Get<TabControl>(dialog, "tabControlMain").SelectedIndex = 0;
+			ListView files = Private.Get<ListView>(dialog, "lviewCoFiles");
+			files.Items.Add("GR002");
+			files.Items[0].Selected = true;
+			Assert.Single(files.SelectedItems);
+			Assert.Same(last, tree.SelectedNode.Tag);
 		}
 	}
 }

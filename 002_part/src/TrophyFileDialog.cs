@@ -1811,9 +1811,6 @@ public partial class TrophyFileDialog : AbstractForm
 
 	private bool CanClose()
 	{
-		// Returns false when the dialog is closing with OK. This makes the Closing handler cancel
-		// the close in that case.
-		if (this.DialogResult == DialogResult.OK) return false;
 		if (!IsModified()) return true;
 		return MessageBox.Show(this, "Data modified, exit without saving?", "Trophy Pack File Utility", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
 	}
@@ -2071,7 +2068,7 @@ public partial class TrophyFileDialog : AbstractForm
 					// 1-17 give languages 0-16. Example: id 60 gives num 22, which is group 1,
 					// lang 3.
 					int lang = num % 18 - 1;
-					if (game.IsFlagSet(lang))
+					if (num / 18 < GetGroupCount() && game.IsFlagSet(lang))
 					{
 						currentItem = (byte)(num / 18) | 131072u;
 						currentLanguage = lang;
