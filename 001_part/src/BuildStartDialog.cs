@@ -100,8 +100,10 @@ public partial class BuildStartDialog : AbstractForm
 
     private void OnHddUtilityClick(object sender, EventArgs e)
     {
-        var dialog = new HddUtilDialog(1u);
-        dialog.ShowDialog();
+        using (var dialog = new HddUtilDialog(1u))
+        {
+            dialog.ShowDialog();
+        }
         // Rescan after the utility closes, since it may have changed the images on the HDD.
         this.ScanEmuHdd();
     }

@@ -240,7 +240,10 @@ public partial class ImageInfoDialog : AbstractForm
 
 	private void OnAbout(object sender, System.EventArgs e)
 	{
-		new VersionDialog().ShowDialog();
+		using (VersionDialog dialog = new VersionDialog())
+		{
+			dialog.ShowDialog();
+		}
 	}
 
 	private void OnShowInfo(object sender, System.EventArgs e)

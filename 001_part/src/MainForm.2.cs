@@ -138,7 +138,10 @@ public partial class MainForm : AbstractForm
 
 	private void OpenOptionsDialog(object sender, EventArgs e)
 	{
-		new VersionDialog().ShowDialog();
+		using (VersionDialog dialog = new VersionDialog())
+		{
+			dialog.ShowDialog();
+		}
 	}
 
 	private void OnFilterOneClick(object sender, EventArgs e)
@@ -249,7 +252,10 @@ public partial class MainForm : AbstractForm
 
 	private void OnOpenPreferencesClick(object sender, EventArgs e)
 	{
-		new HddUtilDialog(0u).ShowDialog();
+		using (HddUtilDialog dialog = new HddUtilDialog(0u))
+		{
+			dialog.ShowDialog();
+		}
 	}
 
 	private void OnRefreshAllClick(object sender, EventArgs e)
@@ -363,7 +369,10 @@ public partial class MainForm : AbstractForm
 
 	private void ShowPropertiesDialog()
 	{
-		new ImageInfoDialog(null).ShowDialog();
+		using (ImageInfoDialog dialog = new ImageInfoDialog(null))
+		{
+			dialog.ShowDialog();
+		}
 	}
 
 	private void SortByNameAndRefresh()
@@ -1247,10 +1256,10 @@ public partial class MainForm : AbstractForm
 
 	public void ReleaseResources()
 	{
-		// Finalization is suppressed before Dispose(false), so the finalizer will not dispose
+		// Finalization is suppressed before Dispose(true), so the finalizer will not dispose
 		// again.
 		GC.SuppressFinalize(this);
-		this.Dispose(false);
+		this.Dispose(true);
 	}
 
 	/// <summary>

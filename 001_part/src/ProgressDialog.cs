@@ -238,8 +238,8 @@ public partial class ProgressDialog : AbstractForm {
 	{
 		if (show)
 		{
-			// Grows the form by the height saved when the log was last hidden. detailHeight starts
-			// at zero, so a first show adds nothing.
+			// Grows the form by the box height, which a later hide takes off again.
+			detailHeight = this.rtboxProgress.Height;
 			base.Height = base.Height + detailHeight;
 			this.rtboxProgress.Visible = true;
 			this.rtboxProgress.Focus();
@@ -248,19 +248,16 @@ public partial class ProgressDialog : AbstractForm {
 		else
 		{
 			this.rtboxProgress.Visible = false;
-			// Save the box height before shrinking so a later show can restore the same amount.
-			detailHeight = this.rtboxProgress.Height;
 			base.Height = base.Height - detailHeight;
 		}
 	}
 	/// <summary>
-	/// Passes false, so the components container is left undisposed; only base cleanup runs, and
-	/// finalization is skipped.
+	/// Disposes the components container with the form; finalization is skipped.
 	/// </summary>
 	public void Dispose2()
 	{
 		GC.SuppressFinalize(this);
-		Dispose(false);
+		Dispose(true);
 	}
 
 	private void timerUpdate_Tick(object sender, EventArgs e)

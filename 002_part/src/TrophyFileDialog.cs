@@ -2179,7 +2179,10 @@ public partial class TrophyFileDialog : AbstractForm
 
 	private void menuItemHelpVersion_Click(object sender, EventArgs e)
 	{
-		new VersionDialog().ShowDialog();
+		using (VersionDialog dialog = new VersionDialog())
+		{
+			dialog.ShowDialog();
+		}
 	}
 
 	private void menuItemFileExit_Click(object sender, EventArgs e)
