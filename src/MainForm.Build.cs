@@ -10,7 +10,7 @@ public partial class MainForm : AbstractForm
 	/// Build Disc Image ...: checks the project, lists its problems, asks for the output and
 	/// builds the image in the progress window.
 	/// </summary>
-	private void ApplyFirstFilter()
+	private void BuildDiscImage()
 	{
 		this.StoreVolume();
 		List<string> errors = new List<string>();
@@ -139,7 +139,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Show Log ...: the last operation's log in the progress window.
 	/// </summary>
-	private void RefreshActiveTab()
+	private void ShowLog()
 	{
 		if (this.lastOperation == null)
 		{

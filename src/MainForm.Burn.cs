@@ -7,7 +7,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Burn Image to Recordable Disc ...: an existing image file to a drive, with verify.
 	/// </summary>
-	private void ApplySecondFilter()
+	private void BurnImageToDisc()
 	{
 		using (BurnImageDialog dialog = new BurnImageDialog())
 		{

@@ -18,7 +18,7 @@ public partial class MainForm : AbstractForm
 	/// loaded, which clears it); Expand Directories opens every node; the list shows the selected
 	/// directory, keeping its selection.
 	/// </summary>
-	private void RefreshPageList(bool rebuild, bool expand)
+	private void RefreshDirectoryView(bool rebuild, bool expand)
 	{
 		this.project.Allocate();
 		string[] select = this.SelectedNames();
@@ -204,7 +204,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Delete: removes the selected entries, a directory with its contents, after a Yes.
 	/// </summary>
-	private void OpenSelectedItem()
+	private void DeleteSelectedItems()
 	{
 		List<DiscEntry> entries = this.SelectedEntries();
 		if (entries.Count == 0 || MessageBox.Show(this, "Delete the " + entries.Count + " selected item(s)?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
@@ -233,7 +233,7 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private void OnAfterLabelEdit(object sender, LabelEditEventArgs e)
 	{
-		this.renameItem.Enabled = this.renameActive;
+		this.deleteItem.Enabled = this.listFocused;
 		if (e.Label == null)
 		{
 			return;
@@ -429,7 +429,7 @@ public partial class MainForm : AbstractForm
 	private void OnNavTreeDragDrop(object sender, DragEventArgs e)
 	{
 		// The node under the cursor is the target, selected as while dragging over the tree.
-		this.OnTreeDragDrop(sender, e);
+		this.OnNavTreeDragOver(sender, e);
 		this.OnDirListDragDrop(sender, e);
 	}
 

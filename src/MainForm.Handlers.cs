@@ -11,8 +11,8 @@ public partial class MainForm : AbstractForm
 	private string currentPath;
 	private bool unsavedChanges;
 	private bool suppressUpdates;
-	private bool suppressLevelLoad;
-	private bool renameActive;
+	private bool suppressCountChange;
+	private bool listFocused;
 	private DiscProject project = new DiscProject();
 
 	public MainForm()
@@ -31,22 +31,22 @@ public partial class MainForm : AbstractForm
 		{
 			this.comboNumPkg.Items.Add(num.ToString());
 			this.comboNumContentVideo.Items.Add(num.ToString());
-			this.levelCombo.Items.Add(num.ToString());
+			this.comboNumExtraNew.Items.Add(num.ToString());
 		}
 		this.OnViewTabChanged(null, EventArgs.Empty);
-		this.LoadPages(false, true);
+		this.NewProject(false, true);
 		this.UpdateStatus();
 		this.MarkClean();
 	}
 
-	private void ShowPagesView(object sender, EventArgs e)
+	private void OnNewProjectClick(object sender, EventArgs e)
 	{
-		this.LoadPages(true, false);
+		this.NewProject(true, false);
 	}
 
-	private void OnNewClick(object sender, EventArgs e)
+	private void OnOpenProjectClick(object sender, EventArgs e)
 	{
-		this.NewDocument((string)null);
+		this.OpenProject((string)null);
 	}
 
 	private void OnSaveClick(object sender, EventArgs e)
@@ -64,25 +64,25 @@ public partial class MainForm : AbstractForm
 		this.Close();
 	}
 
-	private void OnSpacerClick(object sender, EventArgs e)
+	private void OnEditUndoClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnSpacerOpen(object sender, EventArgs e)
+	private void OnEditCutClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnSpacerChange(object sender, EventArgs e)
+	private void OnEditCopyClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnSpacerDone(object sender, EventArgs e)
+	private void OnEditPasteClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnOpenSelectedItemClick(object sender, EventArgs e)
+	private void OnEditDeleteClick(object sender, EventArgs e)
 	{
-		this.OpenSelectedItem();
+		this.DeleteSelectedItems();
 	}
 
 	private void OnBeginEditClick(object sender, EventArgs e)
@@ -95,36 +95,36 @@ public partial class MainForm : AbstractForm
 		this.SelectAllItems();
 	}
 
-	private void OnBlankMenuClick(object sender, EventArgs e)
+	private void OnStatusBarClick(object sender, EventArgs e)
 	{
 		this.statusBarItem.Checked = !this.statusBarItem.Checked;
 		this.statusBar.Visible = this.statusBarItem.Checked;
 	}
 
-	private void ShowTabOne(object sender, EventArgs e)
+	private void OnViewVolumeClick(object sender, EventArgs e)
 	{
 		this.mainTabs.SelectedIndex = 0;
 	}
 
-	private void ShowTabTwo(object sender, EventArgs e)
+	private void OnViewDirectoryClick(object sender, EventArgs e)
 	{
 		this.mainTabs.SelectedIndex = 1;
 	}
 
-	private void ShowTabThree(object sender, EventArgs e)
+	private void OnViewLayoutClick(object sender, EventArgs e)
 	{
 		this.mainTabs.SelectedIndex = 2;
 	}
 
-	private void OnRefreshTabClick(object sender, EventArgs e)
+	private void OnShowLogClick(object sender, EventArgs e)
 	{
-		this.RefreshActiveTab();
+		this.ShowLog();
 	}
 
-	private void ShowPagesAndRefresh(object sender, EventArgs e)
+	private void OnExpandDirectoriesClick(object sender, EventArgs e)
 	{
 		this.mainTabs.SelectedIndex = 1;
-		this.RefreshPageList(false, true);
+		this.RefreshDirectoryView(false, true);
 	}
 
 	private void OnRefreshViewClick(object sender, EventArgs e)
@@ -132,11 +132,11 @@ public partial class MainForm : AbstractForm
 		this.RefreshCurrentView();
 	}
 
-	private void OnBlankActionClick(object sender, EventArgs e)
+	private void OnUpdateAllFilesClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OpenOptionsDialog(object sender, EventArgs e)
+	private void OnVersionInfoClick(object sender, EventArgs e)
 	{
 		using (VersionDialog dialog = new VersionDialog())
 		{
@@ -144,113 +144,113 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnFilterOneClick(object sender, EventArgs e)
+	private void OnDiscBootGameClick(object sender, EventArgs e)
 	{
-		this.SetFlag(1u);
+		this.ToggleFlagA(1u);
 	}
 
-	private void OnViewItemToggled(object sender, EventArgs e)
+	private void OnBootGameAreaClick(object sender, EventArgs e)
 	{
 		MenuItem menuItem = (MenuItem)sender;
 		// The checked state is inverted because the toggle is handled before the menu item flips.
 		// Menu position is passed as the view index.
-		this.ToggleView(menuItem.Index, !menuItem.Checked, true);
+		this.SetBootGameArea(menuItem.Index, !menuItem.Checked, true);
 	}
 
-	private void OnFilterTwoClick(object sender, EventArgs e)
+	private void OnInstallPackagesClick(object sender, EventArgs e)
 	{
-		this.SetFlag(2u);
+		this.ToggleFlagA(2u);
 	}
 
-	private void OnClearFilterOneClick(object sender, EventArgs e)
+	private void OnVideoItemsClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(1u);
+		this.ToggleFlagB(1u);
 	}
 
-	private void OnClearFilterEightClick(object sender, EventArgs e)
+	private void OnThemeItemsClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(8u);
+		this.ToggleFlagB(8u);
 	}
 
-	private void OnClearFilterSixteenClick(object sender, EventArgs e)
+	private void OnExtraContentsClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(16u);
+		this.ToggleFlagB(16u);
 	}
 
-	private void OnToggleOptionOneClick(object sender, EventArgs e)
+	private void OnUpdaterContentClick(object sender, EventArgs e)
 	{
-		this.SetOptionOne(!this.optionOneCheck.Checked);
+		this.SetUpdater(!this.checkUpdater.Checked);
 	}
 
-	private void OnToggleOptionTwoClick(object sender, EventArgs e)
+	private void OnMovieContentClick(object sender, EventArgs e)
 	{
-		this.SetOptionTwo(!this.optionTwoCheck.Checked);
+		this.SetMovie(!this.checkMovie.Checked);
 	}
 
-	private void OnShowDetailsClick(object sender, EventArgs e)
+	private void OnSetupGameClick(object sender, EventArgs e)
 	{
-		this.ShowDetails();
+		this.SetupGame();
 	}
 
-	private void OnPageMenuClick(object sender, EventArgs e)
-	{
-		MenuItem menuItem = (MenuItem)sender;
-		this.OpenPage(menuItem.Index);
-	}
-
-	private void OnCloseAllClick(object sender, EventArgs e)
-	{
-		this.CloseAll();
-	}
-
-	private void OnTreeSelectItemClick(object sender, EventArgs e)
+	private void OnSetupGameAreaClick(object sender, EventArgs e)
 	{
 		MenuItem menuItem = (MenuItem)sender;
-		this.SelectTreeItem(menuItem.Index);
+		this.SetupGameArea(menuItem.Index);
 	}
 
-	private void OnResetClick(object sender, EventArgs e)
+	private void OnSetupPackageRootClick(object sender, EventArgs e)
 	{
-		this.ResetAll();
+		this.SetupPackageRoot();
 	}
 
-	private void OnRemovePageClick(object sender, EventArgs e)
+	private void OnSetupPackageClick(object sender, EventArgs e)
 	{
 		MenuItem menuItem = (MenuItem)sender;
-		this.RemovePage(menuItem.Index);
+		this.SetupPackage(menuItem.Index);
 	}
 
-	private void OnMoveUpClick(object sender, EventArgs e)
+	private void OnSetupVideoRootClick(object sender, EventArgs e)
 	{
-		this.MoveUp();
+		this.SetupVideoRoot();
 	}
 
-	private void OnMoveDownClick(object sender, EventArgs e)
+	private void OnSetupVideoItemClick(object sender, EventArgs e)
 	{
-		this.MoveDown();
+		MenuItem menuItem = (MenuItem)sender;
+		this.SetupVideoItem(menuItem.Index);
 	}
 
-	private void OnCopyClick(object sender, EventArgs e)
+	private void OnSetupThemeRootClick(object sender, EventArgs e)
 	{
-		this.CopySelection();
+		this.SetupThemeRoot();
 	}
 
-	private void OnPasteClick(object sender, EventArgs e)
+	private void OnSetupThemeItemsClick(object sender, EventArgs e)
 	{
-		this.PasteSelection();
+		this.SetupThemeItems();
 	}
 
-	private void OnCutClick(object sender, EventArgs e)
+	private void OnSetupContentRootClick(object sender, EventArgs e)
 	{
-		this.PlaceholderStepC();
+		this.SetupContentRoot();
 	}
 
-	private void OnDuplicateClick(object sender, EventArgs e)
+	private void OnSetupContentItemsClick(object sender, EventArgs e)
 	{
-		this.DuplicateSelection();
+		this.SetupContentItems();
 	}
 
-	private void OnOpenPreferencesClick(object sender, EventArgs e)
+	private void OnSetupUpdaterFilesClick(object sender, EventArgs e)
+	{
+		this.SetupUpdaterFiles();
+	}
+
+	private void OnSetupMovieFilesClick(object sender, EventArgs e)
+	{
+		this.SetupMovieFiles();
+	}
+
+	private void OnEmulatorUtilityClick(object sender, EventArgs e)
 	{
 		using (HddUtilDialog dialog = new HddUtilDialog(0u))
 		{
@@ -258,57 +258,57 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnRefreshAllClick(object sender, EventArgs e)
+	private void OnSyncImageClick(object sender, EventArgs e)
 	{
-		this.RefreshAll();
+		this.SyncImageWithProject();
 	}
 
-	private void OnFirstFilterClick(object sender, EventArgs e)
+	private void OnBuildImageClick(object sender, EventArgs e)
 	{
-		this.ApplyFirstFilter();
+		this.BuildDiscImage();
 	}
 
-	private void OnSecondFilterClick(object sender, EventArgs e)
+	private void OnBurnImageClick(object sender, EventArgs e)
 	{
-		this.ApplySecondFilter();
+		this.BurnImageToDisc();
 	}
 
-	private void OnThirdFilterClick(object sender, EventArgs e)
+	private void OnShowImageInfoClick(object sender, EventArgs e)
 	{
-		this.ShowPropertiesDialog();
+		this.ShowImageInfo();
 	}
 
-	private void OnFourthFilterClick(object sender, EventArgs e)
+	private void OnCompareDiscImageClick(object sender, EventArgs e)
 	{
-		this.SortByNameAndRefresh();
+		this.CompareDiscWithImage();
 	}
 
-	private void OnFifthFilterClick(object sender, EventArgs e)
+	private void OnShowDiscInfoClick(object sender, EventArgs e)
 	{
-		this.SortByDateAndRefresh();
+		this.ShowDiscInfo();
 	}
 
-	private void OnSixthFilterClick(object sender, EventArgs e)
+	private void OnExtractImageClick(object sender, EventArgs e)
 	{
-		this.SortBySizeAndRefresh();
+		this.ExtractImage();
 	}
 
-	private void OnSeventhFilterClick(object sender, EventArgs e)
+	private void OnRestoreProjectClick(object sender, EventArgs e)
 	{
-		this.ApplySeventhFilter();
+		this.RestoreProject();
 	}
 
-	private void OnEighthFilterClick(object sender, EventArgs e)
+	private void OnCompareDiscProjectClick(object sender, EventArgs e)
 	{
-		this.SortByTypeAndRefresh();
+		this.CompareDiscWithProject();
 	}
 
-	private void OnNinthFilterClick(object sender, EventArgs e)
+	private void OnCompareImageProjectClick(object sender, EventArgs e)
 	{
-		this.SortByPathAndRefresh();
+		this.CompareImageWithProject();
 	}
 
-	private void OnListItemActivated(object sender, EventArgs e)
+	private void OnContextDeleteClick(object sender, EventArgs e)
 	{
 		// SourceControl is the control that opened the context menu; if it is not a ListView the
 		// cast throws.
@@ -318,7 +318,7 @@ public partial class MainForm : AbstractForm
 		{
 			if (listView.SelectedIndices.Count > 0)
 			{
-				this.OpenSelectedItem();
+				this.DeleteSelectedItems();
 			}
 		}
 	}
@@ -356,10 +356,10 @@ public partial class MainForm : AbstractForm
 		case 0:
 			break;
 		case 1:
-			this.RefreshPageList(false, false);
+			this.RefreshDirectoryView(false, false);
 			break;
 		case 2:
-			this.RefreshTopLists();
+			this.RefreshLayoutView();
 			break;
 		default:
 			break;
@@ -367,7 +367,7 @@ public partial class MainForm : AbstractForm
 		this.UpdateStatus();
 	}
 
-	private void ShowPropertiesDialog()
+	private void ShowImageInfo()
 	{
 		using (ImageInfoDialog dialog = new ImageInfoDialog(null))
 		{
@@ -375,27 +375,27 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void SortByNameAndRefresh()
+	private void CompareDiscWithImage()
 	{
 		this.RefreshList();
 	}
 
-	private void SortByDateAndRefresh()
+	private void ShowDiscInfo()
 	{
 		this.RefreshList();
 	}
 
-	private void SortBySizeAndRefresh()
+	private void ExtractImage()
 	{
 		this.RefreshList();
 	}
 
-	private void SortByTypeAndRefresh()
+	private void CompareDiscWithProject()
 	{
 		this.RefreshList();
 	}
 
-	private void SortByPathAndRefresh()
+	private void CompareImageWithProject()
 	{
 		this.RefreshList();
 	}
@@ -478,7 +478,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Trophy (debug): the trophy pack editor.
 	/// </summary>
-	private void PlaceholderStepB()
+	private void SetupTrophy()
 	{
 		using (TrophyFileDialog trophyFileDialog = new TrophyFileDialog())
 		{
@@ -486,15 +486,15 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void PlaceholderStepC()
+	private void SetupUpdaterFiles()
 	{
 	}
 
 	private Panel GetPanelByTag(ushort tag)
 	{
-		// The root for tag lookups is the first control of pagePanel, which must be a Panel or the
+		// The root for tag lookups is the first control of panelContentTree, which must be a Panel or the
 		// cast throws.
-		Panel panel = (Panel)this.pagePanel.Controls[0];
+		Panel panel = (Panel)this.panelContentTree.Controls[0];
 		return this.FindPanelByTag(panel, tag);
 	}
 
@@ -593,7 +593,7 @@ public partial class MainForm : AbstractForm
 		return this.FindLabel(panel);
 	}
 
-	private ComboBox ApplyOptionOne(ushort tag)
+	private ComboBox GetComboBoxByTag(ushort tag)
 	{
 		Panel panel = this.GetPanelByTag(tag);
 		if (panel == null)
@@ -673,12 +673,12 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnListDragOver(object sender, DragEventArgs e)
+	private void OnNavTreeDragEnter(object sender, DragEventArgs e)
 	{
 		e.Effect = DragDropEffects.Move;
 	}
 
-	private void OnTreeDragDrop(object sender, DragEventArgs e)
+	private void OnNavTreeDragOver(object sender, DragEventArgs e)
 	{
 		Point point = default(Point);
 		point = new Point(e.X, e.Y);
@@ -692,16 +692,16 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnTreeDragOver(object sender, DragEventArgs e)
+	private void OnDirListDragEnter(object sender, DragEventArgs e)
 	{
 		e.Effect = DragDropEffects.Move;
 	}
 
-	private void OnListDragLeave(object sender, DragEventArgs e)
+	private void OnDirListDragOver(object sender, DragEventArgs e)
 	{
 	}
 
-	private void OnListDragEnter(object sender, DragEventArgs e)
+	private void OnLayoutListDragEnter(object sender, DragEventArgs e)
 	{
 		// Only a drag carrying a ListView.SelectedIndexCollection gets the Move effect; other data
 		// keeps the default effect.
@@ -711,7 +711,7 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnBlankTimer(object sender, EventArgs e)
+	private void OnLayoutListDragLeave(object sender, EventArgs e)
 	{
 	}
 
@@ -719,7 +719,7 @@ public partial class MainForm : AbstractForm
 	/// The drop only focuses the item under the cursor in the list that raised the event. No items
 	/// are moved here.
 	/// </summary>
-	private void OnListDragDrop(object sender, DragEventArgs e)
+	private void OnLayoutListDragOver(object sender, DragEventArgs e)
 	{
 		if (!e.Data.GetDataPresent(typeof(ListView.SelectedIndexCollection)))
 		{
@@ -766,7 +766,7 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnListItemDrag(object sender, ItemDragEventArgs e)
+	private void OnLayoutListItemDrag(object sender, ItemDragEventArgs e)
 	{
 		if (null != (ListViewItem)e.Item)
 		{
@@ -790,17 +790,17 @@ public partial class MainForm : AbstractForm
 			if (listView != null && listView.SelectedItems.Count > 0)
 			{
 				// The payload is the source list's SelectedIndexCollection, which is the type
-				// OnListDragEnter and OnListDragDrop check for.
+				// OnLayoutListDragEnter and OnLayoutListDragOver check for.
 				listView.DoDragDrop(listView.SelectedIndices, DragDropEffects.Move);
 			}
 		}
 	}
 
-	private void OnBlankPaint(object sender, EventArgs e)
+	private void OnDebugClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnBlankLoad(object sender, EventArgs e)
+	private void OnDumpTreeClick(object sender, EventArgs e)
 	{
 	}
 
@@ -821,23 +821,23 @@ public partial class MainForm : AbstractForm
 		switch (this.mainTabs.SelectedIndex)
 		{
 		case 0:
-			this.viewItemOne.Checked = true;
-			this.viewItemTwo.Checked = false;
-			this.viewItemThree.Checked = false;
+			this.viewVolumeItem.Checked = true;
+			this.viewDirectoryItem.Checked = false;
+			this.viewLayoutItem.Checked = false;
 			// Tabs 0 and 2 use the shared refresh, but tab 1 reloads the page list with its own
 			// flags.
 			this.RefreshCurrentView();
 			break;
 		case 1:
-			this.viewItemOne.Checked = false;
-			this.viewItemTwo.Checked = true;
-			this.viewItemThree.Checked = false;
-			this.RefreshPageList(true, false);
+			this.viewVolumeItem.Checked = false;
+			this.viewDirectoryItem.Checked = true;
+			this.viewLayoutItem.Checked = false;
+			this.RefreshDirectoryView(true, false);
 			break;
 		case 2:
-			this.viewItemOne.Checked = false;
-			this.viewItemTwo.Checked = false;
-			this.viewItemThree.Checked = true;
+			this.viewVolumeItem.Checked = false;
+			this.viewDirectoryItem.Checked = false;
+			this.viewLayoutItem.Checked = true;
 			this.RefreshCurrentView();
 			break;
 		default:
@@ -845,286 +845,286 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnCollapseAllClick(object sender, EventArgs e)
+	private void OnTitleIdChanged(object sender, EventArgs e)
 	{
-		this.CollapseAll();
+		this.UpdateTitleId();
 	}
 
-	private void OnLoadLevelClick(object sender, EventArgs e)
+	private void OnDiscVersionChanged(object sender, EventArgs e)
 	{
-		this.LoadLevel();
+		this.UpdateDiscVersion();
 	}
 
-	private void OnOptionOneChanged(object sender, EventArgs e)
-	{
-		this.MarkDirty();
-	}
-
-	private void OnOptionTwoChanged(object sender, EventArgs e)
+	private void OnDiscDateChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionThreeChanged(object sender, EventArgs e)
+	private void OnCopyrightChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionFourChanged(object sender, EventArgs e)
+	private void OnProducerChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionsButtonClick(object sender, EventArgs e)
+	private void OnLicenseAreaChanged(object sender, EventArgs e)
+	{
+		this.MarkDirty();
+	}
+
+	private void OnSetupRegionButtonClick(object sender, EventArgs e)
 	{
 		Point point = default(Point);
-		Size size = this.optionsButton.Size;
-		Size size2 = this.optionsButton.Size;
+		Size size = this.buttonSetupRegion.Size;
+		Size size2 = this.buttonSetupRegion.Size;
 		// The menu opens at the button's centre. For example, a 75x23 button gives (37, 11) with
 		// integer division.
 		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.optionsMenu.Show(this.optionsButton, point);
+		this.regionMenu.Show(this.buttonSetupRegion, point);
 	}
 
-	private void OnOptionFiveChanged(object sender, EventArgs e)
+	private void OnVolumeIdChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionSixChanged(object sender, EventArgs e)
+	private void OnVolumeTimestampChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionSevenChanged(object sender, EventArgs e)
+	private void OnOutputTypeChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnOptionEightChanged(object sender, EventArgs e)
+	private void OnExtraKeyChanged(object sender, EventArgs e)
 	{
 		this.MarkDirty();
 	}
 
-	private void OnSetFlagOneClick(object sender, EventArgs e)
+	private void OnGameCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(1u);
+		this.ToggleFlagA(1u);
 	}
 
-	private void OnSetFlagEightClick(object sender, EventArgs e)
+	private void OnGameC00CheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(8u);
+		this.ToggleFlagA(8u);
 	}
 
-	private void OnSetFlagFourClick(object sender, EventArgs e)
+	private void OnTropCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(4u);
+		this.ToggleFlagA(4u);
 	}
 
-	private void OnSetFlagThirtyTwoClick(object sender, EventArgs e)
+	private void OnHtmlCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(32u);
+		this.ToggleFlagA(32u);
 	}
 
-	private void OnSetFlagSixtyFourClick(object sender, EventArgs e)
+	private void OnAutoPkgCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(64u);
+		this.ToggleFlagA(64u);
 	}
 
-	private void OnSetFlagTwoClick(object sender, EventArgs e)
+	private void OnPkgCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(2u);
+		this.ToggleFlagA(2u);
 	}
 
-	private void OnSetFlagSixteenClick(object sender, EventArgs e)
+	private void OnLicDatCheckClick(object sender, EventArgs e)
 	{
-		this.SetFlag(16u);
+		this.ToggleFlagA(16u);
 	}
 
-	private void OnClearFlagOneClick(object sender, EventArgs e)
+	private void OnContentVideoCheckClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(1u);
+		this.ToggleFlagB(1u);
 	}
 
-	private void OnClearFlagEightClick(object sender, EventArgs e)
+	private void OnContentThemeCheckClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(8u);
+		this.ToggleFlagB(8u);
 	}
 
-	private void OnClearFlagSixteenClick(object sender, EventArgs e)
+	private void OnExtraNewCheckClick(object sender, EventArgs e)
 	{
-		this.ClearFlag(16u);
+		this.ToggleFlagB(16u);
 	}
 
-	private void OnFlagCheckChanged(object sender, EventArgs e)
+	private void OnVoucherCheckClick(object sender, EventArgs e)
 	{
-		this.ApplyFlagState(!this.flagCheck.Checked);
+		this.SetVoucher(!this.checkVoucher.Checked);
 	}
 
-	private void OnOptionOneCheckChanged(object sender, EventArgs e)
+	private void OnUpdaterCheckClick(object sender, EventArgs e)
 	{
-		this.SetOptionOne(!this.optionOneCheck.Checked);
+		this.SetUpdater(!this.checkUpdater.Checked);
 	}
 
-	private void OnOptionTwoCheckChanged(object sender, EventArgs e)
+	private void OnMovieCheckClick(object sender, EventArgs e)
 	{
-		this.SetOptionTwo(!this.optionTwoCheck.Checked);
+		this.SetMovie(!this.checkMovie.Checked);
 	}
 
-	private void OnDetailsMenuClick(object sender, EventArgs e)
+	private void OnSetupGameButtonClick(object sender, EventArgs e)
 	{
-		this.ShowDetails();
+		this.SetupGame();
 	}
 
-	private void OnRefreshPanelClick(object sender, EventArgs e)
+	private void OnSetupGameC00ButtonClick(object sender, EventArgs e)
 	{
-		this.RefreshPanel();
+		this.SetupGameC00();
 	}
 
-	private void OnResetPanelClick(object sender, EventArgs e)
+	private void OnSetupTrophyButtonClick(object sender, EventArgs e)
 	{
-		this.PlaceholderStepB();
+		this.SetupTrophy();
 	}
 
-	private void OnExportClick(object sender, EventArgs e)
+	private void OnSetupPatchParamButtonClick(object sender, EventArgs e)
 	{
-		this.Export();
+		this.SetupPatchParam();
 	}
 
-	private void OnImportClick(object sender, EventArgs e)
+	private void OnSetupPatchFilesButtonClick(object sender, EventArgs e)
 	{
-		this.Import();
+		this.SetupPatchFiles();
 	}
 
-	private void OnCloseTabsClick(object sender, EventArgs e)
+	private void OnSetupPackageRootButtonClick(object sender, EventArgs e)
 	{
-		this.CloseAll();
+		this.SetupPackageRoot();
 	}
 
-	private void OnToolsButtonClick(object sender, EventArgs e)
+	private void OnSetupPackageButtonClick(object sender, EventArgs e)
 	{
 		Point point = default(Point);
-		Size size = this.toolsButton.Size;
-		Size size2 = this.toolsButton.Size;
+		Size size = this.buttonSetupPkgItem.Size;
+		Size size2 = this.buttonSetupPkgItem.Size;
 		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.toolsMenu.Show(this.toolsButton, point);
+		this.packageMenu.Show(this.buttonSetupPkgItem, point);
 	}
 
-	private void OnResetAltClick(object sender, EventArgs e)
+	private void OnSetupVideoRootButtonClick(object sender, EventArgs e)
 	{
-		this.ResetAll();
+		this.SetupVideoRoot();
 	}
 
-	private void OnActionButtonClick(object sender, EventArgs e)
+	private void OnSetupVideoItemButtonClick(object sender, EventArgs e)
 	{
-		Button button = this.actionButton;
+		Button button = this.buttonSetupContentVideoItem;
 		Point point = default(Point);
 		Size size = button.Size;
 		Size size2 = button.Size;
 		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.actionMenu.Show(button, point);
+		this.videoItemMenu.Show(button, point);
 	}
 
-	private void OnMoveUpButtonClick(object sender, EventArgs e)
+	private void OnSetupThemeRootButtonClick(object sender, EventArgs e)
 	{
-		this.MoveUp();
+		this.SetupThemeRoot();
 	}
 
-	private void OnMoveDownButtonClick(object sender, EventArgs e)
+	private void OnSetupThemeItemsButtonClick(object sender, EventArgs e)
 	{
-		this.MoveDown();
+		this.SetupThemeItems();
 	}
 
-	private void OnCopyButtonClick(object sender, EventArgs e)
+	private void OnSetupContentRootButtonClick(object sender, EventArgs e)
 	{
-		this.CopySelection();
+		this.SetupContentRoot();
 	}
 
-	private void OnLevelChanged(object sender, EventArgs e)
+	private void OnContentCountChanged(object sender, EventArgs e)
 	{
 		// SelectedIndex is zero-based while the level starts at 1, so the first entry is level 1.
 		// With no selection, -1 gives level 0.
-		int num = this.levelCombo.SelectedIndex + 1;
-		// While suppressLevelLoad is set, the level is not applied but the recent menu is still
+		int num = this.comboNumExtraNew.SelectedIndex + 1;
+		// While suppressCountChange is set, the level is not applied but the recent menu is still
 		// cleared.
-		if (!this.suppressLevelLoad)
+		if (!this.suppressCountChange)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			bool flag = this.ApplyLevel(16u, num);
+			bool flag = this.ApplyItemCount(16u, num);
 			Cursor.Current = Cursors.Default;
-			// If ApplyLevel fails, the recent menu is left as it was.
+			// If ApplyItemCount fails, the recent menu is left as it was.
 			if (!flag)
 			{
 				return;
 			}
 		}
 		// Reached only after a level was applied or while loading is suppressed.
-		this.recentMenu.MenuItems.Clear();
+		this.setupContentItemsItem.MenuItems.Clear();
 	}
 
-	private void OnPasteButtonClick(object sender, EventArgs e)
+	private void OnSetupContentItemsButtonClick(object sender, EventArgs e)
 	{
-		this.PasteSelection();
+		this.SetupContentItems();
 	}
 
-	private void OnCutButtonClick(object sender, EventArgs e)
+	private void OnSetupUpdaterFilesButtonClick(object sender, EventArgs e)
 	{
-		this.PlaceholderStepC();
+		this.SetupUpdaterFiles();
 	}
 
-	private void OnDuplicateButtonClick(object sender, EventArgs e)
+	private void OnSetupMovieFilesButtonClick(object sender, EventArgs e)
 	{
-		this.DuplicateSelection();
+		this.SetupMovieFiles();
 	}
 
-	private void OnRestoreClick(object sender, EventArgs e)
+	private void OnContentPriorityChanged(object sender, EventArgs e)
 	{
-		this.Restore();
+		this.UpdateContentPriority();
 	}
 
-	private void OnCloseAllAltClick(object sender, EventArgs e)
+	private void OnSyncImageButtonClick(object sender, EventArgs e)
 	{
-		this.RefreshAll();
+		this.SyncImageWithProject();
 	}
 
-	private void OnResetViewClick(object sender, EventArgs e)
+	private void OnBuildImageButtonClick(object sender, EventArgs e)
 	{
-		this.ApplyFirstFilter();
+		this.BuildDiscImage();
 	}
 
-	private void OnGroupByClick(object sender, EventArgs e)
+	private void OnBurnImageButtonClick(object sender, EventArgs e)
 	{
-		this.ApplySecondFilter();
+		this.BurnImageToDisc();
 	}
 
-	private void OnPropertiesClick(object sender, EventArgs e)
+	private void OnShowImageInfoButtonClick(object sender, EventArgs e)
 	{
-		this.ShowPropertiesDialog();
+		this.ShowImageInfo();
 	}
 
-	private void OnSortByNameClick(object sender, EventArgs e)
+	private void OnCompareDiscImageButtonClick(object sender, EventArgs e)
 	{
-		this.SortByNameAndRefresh();
+		this.CompareDiscWithImage();
 	}
 
-	private void OnSortByDateClick(object sender, EventArgs e)
+	private void OnShowDiscInfoButtonClick(object sender, EventArgs e)
 	{
-		this.SortByDateAndRefresh();
+		this.ShowDiscInfo();
 	}
 
-	private void OnSortBySizeClick(object sender, EventArgs e)
+	private void OnExtractImageButtonClick(object sender, EventArgs e)
 	{
-		this.SortBySizeAndRefresh();
+		this.ExtractImage();
 	}
 
-	private void OnCopyAllClick(object sender, EventArgs e)
+	private void OnRestoreProjectButtonClick(object sender, EventArgs e)
 	{
-		this.ApplySeventhFilter();
+		this.RestoreProject();
 	}
 
-	private void OnDeleteClick(object sender, EventArgs e)
+	private void OnCompareDiscProjectButtonClick(object sender, EventArgs e)
 	{
-		this.SortByTypeAndRefresh();
+		this.CompareDiscWithProject();
 	}
 
 	private string GetNodePath(TreeNode item)
@@ -1163,15 +1163,15 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnEmptyTick(object sender, EventArgs e)
+	private void OnDirListDoubleClick(object sender, EventArgs e)
 	{
 	}
 
-	private void OnKeyPressed(object sender, KeyPressEventArgs e)
+	private void OnDirListKeyPress(object sender, KeyPressEventArgs e)
 	{
 	}
 
-	private void OnListSelectionChanged(object sender, EventArgs e)
+	private void OnDirListItemActivate(object sender, EventArgs e)
 	{
 		// The tree follows the list only for a single selection. When several items are selected
 		// the tree is left unchanged.
@@ -1181,36 +1181,36 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnLabelEdited(object sender, LabelEditEventArgs e)
+	private void OnBeforeLabelEdit(object sender, LabelEditEventArgs e)
 	{
-		// The rename item is disabled only while a rename is active, which OnListEditStarted or
-		// ApplyView set.
-		if (this.renameActive)
+		// The rename item is disabled only while a rename is active, which OnDirListEnter or
+		// OnLayoutListEnter set.
+		if (this.listFocused)
 		{
-			this.renameItem.Enabled = false;
+			this.deleteItem.Enabled = false;
 		}
 	}
 
-	private void OnListEditStarted(object sender, EventArgs e)
+	private void OnDirListEnter(object sender, EventArgs e)
 	{
-		this.renameActive = true;
-		this.renameItem.Enabled = true;
+		this.listFocused = true;
+		this.deleteItem.Enabled = true;
 	}
 
-	private void OnListEditFinished(object sender, EventArgs e)
+	private void OnDirListLeave(object sender, EventArgs e)
 	{
-		this.renameItem.Enabled = false;
-		this.renameActive = false;
+		this.deleteItem.Enabled = false;
+		this.listFocused = false;
 	}
 
-	private void OnRefreshClick(object sender, EventArgs e)
+	private void OnShowFileCheckChanged(object sender, EventArgs e)
 	{
 		this.RefreshCurrentView();
 	}
 
 	private void OnSplitCheckChanged(object sender, EventArgs e)
 	{
-		if (this.splitCheck.Checked)
+		if (this.checkLayoutSplitView.Checked)
 		{
 			// Both sub-lists get half of topList's height, read before they become visible.
 			int height = this.topList.Height / 2;
@@ -1242,16 +1242,16 @@ public partial class MainForm : AbstractForm
 		this.RefreshCurrentView();
 	}
 
-	private void ApplyView(object sender, EventArgs e)
+	private void OnLayoutListEnter(object sender, EventArgs e)
 	{
-		this.renameActive = true;
-		this.renameItem.Enabled = true;
+		this.listFocused = true;
+		this.deleteItem.Enabled = true;
 	}
 
-	private void OnTreeEditFinished(object sender, EventArgs e)
+	private void OnLayoutListLeave(object sender, EventArgs e)
 	{
-		this.renameItem.Enabled = false;
-		this.renameActive = false;
+		this.deleteItem.Enabled = false;
+		this.listFocused = false;
 	}
 
 	public void ReleaseResources()
@@ -1266,7 +1266,7 @@ public partial class MainForm : AbstractForm
 	/// File > New Project. With confirm set, unsaved changes are only discarded after a Yes. The
 	/// start-up call leaves the view refresh to the constructor.
 	/// </summary>
-	private void LoadPages(bool confirm, bool startUp)
+	private void NewProject(bool confirm, bool startUp)
 	{
 		if (confirm && this.IsDirty() && MessageBox.Show(this, "Discard the unsaved changes?", "New Project", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
 		{
@@ -1279,7 +1279,7 @@ public partial class MainForm : AbstractForm
 	/// File > Open Project; a null path asks for the file. A file that cannot be read is reported
 	/// and the current project stays.
 	/// </summary>
-	internal void NewDocument(string path)
+	internal void OpenProject(string path)
 	{
 		if (path == null)
 		{
@@ -1322,11 +1322,11 @@ public partial class MainForm : AbstractForm
 		this.tboxVolName.Text = discProject.VolumeId;
 		this.datetimeFs.Value = discProject.VolumeTimestamp;
 		this.comboFsType.SelectedIndex = discProject.FsType;
-		this.suppressLevelLoad = true;
+		this.suppressCountChange = true;
 		this.comboNumPkg.SelectedIndex = discProject.PackageCount - 1;
 		this.comboNumContentVideo.SelectedIndex = discProject.VideoCount - 1;
-		this.levelCombo.SelectedIndex = discProject.ContentCount - 1;
-		this.suppressLevelLoad = false;
+		this.comboNumExtraNew.SelectedIndex = discProject.ContentCount - 1;
+		this.suppressCountChange = false;
 		this.ResumeUpdates();
 		this.ShowFlags();
 		this.RebuildItemMenus();
@@ -1439,7 +1439,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Title ID changed.
 	/// </summary>
-	private void CollapseAll()
+	private void UpdateTitleId()
 	{
 		this.labelDiscName.Text = this.tboxDiscName1.Text + "-" + this.tboxDiscName2.Text;
 		this.MarkDirty();
@@ -1448,7 +1448,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Disc Version changed.
 	/// </summary>
-	private void LoadLevel()
+	private void UpdateDiscVersion()
 	{
 		this.MarkDirty();
 	}
@@ -1459,14 +1459,14 @@ public partial class MainForm : AbstractForm
 		this.MarkDirty();
 	}
 
-	private void OnOptionsMenuPopup(object sender, EventArgs e)
+	private void OnRegionMenuPopup(object sender, EventArgs e)
 	{
-		this.optionsMenu.MenuItems.Clear();
+		this.regionMenu.MenuItems.Clear();
 		foreach (string region in RegionNames)
 		{
 			MenuItem menuItem = new MenuItem(region, new EventHandler(this.OnRegionMenuItemClick));
 			menuItem.Checked = this.tboxRegion.Text == region;
-			this.optionsMenu.MenuItems.Add(menuItem);
+			this.regionMenu.MenuItems.Add(menuItem);
 		}
 	}
 
@@ -1479,7 +1479,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Toggles a bit of the first content flag word (the check boxes have AutoCheck off).
 	/// </summary>
-	private void SetFlag(uint flag)
+	private void ToggleFlagA(uint flag)
 	{
 		this.project.FlagsA ^= flag;
 		this.ShowFlags();
@@ -1489,7 +1489,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Toggles a bit of the second content flag word.
 	/// </summary>
-	private void ClearFlag(uint flag)
+	private void ToggleFlagB(uint flag)
 	{
 		this.project.FlagsB ^= flag;
 		this.ShowFlags();
@@ -1531,12 +1531,12 @@ public partial class MainForm : AbstractForm
 		bool theme = this.checkContentTheme.Checked;
 		this.buttonSetupContentThemeRoot.Enabled = this.panelContentTheme.Enabled = this.setupThemeRootItem.Enabled = this.setupThemeItemsItem.Enabled = theme;
 		bool extra = this.checkExtraNew.Checked;
-		this.buttonSetupExtraNewRoot.Enabled = this.panelExtraNew.Enabled = this.setupContentRootItem.Enabled = this.recentMenu.Enabled = extra;
+		this.buttonSetupExtraNewRoot.Enabled = this.panelExtraNew.Enabled = this.setupContentRootItem.Enabled = this.setupContentItemsItem.Enabled = extra;
 	}
 
 	private void OnPackageCountChanged(object sender, EventArgs e)
 	{
-		if (this.suppressLevelLoad || this.comboNumPkg.SelectedIndex < 0)
+		if (this.suppressCountChange || this.comboNumPkg.SelectedIndex < 0)
 		{
 			return;
 		}
@@ -1547,7 +1547,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnVideoCountChanged(object sender, EventArgs e)
 	{
-		if (this.suppressLevelLoad || this.comboNumContentVideo.SelectedIndex < 0)
+		if (this.suppressCountChange || this.comboNumContentVideo.SelectedIndex < 0)
 		{
 			return;
 		}
@@ -1560,7 +1560,7 @@ public partial class MainForm : AbstractForm
 	/// Sets the number of items of a content kind of the second flag word (16: extra contents).
 	/// Fewer items than set up are only taken after a Yes; otherwise the old count is shown again.
 	/// </summary>
-	private bool ApplyLevel(uint kind, int count)
+	private bool ApplyItemCount(uint kind, int count)
 	{
 		string prefix = "content";
 		int dropped = 0;
@@ -1573,9 +1573,9 @@ public partial class MainForm : AbstractForm
 		}
 		if (dropped > 0 && MessageBox.Show(this, "The setups of " + dropped + " content items will be removed, OK?", "Number of Content Items", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
 		{
-			this.suppressLevelLoad = true;
-			this.levelCombo.SelectedIndex = this.project.ContentCount - 1;
-			this.suppressLevelLoad = false;
+			this.suppressCountChange = true;
+			this.comboNumExtraNew.SelectedIndex = this.project.ContentCount - 1;
+			this.suppressCountChange = false;
 			return false;
 		}
 		for (int num = count + 1; num <= this.project.ContentCount; num++)
@@ -1592,8 +1592,8 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private void RebuildItemMenus()
 	{
-		this.FillItemMenu(this.setupPackageItem.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnTreeSelectItemClick));
-		this.FillItemMenu(this.setupVideoItemItem.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnRemovePageClick));
+		this.FillItemMenu(this.setupPackageItem.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnSetupPackageClick));
+		this.FillItemMenu(this.setupVideoItemItem.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnSetupVideoItemClick));
 	}
 
 	private void FillItemMenu(Menu.MenuItemCollection items, string name, int count, EventHandler handler)
@@ -1605,21 +1605,21 @@ public partial class MainForm : AbstractForm
 		}
 	}
 
-	private void OnToolsMenuPopup(object sender, EventArgs e)
+	private void OnPackageMenuPopup(object sender, EventArgs e)
 	{
-		this.FillItemMenu(this.toolsMenu.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnTreeSelectItemClick));
+		this.FillItemMenu(this.packageMenu.MenuItems, "Package", this.project.PackageCount, new EventHandler(this.OnSetupPackageClick));
 	}
 
-	private void OnActionMenuPopup(object sender, EventArgs e)
+	private void OnVideoItemMenuPopup(object sender, EventArgs e)
 	{
-		this.FillItemMenu(this.actionMenu.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnRemovePageClick));
+		this.FillItemMenu(this.videoItemMenu.MenuItems, "Video Item", this.project.VideoCount, new EventHandler(this.OnSetupVideoItemClick));
 	}
 
 	private void OnAddLicenseInfoClick(object sender, EventArgs e)
 	{
 		if ((this.project.FlagsA & 16u) == 0)
 		{
-			this.SetFlag(16u);
+			this.ToggleFlagA(16u);
 		}
 	}
 
@@ -1658,39 +1658,39 @@ public partial class MainForm : AbstractForm
 		return null;
 	}
 
-	private void ToggleView(int area, bool on, bool userAction)
+	private void SetBootGameArea(int area, bool on, bool userAction)
 	{
 	}
 
-	private void OpenPage(int area)
+	private void SetupGameArea(int area)
 	{
 	}
 
-	private void SetOptionOne(bool on)
+	private void SetUpdater(bool on)
 	{
 	}
 
-	private void SetOptionTwo(bool on)
+	private void SetMovie(bool on)
 	{
 	}
 
-	private void ApplyFlagState(bool on)
+	private void SetVoucher(bool on)
 	{
 	}
 
-	private void Restore()
+	private void UpdateContentPriority()
 	{
 	}
 
-	private void DuplicateSelection()
+	private void SetupMovieFiles()
 	{
 	}
 
-	private void RefreshAll()
+	private void SyncImageWithProject()
 	{
 	}
 
-	private void ApplySeventhFilter()
+	private void RestoreProject()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public partial class MainForm : AbstractForm
 	/// Path) as the Show Plain/Encrypted File boxes let through; with "Split per layer" the Layer 1
 	/// files go to the right box. The split-view sub-lists show the same files.
 	/// </summary>
-	private void RefreshTopLists()
+	private void RefreshLayoutView()
 	{
 		this.project.Allocate();
 		bool split = this.checkLayoutSplitLayer.Checked;

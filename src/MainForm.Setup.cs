@@ -7,7 +7,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Game ...
 	/// </summary>
-	private void ShowDetails()
+	private void SetupGame()
 	{
 		this.EditSetup("game", "Setup Game");
 	}
@@ -15,7 +15,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Game (C00) ...
 	/// </summary>
-	private void RefreshPanel()
+	private void SetupGameC00()
 	{
 		this.EditSetup("c00", "Setup Game (C00)");
 	}
@@ -23,7 +23,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Patch Param ...
 	/// </summary>
-	private void Export()
+	private void SetupPatchParam()
 	{
 		this.EditSetup("patch", "Setup Patch Param");
 	}
@@ -31,7 +31,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Patch Files ...
 	/// </summary>
-	private void Import()
+	private void SetupPatchFiles()
 	{
 		this.EditSetup("patchfiles", "Setup Patch Files");
 	}
@@ -39,7 +39,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Package Root ...
 	/// </summary>
-	private void CloseAll()
+	private void SetupPackageRoot()
 	{
 		this.EditSetup("pkgroot", "Setup Package Root");
 	}
@@ -47,7 +47,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Package index+1 ...
 	/// </summary>
-	private void SelectTreeItem(int index)
+	private void SetupPackage(int index)
 	{
 		this.EditSetup("pkg" + (index + 1), "Setup Package " + (index + 1));
 	}
@@ -55,7 +55,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Video Root ...
 	/// </summary>
-	private void ResetAll()
+	private void SetupVideoRoot()
 	{
 		this.EditSetup("videoroot", "Setup Video Root");
 	}
@@ -63,7 +63,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Video Item index+1 ...
 	/// </summary>
-	private void RemovePage(int index)
+	private void SetupVideoItem(int index)
 	{
 		this.EditSetup("video" + (index + 1), "Setup Video Item " + (index + 1));
 	}
@@ -71,7 +71,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Theme Root ...
 	/// </summary>
-	private void MoveUp()
+	private void SetupThemeRoot()
 	{
 		this.EditSetup("themeroot", "Setup Theme Root");
 	}
@@ -79,7 +79,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Theme Items ...
 	/// </summary>
-	private void MoveDown()
+	private void SetupThemeItems()
 	{
 		this.EditSetup("themeitems", "Setup Theme Items");
 	}
@@ -87,7 +87,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Content Root ...
 	/// </summary>
-	private void CopySelection()
+	private void SetupContentRoot()
 	{
 		this.EditSetup("contentroot", "Setup Content Root");
 	}
@@ -95,7 +95,7 @@ public partial class MainForm : AbstractForm
 	/// <summary>
 	/// Setup Content Items ...: the menu of the content items, at its button.
 	/// </summary>
-	private void PasteSelection()
+	private void SetupContentItems()
 	{
 		Button button = this.buttonSetupExtraNewItem;
 		this.extraMenu.Show(button, new Point(button.Width / 2, button.Height / 2));
@@ -103,10 +103,10 @@ public partial class MainForm : AbstractForm
 
 	private void OnExtraMenuPopup(object sender, EventArgs e)
 	{
-		this.FillItemMenu(this.extraMenu.MenuItems, "Content Item", this.project.ContentCount, new EventHandler(this.OnContentItemClick));
+		this.FillItemMenu(this.extraMenu.MenuItems, "Content Item", this.project.ContentCount, new EventHandler(this.OnSetupContentItemClick));
 	}
 
-	private void OnContentItemClick(object sender, EventArgs e)
+	private void OnSetupContentItemClick(object sender, EventArgs e)
 	{
 		int index = ((MenuItem)sender).Index;
 		this.EditSetup("content" + (index + 1), "Setup Content Item " + (index + 1));

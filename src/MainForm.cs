@@ -15,7 +15,7 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.MenuItem cutItem;
     private System.Windows.Forms.MenuItem copyItem;
     private System.Windows.Forms.MenuItem pasteItem;
-    private System.Windows.Forms.MenuItem renameItem;
+    private System.Windows.Forms.MenuItem deleteItem;
     private System.Windows.Forms.MenuItem editSeparator2;
     private System.Windows.Forms.MenuItem renameCommandItem;
     private System.Windows.Forms.MenuItem editSeparator3;
@@ -27,9 +27,9 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.MenuItem viewMenu;
     private System.Windows.Forms.MenuItem statusBarItem;
     private System.Windows.Forms.MenuItem viewSeparator1;
-    private System.Windows.Forms.MenuItem viewItemOne;
-    private System.Windows.Forms.MenuItem viewItemTwo;
-    private System.Windows.Forms.MenuItem viewItemThree;
+    private System.Windows.Forms.MenuItem viewVolumeItem;
+    private System.Windows.Forms.MenuItem viewDirectoryItem;
+    private System.Windows.Forms.MenuItem viewLayoutItem;
     private System.Windows.Forms.MenuItem viewSeparator2;
     private System.Windows.Forms.MenuItem showLogItem;
     private System.Windows.Forms.MenuItem viewSeparator3;
@@ -68,7 +68,7 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.MenuItem setupThemeRootItem;
     private System.Windows.Forms.MenuItem setupThemeItemsItem;
     private System.Windows.Forms.MenuItem setupContentRootItem;
-    private System.Windows.Forms.MenuItem recentMenu;
+    private System.Windows.Forms.MenuItem setupContentItemsItem;
     private System.Windows.Forms.MenuItem setupUpdaterFilesItem;
     private System.Windows.Forms.MenuItem setupMovieFilesItem;
     private System.Windows.Forms.MenuItem commandSeparator2;
@@ -134,16 +134,16 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.Button buttonSetupContentThemeRoot;
     private System.Windows.Forms.CheckBox checkContentTheme;
     private System.Windows.Forms.Panel panelContentVideo;
-    private System.Windows.Forms.Button actionButton;
+    private System.Windows.Forms.Button buttonSetupContentVideoItem;
     private System.Windows.Forms.ComboBox comboNumContentVideo;
     private System.Windows.Forms.Label label6;
     private System.Windows.Forms.Button buttonSetupContentVideoRoot;
     private System.Windows.Forms.CheckBox checkContentVideo;
-    private System.Windows.Forms.Panel pagePanel;
+    private System.Windows.Forms.Panel panelContentTree;
     private System.Windows.Forms.Button buttonSetupUpdater;
     private System.Windows.Forms.Button buttonSetupMovie;
-    private System.Windows.Forms.CheckBox optionOneCheck;
-    private System.Windows.Forms.CheckBox optionTwoCheck;
+    private System.Windows.Forms.CheckBox checkUpdater;
+    private System.Windows.Forms.CheckBox checkMovie;
     private System.Windows.Forms.TextBox tboxContentPriority;
     private System.Windows.Forms.Label labelContentPriority;
     private System.Windows.Forms.Button buttonSetupPkgRoot;
@@ -153,8 +153,8 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.Panel panelPkg;
     private System.Windows.Forms.Label label11;
     private System.Windows.Forms.ComboBox comboNumPkg;
-    private System.Windows.Forms.Button toolsButton;
-    private System.Windows.Forms.ContextMenu toolsMenu;
+    private System.Windows.Forms.Button buttonSetupPkgItem;
+    private System.Windows.Forms.ContextMenu packageMenu;
     private System.Windows.Forms.CheckBox checkGame;
     private System.Windows.Forms.CheckBox checkPkg;
     private System.Windows.Forms.Panel panelGameC00;
@@ -162,10 +162,10 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.CheckBox checkGameC00;
     private System.Windows.Forms.Panel panelExtraNew;
     private System.Windows.Forms.Label label12;
-    private System.Windows.Forms.ComboBox levelCombo;
+    private System.Windows.Forms.ComboBox comboNumExtraNew;
     private System.Windows.Forms.Button buttonSetupExtraNewItem;
     private System.Windows.Forms.GroupBox groupBox2;
-    private System.Windows.Forms.CheckBox flagCheck;
+    private System.Windows.Forms.CheckBox checkVoucher;
     private System.Windows.Forms.Label labelOutputType;
     private System.Windows.Forms.ComboBox comboOutputType;
     private System.Windows.Forms.Label labelExtraKey;
@@ -180,7 +180,7 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.Label label14;
     private System.Windows.Forms.CheckBox checkRegion;
     private System.Windows.Forms.TextBox tboxRegion;
-    private System.Windows.Forms.Button optionsButton;
+    private System.Windows.Forms.Button buttonSetupRegion;
     private System.Windows.Forms.TextBox tboxDiscVersion;
     private System.Windows.Forms.Label label13;
     private System.Windows.Forms.Panel panelLicenseArea;
@@ -237,7 +237,7 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.TreeView navTree;
     private System.Windows.Forms.TabPage tabPage3;
     private System.Windows.Forms.CheckBox checkLayoutSplitLayer;
-    private System.Windows.Forms.CheckBox splitCheck;
+    private System.Windows.Forms.CheckBox checkLayoutSplitView;
     private System.Windows.Forms.Panel panelLayout;
     private System.Windows.Forms.Panel panelLayoutLeft;
     private System.Windows.Forms.GroupBox gboxLayoutLeft;
@@ -261,9 +261,9 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.CheckBox checkShowEncryptFile;
     private System.Windows.Forms.ImageList imageListView;
     private System.Windows.Forms.ToolTip toolTip;
-    private System.Windows.Forms.ContextMenu actionMenu;
+    private System.Windows.Forms.ContextMenu videoItemMenu;
     private System.Windows.Forms.ContextMenu extraMenu;
-    private System.Windows.Forms.ContextMenu optionsMenu;
+    private System.Windows.Forms.ContextMenu regionMenu;
 
     /// <summary>
     /// Designer layout; control Name strings and resource keys like "buttonGenImg_.Image" must
@@ -288,7 +288,7 @@ public partial class MainForm : AbstractForm
         this.cutItem = new System.Windows.Forms.MenuItem();
         this.copyItem = new System.Windows.Forms.MenuItem();
         this.pasteItem = new System.Windows.Forms.MenuItem();
-        this.renameItem = new System.Windows.Forms.MenuItem();
+        this.deleteItem = new System.Windows.Forms.MenuItem();
         this.editSeparator2 = new System.Windows.Forms.MenuItem();
         this.renameCommandItem = new System.Windows.Forms.MenuItem();
         this.editSeparator3 = new System.Windows.Forms.MenuItem();
@@ -300,9 +300,9 @@ public partial class MainForm : AbstractForm
         this.viewMenu = new System.Windows.Forms.MenuItem();
         this.statusBarItem = new System.Windows.Forms.MenuItem();
         this.viewSeparator1 = new System.Windows.Forms.MenuItem();
-        this.viewItemOne = new System.Windows.Forms.MenuItem();
-        this.viewItemTwo = new System.Windows.Forms.MenuItem();
-        this.viewItemThree = new System.Windows.Forms.MenuItem();
+        this.viewVolumeItem = new System.Windows.Forms.MenuItem();
+        this.viewDirectoryItem = new System.Windows.Forms.MenuItem();
+        this.viewLayoutItem = new System.Windows.Forms.MenuItem();
         this.viewSeparator2 = new System.Windows.Forms.MenuItem();
         this.showLogItem = new System.Windows.Forms.MenuItem();
         this.viewSeparator3 = new System.Windows.Forms.MenuItem();
@@ -341,7 +341,7 @@ public partial class MainForm : AbstractForm
         this.setupThemeRootItem = new System.Windows.Forms.MenuItem();
         this.setupThemeItemsItem = new System.Windows.Forms.MenuItem();
         this.setupContentRootItem = new System.Windows.Forms.MenuItem();
-        this.recentMenu = new System.Windows.Forms.MenuItem();
+        this.setupContentItemsItem = new System.Windows.Forms.MenuItem();
         this.setupUpdaterFilesItem = new System.Windows.Forms.MenuItem();
         this.setupMovieFilesItem = new System.Windows.Forms.MenuItem();
         this.commandSeparator2 = new System.Windows.Forms.MenuItem();
@@ -407,16 +407,16 @@ public partial class MainForm : AbstractForm
         this.buttonSetupContentThemeRoot = new System.Windows.Forms.Button();
         this.checkContentTheme = new System.Windows.Forms.CheckBox();
         this.panelContentVideo = new System.Windows.Forms.Panel();
-        this.actionButton = new System.Windows.Forms.Button();
+        this.buttonSetupContentVideoItem = new System.Windows.Forms.Button();
         this.comboNumContentVideo = new System.Windows.Forms.ComboBox();
         this.label6 = new System.Windows.Forms.Label();
         this.buttonSetupContentVideoRoot = new System.Windows.Forms.Button();
         this.checkContentVideo = new System.Windows.Forms.CheckBox();
-        this.pagePanel = new System.Windows.Forms.Panel();
+        this.panelContentTree = new System.Windows.Forms.Panel();
         this.buttonSetupUpdater = new System.Windows.Forms.Button();
         this.buttonSetupMovie = new System.Windows.Forms.Button();
-        this.optionOneCheck = new System.Windows.Forms.CheckBox();
-        this.optionTwoCheck = new System.Windows.Forms.CheckBox();
+        this.checkUpdater = new System.Windows.Forms.CheckBox();
+        this.checkMovie = new System.Windows.Forms.CheckBox();
         this.tboxContentPriority = new System.Windows.Forms.TextBox();
         this.labelContentPriority = new System.Windows.Forms.Label();
         this.buttonSetupPkgRoot = new System.Windows.Forms.Button();
@@ -426,8 +426,8 @@ public partial class MainForm : AbstractForm
         this.panelPkg = new System.Windows.Forms.Panel();
         this.label11 = new System.Windows.Forms.Label();
         this.comboNumPkg = new System.Windows.Forms.ComboBox();
-        this.toolsButton = new System.Windows.Forms.Button();
-        this.toolsMenu = new System.Windows.Forms.ContextMenu();
+        this.buttonSetupPkgItem = new System.Windows.Forms.Button();
+        this.packageMenu = new System.Windows.Forms.ContextMenu();
         this.checkGame = new System.Windows.Forms.CheckBox();
         this.checkPkg = new System.Windows.Forms.CheckBox();
         this.panelGameC00 = new System.Windows.Forms.Panel();
@@ -435,10 +435,10 @@ public partial class MainForm : AbstractForm
         this.checkGameC00 = new System.Windows.Forms.CheckBox();
         this.panelExtraNew = new System.Windows.Forms.Panel();
         this.label12 = new System.Windows.Forms.Label();
-        this.levelCombo = new System.Windows.Forms.ComboBox();
+        this.comboNumExtraNew = new System.Windows.Forms.ComboBox();
         this.buttonSetupExtraNewItem = new System.Windows.Forms.Button();
         this.groupBox2 = new System.Windows.Forms.GroupBox();
-        this.flagCheck = new System.Windows.Forms.CheckBox();
+        this.checkVoucher = new System.Windows.Forms.CheckBox();
         this.labelOutputType = new System.Windows.Forms.Label();
         this.comboOutputType = new System.Windows.Forms.ComboBox();
         this.labelExtraKey = new System.Windows.Forms.Label();
@@ -453,7 +453,7 @@ public partial class MainForm : AbstractForm
         this.label14 = new System.Windows.Forms.Label();
         this.checkRegion = new System.Windows.Forms.CheckBox();
         this.tboxRegion = new System.Windows.Forms.TextBox();
-        this.optionsButton = new System.Windows.Forms.Button();
+        this.buttonSetupRegion = new System.Windows.Forms.Button();
         this.tboxDiscVersion = new System.Windows.Forms.TextBox();
         this.label13 = new System.Windows.Forms.Label();
         this.panelLicenseArea = new System.Windows.Forms.Panel();
@@ -510,7 +510,7 @@ public partial class MainForm : AbstractForm
         this.navTree = new System.Windows.Forms.TreeView();
         this.tabPage3 = new System.Windows.Forms.TabPage();
         this.checkLayoutSplitLayer = new System.Windows.Forms.CheckBox();
-        this.splitCheck = new System.Windows.Forms.CheckBox();
+        this.checkLayoutSplitView = new System.Windows.Forms.CheckBox();
         this.panelLayout = new System.Windows.Forms.Panel();
         this.panelLayoutLeft = new System.Windows.Forms.Panel();
         this.gboxLayoutLeft = new System.Windows.Forms.GroupBox();
@@ -534,9 +534,9 @@ public partial class MainForm : AbstractForm
         this.checkShowEncryptFile = new System.Windows.Forms.CheckBox();
         this.imageListView = new System.Windows.Forms.ImageList(this.components);
         this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-        this.actionMenu = new System.Windows.Forms.ContextMenu();
+        this.videoItemMenu = new System.Windows.Forms.ContextMenu();
         this.extraMenu = new System.Windows.Forms.ContextMenu();
-        this.optionsMenu = new System.Windows.Forms.ContextMenu();
+        this.regionMenu = new System.Windows.Forms.ContextMenu();
         this.panelTop.SuspendLayout();
         this.mainTabs.SuspendLayout();
         this.tabPage1.SuspendLayout();
@@ -584,13 +584,13 @@ public partial class MainForm : AbstractForm
         this.newProjectItem.Index = 0;
         this.newProjectItem.Shortcut = System.Windows.Forms.Shortcut.CtrlN;
         this.newProjectItem.Text = "&New Project...";
-        this.newProjectItem.Click += new System.EventHandler(this.ShowPagesView);
+        this.newProjectItem.Click += new System.EventHandler(this.OnNewProjectClick);
         this.fileSeparator1.Index = 1;
         this.fileSeparator1.Text = "-";
         this.openProjectItem.Index = 2;
         this.openProjectItem.Shortcut = System.Windows.Forms.Shortcut.CtrlO;
         this.openProjectItem.Text = "&Open Project...";
-        this.openProjectItem.Click += new System.EventHandler(this.OnNewClick);
+        this.openProjectItem.Click += new System.EventHandler(this.OnOpenProjectClick);
         this.saveProjectItem.Index = 3;
         this.saveProjectItem.Shortcut = System.Windows.Forms.Shortcut.CtrlS;
         this.saveProjectItem.Text = "&Save Project";
@@ -612,7 +612,7 @@ public partial class MainForm : AbstractForm
             this.cutItem,
             this.copyItem,
             this.pasteItem,
-            this.renameItem,
+            this.deleteItem,
             this.editSeparator2,
             this.renameCommandItem,
             this.editSeparator3,
@@ -626,29 +626,29 @@ public partial class MainForm : AbstractForm
         this.undoItem.Index = 0;
         this.undoItem.Shortcut = System.Windows.Forms.Shortcut.CtrlZ;
         this.undoItem.Text = "&Undo";
-        this.undoItem.Click += new System.EventHandler(this.OnSpacerClick);
+        this.undoItem.Click += new System.EventHandler(this.OnEditUndoClick);
         this.editSeparator1.Index = 1;
         this.editSeparator1.Text = "-";
         this.cutItem.Enabled = false;
         this.cutItem.Index = 2;
         this.cutItem.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
         this.cutItem.Text = "Cu&t";
-        this.cutItem.Click += new System.EventHandler(this.OnSpacerOpen);
+        this.cutItem.Click += new System.EventHandler(this.OnEditCutClick);
         this.copyItem.Enabled = false;
         this.copyItem.Index = 3;
         this.copyItem.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
         this.copyItem.Text = "&Copy";
-        this.copyItem.Click += new System.EventHandler(this.OnSpacerChange);
+        this.copyItem.Click += new System.EventHandler(this.OnEditCopyClick);
         this.pasteItem.Enabled = false;
         this.pasteItem.Index = 4;
         this.pasteItem.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
         this.pasteItem.Text = "&Paste";
-        this.pasteItem.Click += new System.EventHandler(this.OnSpacerDone);
-        this.renameItem.Enabled = false;
-        this.renameItem.Index = 5;
-        this.renameItem.Shortcut = System.Windows.Forms.Shortcut.Del;
-        this.renameItem.Text = "&Delete";
-        this.renameItem.Click += new System.EventHandler(this.OnOpenSelectedItemClick);
+        this.pasteItem.Click += new System.EventHandler(this.OnEditPasteClick);
+        this.deleteItem.Enabled = false;
+        this.deleteItem.Index = 5;
+        this.deleteItem.Shortcut = System.Windows.Forms.Shortcut.Del;
+        this.deleteItem.Text = "&Delete";
+        this.deleteItem.Click += new System.EventHandler(this.OnEditDeleteClick);
         this.editSeparator2.Index = 6;
         this.editSeparator2.Text = "-";
         this.renameCommandItem.Index = 7;
@@ -678,9 +678,9 @@ public partial class MainForm : AbstractForm
         this.viewMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.statusBarItem,
             this.viewSeparator1,
-            this.viewItemOne,
-            this.viewItemTwo,
-            this.viewItemThree,
+            this.viewVolumeItem,
+            this.viewDirectoryItem,
+            this.viewLayoutItem,
             this.viewSeparator2,
             this.showLogItem,
             this.viewSeparator3,
@@ -692,28 +692,28 @@ public partial class MainForm : AbstractForm
         this.statusBarItem.Checked = true;
         this.statusBarItem.Index = 0;
         this.statusBarItem.Text = "Status Bar";
-        this.statusBarItem.Click += new System.EventHandler(this.OnBlankMenuClick);
+        this.statusBarItem.Click += new System.EventHandler(this.OnStatusBarClick);
         this.viewSeparator1.Index = 1;
         this.viewSeparator1.Text = "-";
-        this.viewItemOne.Index = 2;
-        this.viewItemOne.Text = "Volume";
-        this.viewItemOne.Click += new System.EventHandler(this.ShowTabOne);
-        this.viewItemTwo.Index = 3;
-        this.viewItemTwo.Text = "Directory";
-        this.viewItemTwo.Click += new System.EventHandler(this.ShowTabTwo);
-        this.viewItemThree.Index = 4;
-        this.viewItemThree.Text = "Layout";
-        this.viewItemThree.Click += new System.EventHandler(this.ShowTabThree);
+        this.viewVolumeItem.Index = 2;
+        this.viewVolumeItem.Text = "Volume";
+        this.viewVolumeItem.Click += new System.EventHandler(this.OnViewVolumeClick);
+        this.viewDirectoryItem.Index = 3;
+        this.viewDirectoryItem.Text = "Directory";
+        this.viewDirectoryItem.Click += new System.EventHandler(this.OnViewDirectoryClick);
+        this.viewLayoutItem.Index = 4;
+        this.viewLayoutItem.Text = "Layout";
+        this.viewLayoutItem.Click += new System.EventHandler(this.OnViewLayoutClick);
         this.viewSeparator2.Index = 5;
         this.viewSeparator2.Text = "-";
         this.showLogItem.Index = 6;
         this.showLogItem.Text = "Show Log ...";
-        this.showLogItem.Click += new System.EventHandler(this.OnRefreshTabClick);
+        this.showLogItem.Click += new System.EventHandler(this.OnShowLogClick);
         this.viewSeparator3.Index = 7;
         this.viewSeparator3.Text = "-";
         this.expandDirectoriesItem.Index = 8;
         this.expandDirectoriesItem.Text = "Expand Directories";
-        this.expandDirectoriesItem.Click += new System.EventHandler(this.ShowPagesAndRefresh);
+        this.expandDirectoriesItem.Click += new System.EventHandler(this.OnExpandDirectoriesClick);
         this.refreshViewItem.Index = 9;
         this.refreshViewItem.Text = "Refresh View";
         this.refreshViewItem.Click += new System.EventHandler(this.OnRefreshViewClick);
@@ -723,7 +723,7 @@ public partial class MainForm : AbstractForm
         this.updateAllFilesItem.Index = 11;
         this.updateAllFilesItem.Shortcut = System.Windows.Forms.Shortcut.F5;
         this.updateAllFilesItem.Text = "Update All Files";
-        this.updateAllFilesItem.Click += new System.EventHandler(this.OnBlankActionClick);
+        this.updateAllFilesItem.Click += new System.EventHandler(this.OnUpdateAllFilesClick);
         // commandMenu
         this.commandMenu.Index = 3;
         this.commandMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
@@ -745,7 +745,7 @@ public partial class MainForm : AbstractForm
             this.setupThemeRootItem,
             this.setupThemeItemsItem,
             this.setupContentRootItem,
-            this.recentMenu,
+            this.setupContentItemsItem,
             this.setupUpdaterFilesItem,
             this.setupMovieFilesItem,
             this.commandSeparator2,
@@ -772,7 +772,7 @@ public partial class MainForm : AbstractForm
         this.commandMenu.Text = "&Command";
         this.discBootGameItem.Index = 0;
         this.discBootGameItem.Text = "Disc Boot Game";
-        this.discBootGameItem.Click += new System.EventHandler(this.OnFilterOneClick);
+        this.discBootGameItem.Click += new System.EventHandler(this.OnDiscBootGameClick);
         this.discBootGameAreaItem.Enabled = false;
         this.discBootGameAreaItem.Index = 1;
         this.discBootGameAreaItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
@@ -786,48 +786,48 @@ public partial class MainForm : AbstractForm
         this.discBootGameAreaItem.Visible = false;
         this.bootGameL00Item.Index = 0;
         this.bootGameL00Item.Text = "L00";
-        this.bootGameL00Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL00Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.bootGameL01Item.Index = 1;
         this.bootGameL01Item.Text = "L01";
-        this.bootGameL01Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL01Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.bootGameL02Item.Index = 2;
         this.bootGameL02Item.Text = "L02";
-        this.bootGameL02Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL02Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.bootGameL03Item.Index = 3;
         this.bootGameL03Item.Text = "L03";
-        this.bootGameL03Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL03Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.bootGameL04Item.Index = 4;
         this.bootGameL04Item.Text = "L04";
-        this.bootGameL04Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL04Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.bootGameL05Item.Index = 5;
         this.bootGameL05Item.Text = "L05";
-        this.bootGameL05Item.Click += new System.EventHandler(this.OnViewItemToggled);
+        this.bootGameL05Item.Click += new System.EventHandler(this.OnBootGameAreaClick);
         this.installPackagesItem.Index = 2;
         this.installPackagesItem.Text = "Install Packages";
-        this.installPackagesItem.Click += new System.EventHandler(this.OnFilterTwoClick);
+        this.installPackagesItem.Click += new System.EventHandler(this.OnInstallPackagesClick);
         this.videoItemsItem.Index = 3;
         this.videoItemsItem.Text = "Video Items (unencrypted)";
-        this.videoItemsItem.Click += new System.EventHandler(this.OnClearFilterOneClick);
+        this.videoItemsItem.Click += new System.EventHandler(this.OnVideoItemsClick);
         this.themeItemsItem.Index = 4;
         this.themeItemsItem.Text = "Theme Items (unencrypted)";
-        this.themeItemsItem.Click += new System.EventHandler(this.OnClearFilterEightClick);
+        this.themeItemsItem.Click += new System.EventHandler(this.OnThemeItemsClick);
         this.extraContentsItem.Index = 5;
         this.extraContentsItem.Text = "Extra Contents (new format)";
-        this.extraContentsItem.Click += new System.EventHandler(this.OnClearFilterSixteenClick);
+        this.extraContentsItem.Click += new System.EventHandler(this.OnExtraContentsClick);
         this.updaterContentItem.Index = 6;
         this.updaterContentItem.Text = "Updater Content";
         this.updaterContentItem.Visible = false;
-        this.updaterContentItem.Click += new System.EventHandler(this.OnToggleOptionOneClick);
+        this.updaterContentItem.Click += new System.EventHandler(this.OnUpdaterContentClick);
         this.movieContentItem.Index = 7;
         this.movieContentItem.Text = "Movie Content";
         this.movieContentItem.Visible = false;
-        this.movieContentItem.Click += new System.EventHandler(this.OnToggleOptionTwoClick);
+        this.movieContentItem.Click += new System.EventHandler(this.OnMovieContentClick);
         this.commandSeparator1.Index = 8;
         this.commandSeparator1.Text = "-";
         this.setupGameItem.Enabled = false;
         this.setupGameItem.Index = 9;
         this.setupGameItem.Text = "Setup Game ...";
-        this.setupGameItem.Click += new System.EventHandler(this.OnShowDetailsClick);
+        this.setupGameItem.Click += new System.EventHandler(this.OnSetupGameClick);
         this.setupGameAreaItem.Enabled = false;
         this.setupGameAreaItem.Index = 10;
         this.setupGameAreaItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
@@ -842,89 +842,89 @@ public partial class MainForm : AbstractForm
         this.setupGameL00Item.Enabled = false;
         this.setupGameL00Item.Index = 0;
         this.setupGameL00Item.Text = "L00 ...";
-        this.setupGameL00Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL00Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupGameL01Item.Enabled = false;
         this.setupGameL01Item.Index = 1;
         this.setupGameL01Item.Text = "L01 ...";
-        this.setupGameL01Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL01Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupGameL02Item.Enabled = false;
         this.setupGameL02Item.Index = 2;
         this.setupGameL02Item.Text = "L02 ...";
-        this.setupGameL02Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL02Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupGameL03Item.Enabled = false;
         this.setupGameL03Item.Index = 3;
         this.setupGameL03Item.Text = "L03 ...";
-        this.setupGameL03Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL03Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupGameL04Item.Enabled = false;
         this.setupGameL04Item.Index = 4;
         this.setupGameL04Item.Text = "L04 ...";
-        this.setupGameL04Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL04Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupGameL05Item.Enabled = false;
         this.setupGameL05Item.Index = 5;
         this.setupGameL05Item.Text = "L05 ...";
-        this.setupGameL05Item.Click += new System.EventHandler(this.OnPageMenuClick);
+        this.setupGameL05Item.Click += new System.EventHandler(this.OnSetupGameAreaClick);
         this.setupPackageRootItem.Enabled = false;
         this.setupPackageRootItem.Index = 11;
         this.setupPackageRootItem.Text = "Setup Package Root ...";
-        this.setupPackageRootItem.Click += new System.EventHandler(this.OnCloseAllClick);
+        this.setupPackageRootItem.Click += new System.EventHandler(this.OnSetupPackageRootClick);
         this.setupPackageItem.Enabled = false;
         this.setupPackageItem.Index = 12;
         this.setupPackageItem.Text = "Setup Package";
         this.setupVideoRootItem.Enabled = false;
         this.setupVideoRootItem.Index = 13;
         this.setupVideoRootItem.Text = "Setup Video Root ...";
-        this.setupVideoRootItem.Click += new System.EventHandler(this.OnResetClick);
+        this.setupVideoRootItem.Click += new System.EventHandler(this.OnSetupVideoRootClick);
         this.setupVideoItemItem.Enabled = false;
         this.setupVideoItemItem.Index = 14;
         this.setupVideoItemItem.Text = "Setup Video Item";
         this.setupThemeRootItem.Enabled = false;
         this.setupThemeRootItem.Index = 15;
         this.setupThemeRootItem.Text = "Setup Theme Root ...";
-        this.setupThemeRootItem.Click += new System.EventHandler(this.OnMoveUpClick);
+        this.setupThemeRootItem.Click += new System.EventHandler(this.OnSetupThemeRootClick);
         this.setupThemeItemsItem.Enabled = false;
         this.setupThemeItemsItem.Index = 16;
         this.setupThemeItemsItem.Text = "Setup Theme Items ...";
-        this.setupThemeItemsItem.Click += new System.EventHandler(this.OnMoveDownClick);
+        this.setupThemeItemsItem.Click += new System.EventHandler(this.OnSetupThemeItemsClick);
         this.setupContentRootItem.Enabled = false;
         this.setupContentRootItem.Index = 17;
         this.setupContentRootItem.Text = "Setup Content Root ...";
-        this.setupContentRootItem.Click += new System.EventHandler(this.OnCopyClick);
-        this.recentMenu.Enabled = false;
-        this.recentMenu.Index = 18;
-        this.recentMenu.Text = "Setup Content Items ...";
-        this.recentMenu.Click += new System.EventHandler(this.OnPasteClick);
+        this.setupContentRootItem.Click += new System.EventHandler(this.OnSetupContentRootClick);
+        this.setupContentItemsItem.Enabled = false;
+        this.setupContentItemsItem.Index = 18;
+        this.setupContentItemsItem.Text = "Setup Content Items ...";
+        this.setupContentItemsItem.Click += new System.EventHandler(this.OnSetupContentItemsClick);
         this.setupUpdaterFilesItem.Enabled = false;
         this.setupUpdaterFilesItem.Index = 19;
         this.setupUpdaterFilesItem.Text = "Setup Updater Files ...";
         this.setupUpdaterFilesItem.Visible = false;
-        this.setupUpdaterFilesItem.Click += new System.EventHandler(this.OnCutClick);
+        this.setupUpdaterFilesItem.Click += new System.EventHandler(this.OnSetupUpdaterFilesClick);
         this.setupMovieFilesItem.Enabled = false;
         this.setupMovieFilesItem.Index = 20;
         this.setupMovieFilesItem.Text = "Setup Movie Files ...";
         this.setupMovieFilesItem.Visible = false;
-        this.setupMovieFilesItem.Click += new System.EventHandler(this.OnDuplicateClick);
+        this.setupMovieFilesItem.Click += new System.EventHandler(this.OnSetupMovieFilesClick);
         this.commandSeparator2.Index = 21;
         this.commandSeparator2.Text = "-";
         this.commandSeparator2.Visible = false;
         this.syncImageItem.Index = 22;
         this.syncImageItem.Text = "Synchronize Image with the Project ...";
         this.syncImageItem.Visible = false;
-        this.syncImageItem.Click += new System.EventHandler(this.OnRefreshAllClick);
+        this.syncImageItem.Click += new System.EventHandler(this.OnSyncImageClick);
         this.commandSeparator3.Index = 23;
         this.commandSeparator3.Text = "-";
         this.buildImageItem.Index = 24;
         this.buildImageItem.Text = "Build Disc Image ...";
-        this.buildImageItem.Click += new System.EventHandler(this.OnFirstFilterClick);
+        this.buildImageItem.Click += new System.EventHandler(this.OnBuildImageClick);
         this.commandSeparator4.Index = 25;
         this.commandSeparator4.Text = "-";
         this.showImageInfoItem.Index = 26;
         this.showImageInfoItem.Text = "Show Disc Image Information ...";
-        this.showImageInfoItem.Click += new System.EventHandler(this.OnThirdFilterClick);
+        this.showImageInfoItem.Click += new System.EventHandler(this.OnShowImageInfoClick);
         this.commandSeparator5.Index = 27;
         this.commandSeparator5.Text = "-";
         this.burnImageItem.Index = 28;
         this.burnImageItem.Text = "Burn Image to Recordable Disc ...";
-        this.burnImageItem.Click += new System.EventHandler(this.OnSecondFilterClick);
+        this.burnImageItem.Click += new System.EventHandler(this.OnBurnImageClick);
         this.commandSeparator6.Index = 29;
         this.commandSeparator6.Text = "-";
         this.commandSeparator6.Visible = false;
@@ -932,7 +932,7 @@ public partial class MainForm : AbstractForm
         this.compareDiscImageItem.Index = 30;
         this.compareDiscImageItem.Text = "Compare Disc with Image File ...";
         this.compareDiscImageItem.Visible = false;
-        this.compareDiscImageItem.Click += new System.EventHandler(this.OnFourthFilterClick);
+        this.compareDiscImageItem.Click += new System.EventHandler(this.OnCompareDiscImageClick);
         this.commandSeparator7.Index = 31;
         this.commandSeparator7.Text = "-";
         this.commandSeparator7.Visible = false;
@@ -940,7 +940,7 @@ public partial class MainForm : AbstractForm
         this.showDiscInfoItem.Index = 32;
         this.showDiscInfoItem.Text = "Show Info of Disc ...";
         this.showDiscInfoItem.Visible = false;
-        this.showDiscInfoItem.Click += new System.EventHandler(this.OnFifthFilterClick);
+        this.showDiscInfoItem.Click += new System.EventHandler(this.OnShowDiscInfoClick);
         this.commandSeparator8.Index = 33;
         this.commandSeparator8.Text = "-";
         this.commandSeparator8.Visible = false;
@@ -948,14 +948,14 @@ public partial class MainForm : AbstractForm
         this.extractImageItem.Index = 34;
         this.extractImageItem.Text = "Extract Image File from Disc ...";
         this.extractImageItem.Visible = false;
-        this.extractImageItem.Click += new System.EventHandler(this.OnSixthFilterClick);
+        this.extractImageItem.Click += new System.EventHandler(this.OnExtractImageClick);
         this.commandSeparator9.Index = 35;
         this.commandSeparator9.Text = "-";
         this.commandSeparator9.Visible = false;
         this.restoreProjectItem.Index = 36;
         this.restoreProjectItem.Text = "Restore Project from Image File ...";
         this.restoreProjectItem.Visible = false;
-        this.restoreProjectItem.Click += new System.EventHandler(this.OnSeventhFilterClick);
+        this.restoreProjectItem.Click += new System.EventHandler(this.OnRestoreProjectClick);
         this.commandSeparator10.Index = 37;
         this.commandSeparator10.Text = "-";
         this.commandSeparator10.Visible = false;
@@ -963,17 +963,17 @@ public partial class MainForm : AbstractForm
         this.compareDiscProjectItem.Index = 38;
         this.compareDiscProjectItem.Text = "Compare Disc with current project ...";
         this.compareDiscProjectItem.Visible = false;
-        this.compareDiscProjectItem.Click += new System.EventHandler(this.OnEighthFilterClick);
+        this.compareDiscProjectItem.Click += new System.EventHandler(this.OnCompareDiscProjectClick);
         this.compareImageProjectItem.Enabled = false;
         this.compareImageProjectItem.Index = 39;
         this.compareImageProjectItem.Text = "Compare Image with current project ...";
         this.compareImageProjectItem.Visible = false;
-        this.compareImageProjectItem.Click += new System.EventHandler(this.OnNinthFilterClick);
+        this.compareImageProjectItem.Click += new System.EventHandler(this.OnCompareImageProjectClick);
         this.commandSeparator11.Index = 40;
         this.commandSeparator11.Text = "-";
         this.emulatorUtilityItem.Index = 41;
         this.emulatorUtilityItem.Text = "BD Emulator HDD Utility ...";
-        this.emulatorUtilityItem.Click += new System.EventHandler(this.OnOpenPreferencesClick);
+        this.emulatorUtilityItem.Click += new System.EventHandler(this.OnEmulatorUtilityClick);
         // helpMenu
         this.helpMenu.Index = 4;
         this.helpMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
@@ -981,7 +981,7 @@ public partial class MainForm : AbstractForm
         this.helpMenu.Text = "&Help";
         this.versionInfoItem.Index = 0;
         this.versionInfoItem.Text = "Version information...";
-        this.versionInfoItem.Click += new System.EventHandler(this.OpenOptionsDialog);
+        this.versionInfoItem.Click += new System.EventHandler(this.OnVersionInfoClick);
         // debugMenu
         this.debugMenu.Index = 5;
         this.debugMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
@@ -991,10 +991,10 @@ public partial class MainForm : AbstractForm
         this.debugMenu.Visible = false;
         this.debugItem.Index = 0;
         this.debugItem.Text = "Debug1";
-        this.debugItem.Click += new System.EventHandler(this.OnBlankPaint);
+        this.debugItem.Click += new System.EventHandler(this.OnDebugClick);
         this.dumpTreeItem.Index = 1;
         this.dumpTreeItem.Text = "Dump Tree";
-        this.dumpTreeItem.Click += new System.EventHandler(this.OnBlankLoad);
+        this.dumpTreeItem.Click += new System.EventHandler(this.OnDumpTreeClick);
         // statusBar
         this.statusBar.Location = new System.Drawing.Point(0, 611);
         this.statusBar.Name = "statusBar";
@@ -1061,7 +1061,7 @@ public partial class MainForm : AbstractForm
         this.buttonShowDisc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonShowDisc, "Show Info of Disc");
         this.buttonShowDisc.Visible = false;
-        this.buttonShowDisc.Click += new System.EventHandler(this.OnSortByDateClick);
+        this.buttonShowDisc.Click += new System.EventHandler(this.OnShowDiscInfoButtonClick);
         // buttonExtractImage
         this.buttonExtractImage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonExtractImage.BackColor = System.Drawing.SystemColors.Control;
@@ -1077,7 +1077,7 @@ public partial class MainForm : AbstractForm
         this.buttonExtractImage.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonExtractImage, "Extract Image File from Disc");
         this.buttonExtractImage.Visible = false;
-        this.buttonExtractImage.Click += new System.EventHandler(this.OnSortBySizeClick);
+        this.buttonExtractImage.Click += new System.EventHandler(this.OnExtractImageButtonClick);
         // buttonBurn
         this.buttonBurn.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonBurn.BackColor = System.Drawing.SystemColors.Control;
@@ -1091,7 +1091,7 @@ public partial class MainForm : AbstractForm
         this.buttonBurn.Text = "Burn";
         this.buttonBurn.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonBurn, "Burn Image to Recordable Disc");
-        this.buttonBurn.Click += new System.EventHandler(this.OnGroupByClick);
+        this.buttonBurn.Click += new System.EventHandler(this.OnBurnImageButtonClick);
         // buttonShowImage
         this.buttonShowImage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonShowImage.BackColor = System.Drawing.SystemColors.Control;
@@ -1105,7 +1105,7 @@ public partial class MainForm : AbstractForm
         this.buttonShowImage.Text = "Show";
         this.buttonShowImage.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonShowImage, "Show Disc Image Information");
-        this.buttonShowImage.Click += new System.EventHandler(this.OnPropertiesClick);
+        this.buttonShowImage.Click += new System.EventHandler(this.OnShowImageInfoButtonClick);
         // buttonGenImg
         this.buttonGenImg.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonGenImg.BackColor = System.Drawing.SystemColors.Control;
@@ -1119,7 +1119,7 @@ public partial class MainForm : AbstractForm
         this.buttonGenImg.Text = "Build";
         this.buttonGenImg.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonGenImg, "Build Disc Image");
-        this.buttonGenImg.Click += new System.EventHandler(this.OnResetViewClick);
+        this.buttonGenImg.Click += new System.EventHandler(this.OnBuildImageButtonClick);
         // labelDiscType
         this.labelDiscType.BackColor = System.Drawing.SystemColors.Control;
         this.labelDiscType.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -1141,7 +1141,7 @@ public partial class MainForm : AbstractForm
         this.buttonCompareImageAlt.TabIndex = 2;
         this.toolTip.SetToolTip(this.buttonCompareImageAlt, "Compare Image with current project");
         this.buttonCompareImageAlt.Visible = false;
-        this.buttonCompareImageAlt.Click += new System.EventHandler(this.OnSortByNameClick);
+        this.buttonCompareImageAlt.Click += new System.EventHandler(this.OnCompareDiscImageButtonClick);
         // buttonShowImageAlt
         this.buttonShowImageAlt.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonShowImageAlt.Font = new System.Drawing.Font("Tahoma", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
@@ -1152,7 +1152,7 @@ public partial class MainForm : AbstractForm
         this.buttonShowImageAlt.TabIndex = 1;
         this.toolTip.SetToolTip(this.buttonShowImageAlt, "Show Image Info");
         this.buttonShowImageAlt.Visible = false;
-        this.buttonShowImageAlt.Click += new System.EventHandler(this.OnPropertiesClick);
+        this.buttonShowImageAlt.Click += new System.EventHandler(this.OnShowImageInfoButtonClick);
         // buttonBurnAlt
         this.buttonBurnAlt.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonBurnAlt.Font = new System.Drawing.Font("Tahoma", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
@@ -1163,7 +1163,7 @@ public partial class MainForm : AbstractForm
         this.buttonBurnAlt.TabIndex = 3;
         this.toolTip.SetToolTip(this.buttonBurnAlt, "Burn Image to Recordable Disc");
         this.buttonBurnAlt.Visible = false;
-        this.buttonBurnAlt.Click += new System.EventHandler(this.OnGroupByClick);
+        this.buttonBurnAlt.Click += new System.EventHandler(this.OnBurnImageButtonClick);
         // buttonGenImgAlt
         this.buttonGenImgAlt.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonGenImgAlt.BackColor = System.Drawing.SystemColors.Control;
@@ -1175,7 +1175,7 @@ public partial class MainForm : AbstractForm
         this.buttonGenImgAlt.TabIndex = 0;
         this.toolTip.SetToolTip(this.buttonGenImgAlt, "Build Disc Image");
         this.buttonGenImgAlt.Visible = false;
-        this.buttonGenImgAlt.Click += new System.EventHandler(this.OnResetViewClick);
+        this.buttonGenImgAlt.Click += new System.EventHandler(this.OnBuildImageButtonClick);
         // buttonRestoreProject
         this.buttonRestoreProject.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonRestoreProject.BackColor = System.Drawing.SystemColors.Control;
@@ -1191,7 +1191,7 @@ public partial class MainForm : AbstractForm
         this.buttonRestoreProject.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonRestoreProject, "Restore project from Image File");
         this.buttonRestoreProject.Visible = false;
-        this.buttonRestoreProject.Click += new System.EventHandler(this.OnCopyAllClick);
+        this.buttonRestoreProject.Click += new System.EventHandler(this.OnRestoreProjectButtonClick);
         // buttonCompareDiscProject
         this.buttonCompareDiscProject.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonCompareDiscProject.BackColor = System.Drawing.SystemColors.Control;
@@ -1207,7 +1207,7 @@ public partial class MainForm : AbstractForm
         this.buttonCompareDiscProject.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonCompareDiscProject, "Compare Disc with current project");
         this.buttonCompareDiscProject.Visible = false;
-        this.buttonCompareDiscProject.Click += new System.EventHandler(this.OnDeleteClick);
+        this.buttonCompareDiscProject.Click += new System.EventHandler(this.OnCompareDiscProjectButtonClick);
         // buttonSyncImageWithProject
         this.buttonSyncImageWithProject.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.buttonSyncImageWithProject.BackColor = System.Drawing.SystemColors.Control;
@@ -1222,7 +1222,7 @@ public partial class MainForm : AbstractForm
         this.buttonSyncImageWithProject.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonSyncImageWithProject, "Synchronize Image with the Project");
         this.buttonSyncImageWithProject.Visible = false;
-        this.buttonSyncImageWithProject.Click += new System.EventHandler(this.OnCloseAllAltClick);
+        this.buttonSyncImageWithProject.Click += new System.EventHandler(this.OnSyncImageButtonClick);
         // labelDiscName
         this.labelDiscName.BackColor = System.Drawing.Color.DimGray;
         this.labelDiscName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -1248,7 +1248,7 @@ public partial class MainForm : AbstractForm
         this.buttonCompareDiscImage.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.toolTip.SetToolTip(this.buttonCompareDiscImage, "Compare Disc with Image File");
         this.buttonCompareDiscImage.Visible = false;
-        this.buttonCompareDiscImage.Click += new System.EventHandler(this.OnSortByNameClick);
+        this.buttonCompareDiscImage.Click += new System.EventHandler(this.OnCompareDiscImageButtonClick);
         // mainTabs
         this.mainTabs.Controls.Add(this.tabPage1);
         this.mainTabs.Controls.Add(this.tabPage2);
@@ -1287,11 +1287,11 @@ public partial class MainForm : AbstractForm
         this.groupBox3.Controls.Add(this.panelContentVideo);
         this.groupBox3.Controls.Add(this.buttonSetupContentVideoRoot);
         this.groupBox3.Controls.Add(this.checkContentVideo);
-        this.groupBox3.Controls.Add(this.pagePanel);
+        this.groupBox3.Controls.Add(this.panelContentTree);
         this.groupBox3.Controls.Add(this.buttonSetupUpdater);
         this.groupBox3.Controls.Add(this.buttonSetupMovie);
-        this.groupBox3.Controls.Add(this.optionOneCheck);
-        this.groupBox3.Controls.Add(this.optionTwoCheck);
+        this.groupBox3.Controls.Add(this.checkUpdater);
+        this.groupBox3.Controls.Add(this.checkMovie);
         this.groupBox3.Controls.Add(this.tboxContentPriority);
         this.groupBox3.Controls.Add(this.labelContentPriority);
         this.groupBox3.Controls.Add(this.buttonSetupPkgRoot);
@@ -1318,7 +1318,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupExtraNewRoot.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupExtraNewRoot.TabIndex = 51;
         this.buttonSetupExtraNewRoot.Text = "Setup Content Root ...";
-        this.buttonSetupExtraNewRoot.Click += new System.EventHandler(this.OnCopyButtonClick);
+        this.buttonSetupExtraNewRoot.Click += new System.EventHandler(this.OnSetupContentRootButtonClick);
         // checkExtraNew
         this.checkExtraNew.AutoCheck = false;
         this.checkExtraNew.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1327,7 +1327,7 @@ public partial class MainForm : AbstractForm
         this.checkExtraNew.Size = new System.Drawing.Size(196, 24);
         this.checkExtraNew.TabIndex = 50;
         this.checkExtraNew.Text = "Extra Contents (new format)";
-        this.checkExtraNew.Click += new System.EventHandler(this.OnClearFlagSixteenClick);
+        this.checkExtraNew.Click += new System.EventHandler(this.OnExtraNewCheckClick);
         this.checkExtraNew.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelAutoPkg
         this.panelAutoPkg.Controls.Add(this.buttonSetupAutoPkgItem);
@@ -1346,7 +1346,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupAutoPkgItem.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupAutoPkgItem.TabIndex = 45;
         this.buttonSetupAutoPkgItem.Text = "Setup Patch Files ...";
-        this.buttonSetupAutoPkgItem.Click += new System.EventHandler(this.OnImportClick);
+        this.buttonSetupAutoPkgItem.Click += new System.EventHandler(this.OnSetupPatchFilesButtonClick);
         // buttonSetupAutoPkgRoot
         this.buttonSetupAutoPkgRoot.Enabled = false;
         this.buttonSetupAutoPkgRoot.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1355,7 +1355,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupAutoPkgRoot.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupAutoPkgRoot.TabIndex = 44;
         this.buttonSetupAutoPkgRoot.Text = "Setup Patch Param ...";
-        this.buttonSetupAutoPkgRoot.Click += new System.EventHandler(this.OnExportClick);
+        this.buttonSetupAutoPkgRoot.Click += new System.EventHandler(this.OnSetupPatchParamButtonClick);
         // checkAutoPkg
         this.checkAutoPkg.AutoCheck = false;
         this.checkAutoPkg.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1364,7 +1364,7 @@ public partial class MainForm : AbstractForm
         this.checkAutoPkg.Size = new System.Drawing.Size(132, 28);
         this.checkAutoPkg.TabIndex = 43;
         this.checkAutoPkg.Text = "Patches for Disc Boot Game";
-        this.checkAutoPkg.Click += new System.EventHandler(this.OnSetFlagSixtyFourClick);
+        this.checkAutoPkg.Click += new System.EventHandler(this.OnAutoPkgCheckClick);
         this.checkAutoPkg.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelHtml
         this.panelHtml.Controls.Add(this.checkHtml);
@@ -1381,7 +1381,7 @@ public partial class MainForm : AbstractForm
         this.checkHtml.Size = new System.Drawing.Size(272, 24);
         this.checkHtml.TabIndex = 43;
         this.checkHtml.Text = "Web content";
-        this.checkHtml.Click += new System.EventHandler(this.OnSetFlagThirtyTwoClick);
+        this.checkHtml.Click += new System.EventHandler(this.OnHtmlCheckClick);
         this.checkHtml.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // checkLicDat
         this.checkLicDat.AutoCheck = false;
@@ -1392,7 +1392,7 @@ public partial class MainForm : AbstractForm
         this.checkLicDat.TabIndex = 19;
         this.checkLicDat.Text = "License Information";
         this.checkLicDat.Visible = false;
-        this.checkLicDat.Click += new System.EventHandler(this.OnSetFlagSixteenClick);
+        this.checkLicDat.Click += new System.EventHandler(this.OnLicDatCheckClick);
         this.checkLicDat.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelContentTheme
         this.panelContentTheme.Controls.Add(this.buttonSetupContentThemeItem);
@@ -1408,7 +1408,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupContentThemeItem.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupContentThemeItem.TabIndex = 2;
         this.buttonSetupContentThemeItem.Text = "Setup Theme Items ...";
-        this.buttonSetupContentThemeItem.Click += new System.EventHandler(this.OnMoveDownButtonClick);
+        this.buttonSetupContentThemeItem.Click += new System.EventHandler(this.OnSetupThemeItemsButtonClick);
         // buttonSetupContentThemeRoot
         this.buttonSetupContentThemeRoot.Enabled = false;
         this.buttonSetupContentThemeRoot.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1417,7 +1417,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupContentThemeRoot.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupContentThemeRoot.TabIndex = 41;
         this.buttonSetupContentThemeRoot.Text = "Setup Theme Root ...";
-        this.buttonSetupContentThemeRoot.Click += new System.EventHandler(this.OnMoveUpButtonClick);
+        this.buttonSetupContentThemeRoot.Click += new System.EventHandler(this.OnSetupThemeRootButtonClick);
         // checkContentTheme
         this.checkContentTheme.AutoCheck = false;
         this.checkContentTheme.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1426,10 +1426,10 @@ public partial class MainForm : AbstractForm
         this.checkContentTheme.Size = new System.Drawing.Size(292, 24);
         this.checkContentTheme.TabIndex = 40;
         this.checkContentTheme.Text = "Theme Items (unencrypted)";
-        this.checkContentTheme.Click += new System.EventHandler(this.OnClearFlagEightClick);
+        this.checkContentTheme.Click += new System.EventHandler(this.OnContentThemeCheckClick);
         this.checkContentTheme.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelContentVideo
-        this.panelContentVideo.Controls.Add(this.actionButton);
+        this.panelContentVideo.Controls.Add(this.buttonSetupContentVideoItem);
         this.panelContentVideo.Controls.Add(this.comboNumContentVideo);
         this.panelContentVideo.Controls.Add(this.label6);
         this.panelContentVideo.Enabled = false;
@@ -1437,14 +1437,14 @@ public partial class MainForm : AbstractForm
         this.panelContentVideo.Name = "panelContentVideo";
         this.panelContentVideo.Size = new System.Drawing.Size(444, 24);
         this.panelContentVideo.TabIndex = 32;
-        // actionButton
-        this.actionButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.actionButton.Location = new System.Drawing.Point(304, 0);
-        this.actionButton.Name = "buttonSetupContentVideoItem";
-        this.actionButton.Size = new System.Drawing.Size(140, 24);
-        this.actionButton.TabIndex = 2;
-        this.actionButton.Text = "Setup Video Item ...";
-        this.actionButton.Click += new System.EventHandler(this.OnActionButtonClick);
+        // buttonSetupContentVideoItem
+        this.buttonSetupContentVideoItem.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.buttonSetupContentVideoItem.Location = new System.Drawing.Point(304, 0);
+        this.buttonSetupContentVideoItem.Name = "buttonSetupContentVideoItem";
+        this.buttonSetupContentVideoItem.Size = new System.Drawing.Size(140, 24);
+        this.buttonSetupContentVideoItem.TabIndex = 2;
+        this.buttonSetupContentVideoItem.Text = "Setup Video Item ...";
+        this.buttonSetupContentVideoItem.Click += new System.EventHandler(this.OnSetupVideoItemButtonClick);
         // comboNumContentVideo
         this.comboNumContentVideo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboNumContentVideo.Location = new System.Drawing.Point(188, 0);
@@ -1467,7 +1467,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupContentVideoRoot.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupContentVideoRoot.TabIndex = 31;
         this.buttonSetupContentVideoRoot.Text = "Setup Video Root ...";
-        this.buttonSetupContentVideoRoot.Click += new System.EventHandler(this.OnResetAltClick);
+        this.buttonSetupContentVideoRoot.Click += new System.EventHandler(this.OnSetupVideoRootButtonClick);
         // checkContentVideo
         this.checkContentVideo.AutoCheck = false;
         this.checkContentVideo.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1476,15 +1476,15 @@ public partial class MainForm : AbstractForm
         this.checkContentVideo.Size = new System.Drawing.Size(292, 24);
         this.checkContentVideo.TabIndex = 30;
         this.checkContentVideo.Text = "Video Items (unencrypted)";
-        this.checkContentVideo.Click += new System.EventHandler(this.OnClearFlagOneClick);
+        this.checkContentVideo.Click += new System.EventHandler(this.OnContentVideoCheckClick);
         this.checkContentVideo.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
-        // pagePanel
-        this.pagePanel.AutoScroll = true;
-        this.pagePanel.Location = new System.Drawing.Point(352, 452);
-        this.pagePanel.Name = "panelContentTree";
-        this.pagePanel.Size = new System.Drawing.Size(100, 12);
-        this.pagePanel.TabIndex = 2;
-        this.pagePanel.Visible = false;
+        // panelContentTree
+        this.panelContentTree.AutoScroll = true;
+        this.panelContentTree.Location = new System.Drawing.Point(352, 452);
+        this.panelContentTree.Name = "panelContentTree";
+        this.panelContentTree.Size = new System.Drawing.Size(100, 12);
+        this.panelContentTree.TabIndex = 2;
+        this.panelContentTree.Visible = false;
         // buttonSetupUpdater
         this.buttonSetupUpdater.Enabled = false;
         this.buttonSetupUpdater.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1494,7 +1494,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupUpdater.TabIndex = 101;
         this.buttonSetupUpdater.Text = "Setup ...";
         this.buttonSetupUpdater.Visible = false;
-        this.buttonSetupUpdater.Click += new System.EventHandler(this.OnCutButtonClick);
+        this.buttonSetupUpdater.Click += new System.EventHandler(this.OnSetupUpdaterFilesButtonClick);
         // buttonSetupMovie
         this.buttonSetupMovie.Enabled = false;
         this.buttonSetupMovie.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1504,29 +1504,29 @@ public partial class MainForm : AbstractForm
         this.buttonSetupMovie.TabIndex = 111;
         this.buttonSetupMovie.Text = "Setup ...";
         this.buttonSetupMovie.Visible = false;
-        this.buttonSetupMovie.Click += new System.EventHandler(this.OnDuplicateButtonClick);
-        // optionOneCheck
-        this.optionOneCheck.AutoCheck = false;
-        this.optionOneCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.optionOneCheck.Location = new System.Drawing.Point(12, 428);
-        this.optionOneCheck.Name = "checkUpdater";
-        this.optionOneCheck.Size = new System.Drawing.Size(112, 24);
-        this.optionOneCheck.TabIndex = 100;
-        this.optionOneCheck.Text = "Updater";
-        this.optionOneCheck.Visible = false;
-        this.optionOneCheck.Click += new System.EventHandler(this.OnOptionOneCheckChanged);
-        this.optionOneCheck.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
-        // optionTwoCheck
-        this.optionTwoCheck.AutoCheck = false;
-        this.optionTwoCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.optionTwoCheck.Location = new System.Drawing.Point(212, 428);
-        this.optionTwoCheck.Name = "checkMovie";
-        this.optionTwoCheck.Size = new System.Drawing.Size(176, 24);
-        this.optionTwoCheck.TabIndex = 110;
-        this.optionTwoCheck.Text = "Movie (BDMV compatible)";
-        this.optionTwoCheck.Visible = false;
-        this.optionTwoCheck.Click += new System.EventHandler(this.OnOptionTwoCheckChanged);
-        this.optionTwoCheck.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
+        this.buttonSetupMovie.Click += new System.EventHandler(this.OnSetupMovieFilesButtonClick);
+        // checkUpdater
+        this.checkUpdater.AutoCheck = false;
+        this.checkUpdater.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.checkUpdater.Location = new System.Drawing.Point(12, 428);
+        this.checkUpdater.Name = "checkUpdater";
+        this.checkUpdater.Size = new System.Drawing.Size(112, 24);
+        this.checkUpdater.TabIndex = 100;
+        this.checkUpdater.Text = "Updater";
+        this.checkUpdater.Visible = false;
+        this.checkUpdater.Click += new System.EventHandler(this.OnUpdaterCheckClick);
+        this.checkUpdater.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
+        // checkMovie
+        this.checkMovie.AutoCheck = false;
+        this.checkMovie.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.checkMovie.Location = new System.Drawing.Point(212, 428);
+        this.checkMovie.Name = "checkMovie";
+        this.checkMovie.Size = new System.Drawing.Size(176, 24);
+        this.checkMovie.TabIndex = 110;
+        this.checkMovie.Text = "Movie (BDMV compatible)";
+        this.checkMovie.Visible = false;
+        this.checkMovie.Click += new System.EventHandler(this.OnMovieCheckClick);
+        this.checkMovie.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // tboxContentPriority
         this.tboxContentPriority.ImeMode = System.Windows.Forms.ImeMode.Disable;
         this.tboxContentPriority.Location = new System.Drawing.Point(132, 452);
@@ -1536,7 +1536,7 @@ public partial class MainForm : AbstractForm
         this.tboxContentPriority.TabIndex = 1;
         this.tboxContentPriority.Text = "";
         this.tboxContentPriority.Visible = false;
-        this.tboxContentPriority.TextChanged += new System.EventHandler(this.OnRestoreClick);
+        this.tboxContentPriority.TextChanged += new System.EventHandler(this.OnContentPriorityChanged);
         // labelContentPriority
         this.labelContentPriority.Location = new System.Drawing.Point(12, 452);
         this.labelContentPriority.Name = "labelContentPriority";
@@ -1553,7 +1553,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupPkgRoot.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupPkgRoot.TabIndex = 21;
         this.buttonSetupPkgRoot.Text = "Setup Package Root ...";
-        this.buttonSetupPkgRoot.Click += new System.EventHandler(this.OnCloseTabsClick);
+        this.buttonSetupPkgRoot.Click += new System.EventHandler(this.OnSetupPackageRootButtonClick);
         // panelTrop
         this.panelTrop.Controls.Add(this.checkTrop);
         this.panelTrop.Enabled = false;
@@ -1569,7 +1569,7 @@ public partial class MainForm : AbstractForm
         this.checkTrop.Size = new System.Drawing.Size(272, 24);
         this.checkTrop.TabIndex = 43;
         this.checkTrop.Text = "Trophy";
-        this.checkTrop.Click += new System.EventHandler(this.OnSetFlagFourClick);
+        this.checkTrop.Click += new System.EventHandler(this.OnTropCheckClick);
         this.checkTrop.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // buttonSetupGame
         this.buttonSetupGame.Enabled = false;
@@ -1579,11 +1579,11 @@ public partial class MainForm : AbstractForm
         this.buttonSetupGame.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupGame.TabIndex = 11;
         this.buttonSetupGame.Text = "Setup Game ...";
-        this.buttonSetupGame.Click += new System.EventHandler(this.OnDetailsMenuClick);
+        this.buttonSetupGame.Click += new System.EventHandler(this.OnSetupGameButtonClick);
         // panelPkg
         this.panelPkg.Controls.Add(this.label11);
         this.panelPkg.Controls.Add(this.comboNumPkg);
-        this.panelPkg.Controls.Add(this.toolsButton);
+        this.panelPkg.Controls.Add(this.buttonSetupPkgItem);
         this.panelPkg.Enabled = false;
         this.panelPkg.Location = new System.Drawing.Point(12, 200);
         this.panelPkg.Name = "panelPkg";
@@ -1603,17 +1603,17 @@ public partial class MainForm : AbstractForm
         this.comboNumPkg.Size = new System.Drawing.Size(48, 24);
         this.comboNumPkg.TabIndex = 1;
         this.comboNumPkg.SelectedIndexChanged += new System.EventHandler(this.OnPackageCountChanged);
-        // toolsButton
-        this.toolsButton.ContextMenu = this.toolsMenu;
-        this.toolsButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.toolsButton.Location = new System.Drawing.Point(304, 0);
-        this.toolsButton.Name = "buttonSetupPkgItem";
-        this.toolsButton.Size = new System.Drawing.Size(140, 24);
-        this.toolsButton.TabIndex = 3;
-        this.toolsButton.Text = "Setup Package ...";
-        this.toolsButton.Click += new System.EventHandler(this.OnToolsButtonClick);
-        // toolsMenu
-        this.toolsMenu.Popup += new System.EventHandler(this.OnToolsMenuPopup);
+        // buttonSetupPkgItem
+        this.buttonSetupPkgItem.ContextMenu = this.packageMenu;
+        this.buttonSetupPkgItem.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.buttonSetupPkgItem.Location = new System.Drawing.Point(304, 0);
+        this.buttonSetupPkgItem.Name = "buttonSetupPkgItem";
+        this.buttonSetupPkgItem.Size = new System.Drawing.Size(140, 24);
+        this.buttonSetupPkgItem.TabIndex = 3;
+        this.buttonSetupPkgItem.Text = "Setup Package ...";
+        this.buttonSetupPkgItem.Click += new System.EventHandler(this.OnSetupPackageButtonClick);
+        // packageMenu
+        this.packageMenu.Popup += new System.EventHandler(this.OnPackageMenuPopup);
         // checkGame
         this.checkGame.AutoCheck = false;
         this.checkGame.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1622,7 +1622,7 @@ public partial class MainForm : AbstractForm
         this.checkGame.Size = new System.Drawing.Size(292, 24);
         this.checkGame.TabIndex = 10;
         this.checkGame.Text = "Disc Boot Game";
-        this.checkGame.Click += new System.EventHandler(this.OnSetFlagOneClick);
+        this.checkGame.Click += new System.EventHandler(this.OnGameCheckClick);
         this.checkGame.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // checkPkg
         this.checkPkg.AutoCheck = false;
@@ -1632,7 +1632,7 @@ public partial class MainForm : AbstractForm
         this.checkPkg.Size = new System.Drawing.Size(292, 24);
         this.checkPkg.TabIndex = 20;
         this.checkPkg.Text = "Install Packages";
-        this.checkPkg.Click += new System.EventHandler(this.OnSetFlagTwoClick);
+        this.checkPkg.Click += new System.EventHandler(this.OnPkgCheckClick);
         this.checkPkg.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelGameC00
         this.panelGameC00.Controls.Add(this.buttonSetupGameC00);
@@ -1649,7 +1649,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupGameC00.Size = new System.Drawing.Size(140, 24);
         this.buttonSetupGameC00.TabIndex = 2;
         this.buttonSetupGameC00.Text = "Setup Game (C00) ...";
-        this.buttonSetupGameC00.Click += new System.EventHandler(this.OnRefreshPanelClick);
+        this.buttonSetupGameC00.Click += new System.EventHandler(this.OnSetupGameC00ButtonClick);
         // checkGameC00
         this.checkGameC00.AutoCheck = false;
         this.checkGameC00.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1658,11 +1658,11 @@ public partial class MainForm : AbstractForm
         this.checkGameC00.Size = new System.Drawing.Size(284, 24);
         this.checkGameC00.TabIndex = 1;
         this.checkGameC00.Text = "Change the setting after Game Purchase(C00)";
-        this.checkGameC00.Click += new System.EventHandler(this.OnSetFlagEightClick);
+        this.checkGameC00.Click += new System.EventHandler(this.OnGameC00CheckClick);
         this.checkGameC00.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // panelExtraNew
         this.panelExtraNew.Controls.Add(this.label12);
-        this.panelExtraNew.Controls.Add(this.levelCombo);
+        this.panelExtraNew.Controls.Add(this.comboNumExtraNew);
         this.panelExtraNew.Controls.Add(this.buttonSetupExtraNewItem);
         this.panelExtraNew.Enabled = false;
         this.panelExtraNew.Location = new System.Drawing.Point(12, 392);
@@ -1676,13 +1676,13 @@ public partial class MainForm : AbstractForm
         this.label12.TabIndex = 66;
         this.label12.Text = "Number of Content Items:";
         this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        // levelCombo
-        this.levelCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.levelCombo.Location = new System.Drawing.Point(188, 0);
-        this.levelCombo.Name = "comboNumExtraNew";
-        this.levelCombo.Size = new System.Drawing.Size(48, 24);
-        this.levelCombo.TabIndex = 65;
-        this.levelCombo.SelectedIndexChanged += new System.EventHandler(this.OnLevelChanged);
+        // comboNumExtraNew
+        this.comboNumExtraNew.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.comboNumExtraNew.Location = new System.Drawing.Point(188, 0);
+        this.comboNumExtraNew.Name = "comboNumExtraNew";
+        this.comboNumExtraNew.Size = new System.Drawing.Size(48, 24);
+        this.comboNumExtraNew.TabIndex = 65;
+        this.comboNumExtraNew.SelectedIndexChanged += new System.EventHandler(this.OnContentCountChanged);
         // buttonSetupExtraNewItem
         this.buttonSetupExtraNewItem.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.buttonSetupExtraNewItem.Location = new System.Drawing.Point(300, 0);
@@ -1690,9 +1690,9 @@ public partial class MainForm : AbstractForm
         this.buttonSetupExtraNewItem.Size = new System.Drawing.Size(144, 24);
         this.buttonSetupExtraNewItem.TabIndex = 64;
         this.buttonSetupExtraNewItem.Text = "Setup Content Items ...";
-        this.buttonSetupExtraNewItem.Click += new System.EventHandler(this.OnPasteButtonClick);
+        this.buttonSetupExtraNewItem.Click += new System.EventHandler(this.OnSetupContentItemsButtonClick);
         // groupBox2
-        this.groupBox2.Controls.Add(this.flagCheck);
+        this.groupBox2.Controls.Add(this.checkVoucher);
         this.groupBox2.Controls.Add(this.labelOutputType);
         this.groupBox2.Controls.Add(this.comboOutputType);
         this.groupBox2.Controls.Add(this.labelExtraKey);
@@ -1711,17 +1711,17 @@ public partial class MainForm : AbstractForm
         this.groupBox2.TabIndex = 3;
         this.groupBox2.TabStop = false;
         this.groupBox2.Text = "File System Information";
-        // flagCheck
-        this.flagCheck.AutoCheck = false;
-        this.flagCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.flagCheck.Location = new System.Drawing.Point(12, 152);
-        this.flagCheck.Name = "checkVoucher";
-        this.flagCheck.Size = new System.Drawing.Size(140, 20);
-        this.flagCheck.TabIndex = 19;
-        this.flagCheck.Text = "PSP Voucher Disc";
-        this.flagCheck.Visible = false;
-        this.flagCheck.Click += new System.EventHandler(this.OnFlagCheckChanged);
-        this.flagCheck.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
+        // checkVoucher
+        this.checkVoucher.AutoCheck = false;
+        this.checkVoucher.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.checkVoucher.Location = new System.Drawing.Point(12, 152);
+        this.checkVoucher.Name = "checkVoucher";
+        this.checkVoucher.Size = new System.Drawing.Size(140, 20);
+        this.checkVoucher.TabIndex = 19;
+        this.checkVoucher.Text = "PSP Voucher Disc";
+        this.checkVoucher.Visible = false;
+        this.checkVoucher.Click += new System.EventHandler(this.OnVoucherCheckClick);
+        this.checkVoucher.CheckedChanged += new System.EventHandler(this.OnContentCheckChanged);
         // labelOutputType
         this.labelOutputType.Location = new System.Drawing.Point(4, 120);
         this.labelOutputType.Name = "labelOutputType";
@@ -1737,7 +1737,7 @@ public partial class MainForm : AbstractForm
         this.comboOutputType.Size = new System.Drawing.Size(200, 24);
         this.comboOutputType.TabIndex = 4;
         this.comboOutputType.Visible = false;
-        this.comboOutputType.SelectedIndexChanged += new System.EventHandler(this.OnOptionSevenChanged);
+        this.comboOutputType.SelectedIndexChanged += new System.EventHandler(this.OnOutputTypeChanged);
         // labelExtraKey
         this.labelExtraKey.Location = new System.Drawing.Point(280, 20);
         this.labelExtraKey.Name = "labelExtraKey";
@@ -1753,7 +1753,7 @@ public partial class MainForm : AbstractForm
         this.tboxExtraKey.TabIndex = 5;
         this.tboxExtraKey.Text = "";
         this.tboxExtraKey.Visible = false;
-        this.tboxExtraKey.TextChanged += new System.EventHandler(this.OnOptionEightChanged);
+        this.tboxExtraKey.TextChanged += new System.EventHandler(this.OnExtraKeyChanged);
         // datetimeFs
         this.datetimeFs.CustomFormat = "yyyy'-'MM'-'dd HH':'mm':'ss";
         this.datetimeFs.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
@@ -1763,7 +1763,7 @@ public partial class MainForm : AbstractForm
         this.datetimeFs.Name = "datetimeFs";
         this.datetimeFs.Size = new System.Drawing.Size(176, 23);
         this.datetimeFs.TabIndex = 2;
-        this.datetimeFs.ValueChanged += new System.EventHandler(this.OnOptionSixChanged);
+        this.datetimeFs.ValueChanged += new System.EventHandler(this.OnVolumeTimestampChanged);
         // label9
         this.label9.Location = new System.Drawing.Point(12, 88);
         this.label9.Name = "label9";
@@ -1796,7 +1796,7 @@ public partial class MainForm : AbstractForm
         this.tboxVolName.Size = new System.Drawing.Size(176, 23);
         this.tboxVolName.TabIndex = 1;
         this.tboxVolName.Text = "";
-        this.tboxVolName.TextChanged += new System.EventHandler(this.OnOptionFiveChanged);
+        this.tboxVolName.TextChanged += new System.EventHandler(this.OnVolumeIdChanged);
         // label7
         this.label7.Location = new System.Drawing.Point(12, 24);
         this.label7.Name = "label7";
@@ -1808,7 +1808,7 @@ public partial class MainForm : AbstractForm
         this.groupBox1.Controls.Add(this.label14);
         this.groupBox1.Controls.Add(this.checkRegion);
         this.groupBox1.Controls.Add(this.tboxRegion);
-        this.groupBox1.Controls.Add(this.optionsButton);
+        this.groupBox1.Controls.Add(this.buttonSetupRegion);
         this.groupBox1.Controls.Add(this.tboxDiscVersion);
         this.groupBox1.Controls.Add(this.label13);
         this.groupBox1.Controls.Add(this.panelLicenseArea);
@@ -1856,14 +1856,14 @@ public partial class MainForm : AbstractForm
         this.tboxRegion.Size = new System.Drawing.Size(108, 23);
         this.tboxRegion.TabIndex = 45;
         this.tboxRegion.Text = "";
-        // optionsButton
-        this.optionsButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.optionsButton.Location = new System.Drawing.Point(244, 236);
-        this.optionsButton.Name = "buttonSetupRegion";
-        this.optionsButton.Size = new System.Drawing.Size(104, 24);
-        this.optionsButton.TabIndex = 46;
-        this.optionsButton.Text = "Setup Region ...";
-        this.optionsButton.Click += new System.EventHandler(this.OnOptionsButtonClick);
+        // buttonSetupRegion
+        this.buttonSetupRegion.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.buttonSetupRegion.Location = new System.Drawing.Point(244, 236);
+        this.buttonSetupRegion.Name = "buttonSetupRegion";
+        this.buttonSetupRegion.Size = new System.Drawing.Size(104, 24);
+        this.buttonSetupRegion.TabIndex = 46;
+        this.buttonSetupRegion.Text = "Setup Region ...";
+        this.buttonSetupRegion.Click += new System.EventHandler(this.OnSetupRegionButtonClick);
         // tboxDiscVersion
         this.tboxDiscVersion.ImeMode = System.Windows.Forms.ImeMode.Disable;
         this.tboxDiscVersion.Location = new System.Drawing.Point(108, 88);
@@ -1872,7 +1872,7 @@ public partial class MainForm : AbstractForm
         this.tboxDiscVersion.Size = new System.Drawing.Size(48, 23);
         this.tboxDiscVersion.TabIndex = 5;
         this.tboxDiscVersion.Text = "";
-        this.tboxDiscVersion.TextChanged += new System.EventHandler(this.OnLoadLevelClick);
+        this.tboxDiscVersion.TextChanged += new System.EventHandler(this.OnDiscVersionChanged);
         // label13
         this.label13.Location = new System.Drawing.Point(12, 88);
         this.label13.Name = "label13";
@@ -1905,7 +1905,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseAu.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseAu.TabIndex = 35;
         this.checkLicenseAu.Text = "AU";
-        this.checkLicenseAu.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseAu.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseRs
         this.checkLicenseRs.Checked = true;
         this.checkLicenseRs.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1915,7 +1915,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseRs.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseRs.TabIndex = 33;
         this.checkLicenseRs.Text = "RS";
-        this.checkLicenseRs.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseRs.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // labelLicenseArea
         this.labelLicenseArea.Location = new System.Drawing.Point(0, 0);
         this.labelLicenseArea.Name = "labelLicenseArea";
@@ -1932,7 +1932,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseAs.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseAs.TabIndex = 34;
         this.checkLicenseAs.Text = "AS";
-        this.checkLicenseAs.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseAs.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseAll
         this.checkLicenseAll.Checked = true;
         this.checkLicenseAll.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1942,7 +1942,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseAll.Size = new System.Drawing.Size(48, 20);
         this.checkLicenseAll.TabIndex = 27;
         this.checkLicenseAll.Text = "ALL";
-        this.checkLicenseAll.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseAll.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseCh
         this.checkLicenseCh.Checked = true;
         this.checkLicenseCh.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1952,7 +1952,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseCh.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseCh.TabIndex = 32;
         this.checkLicenseCh.Text = "CH";
-        this.checkLicenseCh.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseCh.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseJp
         this.checkLicenseJp.Checked = true;
         this.checkLicenseJp.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1962,7 +1962,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseJp.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseJp.TabIndex = 38;
         this.checkLicenseJp.Text = "JP";
-        this.checkLicenseJp.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseJp.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseUc
         this.checkLicenseUc.Checked = true;
         this.checkLicenseUc.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1972,7 +1972,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseUc.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseUc.TabIndex = 37;
         this.checkLicenseUc.Text = "UC";
-        this.checkLicenseUc.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseUc.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseEu
         this.checkLicenseEu.Checked = true;
         this.checkLicenseEu.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1982,7 +1982,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseEu.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseEu.TabIndex = 36;
         this.checkLicenseEu.Text = "EU";
-        this.checkLicenseEu.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseEu.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // checkLicenseLa
         this.checkLicenseLa.Checked = true;
         this.checkLicenseLa.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1992,7 +1992,7 @@ public partial class MainForm : AbstractForm
         this.checkLicenseLa.Size = new System.Drawing.Size(40, 20);
         this.checkLicenseLa.TabIndex = 31;
         this.checkLicenseLa.Text = "LA";
-        this.checkLicenseLa.CheckedChanged += new System.EventHandler(this.OnOptionFourChanged);
+        this.checkLicenseLa.CheckedChanged += new System.EventHandler(this.OnLicenseAreaChanged);
         // datetimeMdi
         this.datetimeMdi.CustomFormat = "yyyy'-'MM'-'dd";
         this.datetimeMdi.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
@@ -2000,7 +2000,7 @@ public partial class MainForm : AbstractForm
         this.datetimeMdi.Name = "datetimeMdi";
         this.datetimeMdi.Size = new System.Drawing.Size(104, 23);
         this.datetimeMdi.TabIndex = 30;
-        this.datetimeMdi.ValueChanged += new System.EventHandler(this.OnOptionOneChanged);
+        this.datetimeMdi.ValueChanged += new System.EventHandler(this.OnDiscDateChanged);
         // label10
         this.label10.Location = new System.Drawing.Point(12, 120);
         this.label10.Name = "label10";
@@ -2030,7 +2030,7 @@ public partial class MainForm : AbstractForm
         this.tboxProducer.Size = new System.Drawing.Size(176, 23);
         this.tboxProducer.TabIndex = 32;
         this.tboxProducer.Text = "";
-        this.tboxProducer.TextChanged += new System.EventHandler(this.OnOptionThreeChanged);
+        this.tboxProducer.TextChanged += new System.EventHandler(this.OnProducerChanged);
         // label5
         this.label5.Location = new System.Drawing.Point(12, 184);
         this.label5.Name = "label5";
@@ -2046,7 +2046,7 @@ public partial class MainForm : AbstractForm
         this.tboxCopyright.Size = new System.Drawing.Size(176, 23);
         this.tboxCopyright.TabIndex = 31;
         this.tboxCopyright.Text = "";
-        this.tboxCopyright.TextChanged += new System.EventHandler(this.OnOptionTwoChanged);
+        this.tboxCopyright.TextChanged += new System.EventHandler(this.OnCopyrightChanged);
         // label4
         this.label4.Location = new System.Drawing.Point(12, 152);
         this.label4.Name = "label4";
@@ -2062,7 +2062,7 @@ public partial class MainForm : AbstractForm
         this.tboxDiscName2.Size = new System.Drawing.Size(56, 23);
         this.tboxDiscName2.TabIndex = 3;
         this.tboxDiscName2.Text = "";
-        this.tboxDiscName2.TextChanged += new System.EventHandler(this.OnCollapseAllClick);
+        this.tboxDiscName2.TextChanged += new System.EventHandler(this.OnTitleIdChanged);
         // label3
         this.label3.Location = new System.Drawing.Point(160, 56);
         this.label3.Name = "label3";
@@ -2079,7 +2079,7 @@ public partial class MainForm : AbstractForm
         this.tboxDiscName1.Size = new System.Drawing.Size(48, 23);
         this.tboxDiscName1.TabIndex = 2;
         this.tboxDiscName1.Text = "";
-        this.tboxDiscName1.TextChanged += new System.EventHandler(this.OnCollapseAllClick);
+        this.tboxDiscName1.TextChanged += new System.EventHandler(this.OnTitleIdChanged);
         // label2
         this.label2.Location = new System.Drawing.Point(12, 56);
         this.label2.Name = "label2";
@@ -2096,7 +2096,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupTrophy.TabIndex = 12;
         this.buttonSetupTrophy.Text = "Setup Trophy (debug) ...";
         this.buttonSetupTrophy.Visible = false;
-        this.buttonSetupTrophy.Click += new System.EventHandler(this.OnResetPanelClick);
+        this.buttonSetupTrophy.Click += new System.EventHandler(this.OnSetupTrophyButtonClick);
         // tabPage2
         this.tabPage2.Controls.Add(this.pageList);
         this.tabPage2.Controls.Add(this.splitter1);
@@ -2127,16 +2127,16 @@ public partial class MainForm : AbstractForm
         this.pageList.SmallImageList = this.imageListFiles;
         this.pageList.TabIndex = 2;
         this.pageList.View = System.Windows.Forms.View.Details;
-        this.pageList.ItemActivate += new System.EventHandler(this.OnListSelectionChanged);
-        this.pageList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressed);
-        this.pageList.DoubleClick += new System.EventHandler(this.OnEmptyTick);
-        this.pageList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnListDragLeave);
+        this.pageList.ItemActivate += new System.EventHandler(this.OnDirListItemActivate);
+        this.pageList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDirListKeyPress);
+        this.pageList.DoubleClick += new System.EventHandler(this.OnDirListDoubleClick);
+        this.pageList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDirListDragOver);
         this.pageList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDirListDragDrop);
         this.pageList.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnAfterLabelEdit);
-        this.pageList.Leave += new System.EventHandler(this.OnListEditFinished);
-        this.pageList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnTreeDragOver);
-        this.pageList.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnLabelEdited);
-        this.pageList.Enter += new System.EventHandler(this.OnListEditStarted);
+        this.pageList.Leave += new System.EventHandler(this.OnDirListLeave);
+        this.pageList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnDirListDragEnter);
+        this.pageList.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnBeforeLabelEdit);
+        this.pageList.Enter += new System.EventHandler(this.OnDirListEnter);
         // columns
         this.columnFileName.Text = "File Name";
         this.columnFileName.Width = 180;
@@ -2210,7 +2210,7 @@ public partial class MainForm : AbstractForm
         this.contextDeleteItem.Enabled = false;
         this.contextDeleteItem.Index = 12;
         this.contextDeleteItem.Text = "Delete...";
-        this.contextDeleteItem.Click += new System.EventHandler(this.OnListItemActivated);
+        this.contextDeleteItem.Click += new System.EventHandler(this.OnContextDeleteClick);
         this.contextSeparator5.Index = 13;
         this.contextSeparator5.Text = "-";
         this.importItem.Index = 14;
@@ -2245,13 +2245,13 @@ public partial class MainForm : AbstractForm
         this.navTree.ShowRootLines = false;
         this.navTree.Size = new System.Drawing.Size(192, 521);
         this.navTree.TabIndex = 0;
-        this.navTree.DragOver += new System.Windows.Forms.DragEventHandler(this.OnTreeDragDrop);
+        this.navTree.DragOver += new System.Windows.Forms.DragEventHandler(this.OnNavTreeDragOver);
         this.navTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.OnTreeAfterSelect);
-        this.navTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnListDragOver);
+        this.navTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnNavTreeDragEnter);
         this.navTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnNavTreeDragDrop);
         // tabPage3
         this.tabPage3.Controls.Add(this.checkLayoutSplitLayer);
-        this.tabPage3.Controls.Add(this.splitCheck);
+        this.tabPage3.Controls.Add(this.checkLayoutSplitView);
         this.tabPage3.Controls.Add(this.panelLayout);
         this.tabPage3.Controls.Add(this.checkShowPlainFile);
         this.tabPage3.Controls.Add(this.checkShowEncryptFile);
@@ -2270,15 +2270,15 @@ public partial class MainForm : AbstractForm
         this.checkLayoutSplitLayer.TabIndex = 5;
         this.checkLayoutSplitLayer.Text = "Split per layer";
         this.checkLayoutSplitLayer.CheckedChanged += new System.EventHandler(this.OnSplitLayerCheckChanged);
-        // splitCheck
-        this.splitCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.splitCheck.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-        this.splitCheck.Location = new System.Drawing.Point(364, 8);
-        this.splitCheck.Name = "checkLayoutSplitView";
-        this.splitCheck.Size = new System.Drawing.Size(96, 16);
-        this.splitCheck.TabIndex = 4;
-        this.splitCheck.Text = "Split view";
-        this.splitCheck.CheckedChanged += new System.EventHandler(this.OnSplitCheckChanged);
+        // checkLayoutSplitView
+        this.checkLayoutSplitView.FlatStyle = System.Windows.Forms.FlatStyle.System;
+        this.checkLayoutSplitView.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+        this.checkLayoutSplitView.Location = new System.Drawing.Point(364, 8);
+        this.checkLayoutSplitView.Name = "checkLayoutSplitView";
+        this.checkLayoutSplitView.Size = new System.Drawing.Size(96, 16);
+        this.checkLayoutSplitView.TabIndex = 4;
+        this.checkLayoutSplitView.Text = "Split view";
+        this.checkLayoutSplitView.CheckedChanged += new System.EventHandler(this.OnSplitCheckChanged);
         // panelLayout
         this.panelLayout.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.panelLayout.Controls.Add(this.panelLayoutLeft);
@@ -2334,13 +2334,13 @@ public partial class MainForm : AbstractForm
         this.topList.SmallImageList = this.imageListFiles;
         this.topList.TabIndex = 2;
         this.topList.View = System.Windows.Forms.View.Details;
-        this.topList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnListDragDrop);
+        this.topList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragOver);
         this.topList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragDrop);
-        this.topList.Leave += new System.EventHandler(this.OnTreeEditFinished);
-        this.topList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnListDragEnter);
-        this.topList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnListItemDrag);
-        this.topList.DragLeave += new System.EventHandler(this.OnBlankTimer);
-        this.topList.Enter += new System.EventHandler(this.ApplyView);
+        this.topList.Leave += new System.EventHandler(this.OnLayoutListLeave);
+        this.topList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragEnter);
+        this.topList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnLayoutListItemDrag);
+        this.topList.DragLeave += new System.EventHandler(this.OnLayoutListDragLeave);
+        this.topList.Enter += new System.EventHandler(this.OnLayoutListEnter);
         // layout columns
         this.layoutColumnFileName.Text = "File Name";
         this.layoutColumnFileName.Width = 230;
@@ -2376,13 +2376,13 @@ public partial class MainForm : AbstractForm
         this.topSubList.TabIndex = 4;
         this.topSubList.View = System.Windows.Forms.View.Details;
         this.topSubList.Visible = false;
-        this.topSubList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnListDragDrop);
+        this.topSubList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragOver);
         this.topSubList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragDrop);
-        this.topSubList.Leave += new System.EventHandler(this.OnTreeEditFinished);
-        this.topSubList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnListDragEnter);
-        this.topSubList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnListItemDrag);
-        this.topSubList.DragLeave += new System.EventHandler(this.OnBlankTimer);
-        this.topSubList.Enter += new System.EventHandler(this.ApplyView);
+        this.topSubList.Leave += new System.EventHandler(this.OnLayoutListLeave);
+        this.topSubList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragEnter);
+        this.topSubList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnLayoutListItemDrag);
+        this.topSubList.DragLeave += new System.EventHandler(this.OnLayoutListDragLeave);
+        this.topSubList.Enter += new System.EventHandler(this.OnLayoutListEnter);
         // splitterLayoutV
         this.splitterLayoutV.Dock = System.Windows.Forms.DockStyle.Right;
         this.splitterLayoutV.Location = new System.Drawing.Point(421, 0);
@@ -2430,13 +2430,13 @@ public partial class MainForm : AbstractForm
         this.bottomList.SmallImageList = this.imageListFiles;
         this.bottomList.TabIndex = 0;
         this.bottomList.View = System.Windows.Forms.View.Details;
-        this.bottomList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnListDragDrop);
+        this.bottomList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragOver);
         this.bottomList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragDrop);
-        this.bottomList.Leave += new System.EventHandler(this.OnTreeEditFinished);
-        this.bottomList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnListDragEnter);
-        this.bottomList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnListItemDrag);
-        this.bottomList.DragLeave += new System.EventHandler(this.OnBlankTimer);
-        this.bottomList.Enter += new System.EventHandler(this.ApplyView);
+        this.bottomList.Leave += new System.EventHandler(this.OnLayoutListLeave);
+        this.bottomList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragEnter);
+        this.bottomList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnLayoutListItemDrag);
+        this.bottomList.DragLeave += new System.EventHandler(this.OnLayoutListDragLeave);
+        this.bottomList.Enter += new System.EventHandler(this.OnLayoutListEnter);
         // splitter3
         this.splitter3.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.splitter3.Location = new System.Drawing.Point(0, 305);
@@ -2458,13 +2458,13 @@ public partial class MainForm : AbstractForm
         this.bottomSubList.TabIndex = 1;
         this.bottomSubList.View = System.Windows.Forms.View.Details;
         this.bottomSubList.Visible = false;
-        this.bottomSubList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnListDragDrop);
+        this.bottomSubList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragOver);
         this.bottomSubList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragDrop);
-        this.bottomSubList.Leave += new System.EventHandler(this.OnTreeEditFinished);
-        this.bottomSubList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnListDragEnter);
-        this.bottomSubList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnListItemDrag);
-        this.bottomSubList.DragLeave += new System.EventHandler(this.OnBlankTimer);
-        this.bottomSubList.Enter += new System.EventHandler(this.ApplyView);
+        this.bottomSubList.Leave += new System.EventHandler(this.OnLayoutListLeave);
+        this.bottomSubList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnLayoutListDragEnter);
+        this.bottomSubList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.OnLayoutListItemDrag);
+        this.bottomSubList.DragLeave += new System.EventHandler(this.OnLayoutListDragLeave);
+        this.bottomSubList.Enter += new System.EventHandler(this.OnLayoutListEnter);
         // checkShowPlainFile
         this.checkShowPlainFile.Checked = true;
         this.checkShowPlainFile.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -2475,7 +2475,7 @@ public partial class MainForm : AbstractForm
         this.checkShowPlainFile.Size = new System.Drawing.Size(152, 16);
         this.checkShowPlainFile.TabIndex = 1;
         this.checkShowPlainFile.Text = "Show Plain File";
-        this.checkShowPlainFile.CheckedChanged += new System.EventHandler(this.OnRefreshClick);
+        this.checkShowPlainFile.CheckedChanged += new System.EventHandler(this.OnShowFileCheckChanged);
         // checkShowEncryptFile
         this.checkShowEncryptFile.Checked = true;
         this.checkShowEncryptFile.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -2486,16 +2486,16 @@ public partial class MainForm : AbstractForm
         this.checkShowEncryptFile.Size = new System.Drawing.Size(152, 16);
         this.checkShowEncryptFile.TabIndex = 0;
         this.checkShowEncryptFile.Text = "Show Encrypted File";
-        this.checkShowEncryptFile.CheckedChanged += new System.EventHandler(this.OnRefreshClick);
+        this.checkShowEncryptFile.CheckedChanged += new System.EventHandler(this.OnShowFileCheckChanged);
         // imageListView
         this.imageListView.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
         this.imageListView.ImageSize = new System.Drawing.Size(24, 24);
         this.imageListView.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("imageListView.ImageStream");
         this.imageListView.TransparentColor = System.Drawing.Color.Transparent;
         // context menus
-        this.actionMenu.Popup += new System.EventHandler(this.OnActionMenuPopup);
+        this.videoItemMenu.Popup += new System.EventHandler(this.OnVideoItemMenuPopup);
         this.extraMenu.Popup += new System.EventHandler(this.OnExtraMenuPopup);
-        this.optionsMenu.Popup += new System.EventHandler(this.OnOptionsMenuPopup);
+        this.regionMenu.Popup += new System.EventHandler(this.OnRegionMenuPopup);
         // MainForm
         this.AutoScaleBaseSize = new System.Drawing.Size(6, 15);
         this.ClientSize = new System.Drawing.Size(848, 633);

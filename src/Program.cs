@@ -9,7 +9,7 @@ internal static class Program
 		MainForm form = new MainForm();
 		if (args.Length > 0)
 		{
-			form.NewDocument(args[0]);
+			form.OpenProject(args[0]);
 		}
 		Application.Run(form);
 	}

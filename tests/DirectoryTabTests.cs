@@ -105,14 +105,14 @@ public class DirectoryTabTests : IDisposable
 		Assert.Equal(new string[] { "SUB" }, this.Row("SUB"));
 		Assert.Equal(new string[] { "a.bin", "3000", "2021-03-04 05:06:07", "2", "19", "20" }, this.Row("a.bin"));
 		this.Select("SUB");
-		Private.Call(this.form, "OnListSelectionChanged", this.List, EventArgs.Empty);
+		Private.Call(this.form, "OnDirListItemActivate", this.List, EventArgs.Empty);
 		Assert.Equal("SUB", this.Tree.SelectedNode.Text);
 		Assert.Equal("b.bin", this.List.Items[0].Text);
 		this.Project.Layout[0].ReservedSize = 5000;
 		Private.Call(this.form, "OnRefreshViewClick", null, EventArgs.Empty);
 		Assert.Equal("3", this.Row("b.bin")[3]);
 		this.Tree.Nodes[0].Collapse();
-		Private.Call(this.form, "ShowPagesAndRefresh", null, EventArgs.Empty);
+		Private.Call(this.form, "OnExpandDirectoriesClick", null, EventArgs.Empty);
 		Assert.True(this.Tree.Nodes[0].Nodes[0].IsExpanded);
 	}
 
@@ -184,7 +184,7 @@ public class DirectoryTabTests : IDisposable
 		using (MainForm opened = new MainForm())
 		{
 			opened.Show();
-			Private.Call(opened, "NewDocument", path);
+			Private.Call(opened, "OpenProject", path);
 			Private.Get<TabControl>(opened, "mainTabs").SelectedIndex = 1;
 			ListView list = Private.Get<ListView>(opened, "pageList");
 			Assert.Equal("300", list.Items[1].SubItems[4].Text);

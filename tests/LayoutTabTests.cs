@@ -61,7 +61,7 @@ public class LayoutTabTests : IDisposable
 		Assert.Equal("/C@2084960", this.Rows("bottomList"));
 		Assert.Equal("Files in Layer0", Private.Get<GroupBox>(this.form, "gboxLayoutLeft").Text);
 		Assert.True(Private.Get<Panel>(this.form, "panelLayoutRight").Visible);
-		this.Check("splitCheck", true);
+		this.Check("checkLayoutSplitView", true);
 		Assert.Equal(this.Rows("topList"), this.Rows("topSubList"));
 		Assert.Equal(this.Rows("bottomList"), this.Rows("bottomSubList"));
 		this.project.Layout.Reverse();

@@ -20,17 +20,17 @@ public class ProjectDocumentTests
 				Private.Get<TextBox>(form, "tboxProducer").Text = "Producer";
 				Private.Get<TextBox>(form, "tboxVolName").Text = "VOLUME";
 				Private.Call(form, "OnRegionCheckClick", null, EventArgs.Empty);
-				Private.Call(form, "OnOptionsMenuPopup", null, EventArgs.Empty);
-				Private.Get<ContextMenu>(form, "optionsMenu").MenuItems[2].PerformClick();
-				Private.Call(form, "SetFlag", 2u);
+				Private.Call(form, "OnRegionMenuPopup", null, EventArgs.Empty);
+				Private.Get<ContextMenu>(form, "regionMenu").MenuItems[2].PerformClick();
+				Private.Call(form, "ToggleFlagA", 2u);
 				Private.Get<ComboBox>(form, "comboNumPkg").SelectedIndex = 2;
-				Private.Call(form, "ClearFlag", 8u);
+				Private.Call(form, "ToggleFlagB", 8u);
 				Assert.EndsWith("Untitled * - Disc Tool", form.Text);
 				Assert.True((bool)Private.Call(form, "WriteDocument", path));
 			}
 			using (MainForm form = new MainForm())
 			{
-				Private.Call(form, "NewDocument", path);
+				Private.Call(form, "OpenProject", path);
 				Assert.Equal(Path.GetFileName(path) + " - Disc Tool", form.Text);
 				Assert.Equal(1, Private.Get<ComboBox>(form, "comboDiscType").SelectedIndex);
 				Assert.Equal("BD-ROM DL (50GB)", Private.Get<Label>(form, "labelDiscType").Text);
@@ -60,7 +60,7 @@ public class ProjectDocumentTests
 			using (MainForm form = new MainForm())
 			{
 				Assert.True((bool)Private.Call(form, "WriteDocument", path));
-				Private.Call(form, "NewDocument", path);
+				Private.Call(form, "OpenProject", path);
 				Assert.Equal("", Private.Get<TextBox>(form, "tboxDiscName1").Text);
 				Assert.Equal("", Private.Get<TextBox>(form, "tboxDiscName2").Text);
 			}
@@ -97,21 +97,21 @@ public class ProjectDocumentTests
 	{
 		using (MainForm form = new MainForm())
 		{
-			Private.Call(form, "SetFlag", 1u);
+			Private.Call(form, "ToggleFlagA", 1u);
 			Assert.True(Private.Get<CheckBox>(form, "checkGame").Checked);
 			Assert.True(Private.Get<MenuItem>(form, "discBootGameItem").Checked);
 			Assert.True(Private.Get<Button>(form, "buttonSetupGame").Enabled);
 			Assert.True(Private.Get<Panel>(form, "panelGameC00").Enabled);
 			Assert.False(Private.Get<Button>(form, "buttonSetupGameC00").Enabled);
-			Private.Call(form, "SetFlag", 4u);
+			Private.Call(form, "ToggleFlagA", 4u);
 			Assert.True(Private.Get<Button>(form, "buttonSetupTrophy").Enabled);
-			Private.Call(form, "SetFlag", 1u);
+			Private.Call(form, "ToggleFlagA", 1u);
 			Assert.False(Private.Get<CheckBox>(form, "checkGame").Checked);
 			Assert.False(Private.Get<Panel>(form, "panelTrop").Enabled);
 			Assert.False(Private.Get<Button>(form, "buttonSetupTrophy").Enabled);
-			Private.Call(form, "ClearFlag", 16u);
+			Private.Call(form, "ToggleFlagB", 16u);
 			Assert.True(Private.Get<CheckBox>(form, "checkExtraNew").Checked);
-			Assert.True(Private.Get<MenuItem>(form, "recentMenu").Enabled);
+			Assert.True(Private.Get<MenuItem>(form, "setupContentItemsItem").Enabled);
 			Assert.True(Private.Get<Panel>(form, "panelExtraNew").Enabled);
 			Assert.False(Private.Get<CheckBox>(form, "checkContentVideo").Checked);
 		}
@@ -124,9 +124,9 @@ public class ProjectDocumentTests
 		{
 			Private.Get<ComboBox>(form, "comboNumContentVideo").SelectedIndex = 4;
 			Assert.Equal(5, Private.Get<MenuItem>(form, "setupVideoItemItem").MenuItems.Count);
-			Private.Call(form, "OnActionMenuPopup", null, EventArgs.Empty);
-			Assert.Equal(5, Private.Get<ContextMenu>(form, "actionMenu").MenuItems.Count);
-			Private.Get<ComboBox>(form, "levelCombo").SelectedIndex = 2;
+			Private.Call(form, "OnVideoItemMenuPopup", null, EventArgs.Empty);
+			Assert.Equal(5, Private.Get<ContextMenu>(form, "videoItemMenu").MenuItems.Count);
+			Private.Get<ComboBox>(form, "comboNumExtraNew").SelectedIndex = 2;
 			Assert.Equal(3, Private.Get<DiscProject>(form, "project").ContentCount);
 		}
 	}

@@ -139,7 +139,7 @@ public class SystemFileTests
 
 			// The image writer puts the setup's system file and files, under their names, into its directory.
 			string iso = Path.Combine(dir, "game.iso");
-			Private.Call(form, "SetFlag", 1u);
+			Private.Call(form, "ToggleFlagA", 1u);
 			DiscImage.Build(Private.Get<DiscProject>(form, "project"), iso, false, null, new DiscOperation("t", null));
 			DiscImage image = DiscImage.Read(iso);
 			Assert.Equal("ABCD12345", SystemFile.Read(image.ReadFile(image.FindFile("/SETUP/GAME/" + DiscImage.SystemFileName))).GetText("TITLE_ID"));
