@@ -7,7 +7,7 @@ using System.Windows.Forms;
 public partial class MainForm : AbstractForm
 {
 	/// <summary>
-	/// The text of the tree's root node; GetNodePath cuts these four characters off.
+	/// The text of the tree's root node; GetNodePath cuts it off the full path.
 	/// </summary>
 	private const string RootNodeText = "Root";
 

@@ -46,7 +46,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnOpenProjectClick(object sender, EventArgs e)
 	{
-		this.OpenProject((string)null);
+		this.OpenProject(null);
 	}
 
 	private void OnSaveClick(object sender, EventArgs e)
@@ -152,8 +152,8 @@ public partial class MainForm : AbstractForm
 	private void OnBootGameAreaClick(object sender, EventArgs e)
 	{
 		MenuItem menuItem = (MenuItem)sender;
-		// The checked state is inverted because the toggle is handled before the menu item flips.
-		// Menu position is passed as the view index.
+		// A MenuItem does not flip its own check mark, so the wanted state is the opposite of the
+		// current one. The menu position is the license area (L00..L05).
 		this.SetBootGameArea(menuItem.Index, !menuItem.Checked, true);
 	}
 
@@ -325,7 +325,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnListContextBeginEdit(object sender, EventArgs e)
 	{
-		// Rename is offered only from the pages list, even when the same menu is opened on another
+		// Rename is offered only from the Directory list, even when the same menu is opened on another
 		// list.
 		if (this.listContextMenu.SourceControl == this.pageList)
 		{
@@ -340,13 +340,9 @@ public partial class MainForm : AbstractForm
 		{
 			// Clearing the selection first makes the assignment below raise AfterSelect even when
 			// the same node is already selected, so ShowNode runs again for it.
-			this.navTree.SelectedNode = (TreeNode) null;
+			this.navTree.SelectedNode = null;
 			this.navTree.SelectedNode = treeNode;
 		}
-	}
-
-	private void PlaceholderStepA()
-	{
 	}
 
 	private void RefreshCurrentView()
@@ -423,7 +419,7 @@ public partial class MainForm : AbstractForm
 			break;
 		case 2:
 			// These checks are independent ifs, so when more than one list reports focus the last
-			// one checked wins, with bottomSubList first.
+			// one checked wins, and bottomSubList comes last.
 			if (this.topList.Focused)
 			{
 				listView = this.topList;
@@ -467,7 +463,7 @@ public partial class MainForm : AbstractForm
 
 	private void BeginEditSelectedItem()
 	{
-		// Label edit starts only on the pages tab with exactly one item selected, which keeps
+		// Label edit starts only on the Directory tab with exactly one item selected, which keeps
 		// BeginEdit from reaching an empty or multiple selection.
 		if (this.mainTabs.SelectedIndex == 1 && this.pageList.SelectedIndices.Count == 1)
 		{
@@ -680,8 +676,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnNavTreeDragOver(object sender, DragEventArgs e)
 	{
-		Point point = default(Point);
-		point = new Point(e.X, e.Y);
+		Point point = new Point(e.X, e.Y);
 		// Drop coordinates are in screen space, so they are converted before looking up the node
 		// under the cursor.
 		Point point2 = this.navTree.PointToClient(point);
@@ -751,13 +746,11 @@ public partial class MainForm : AbstractForm
 			}
 			else
 			{
-				Point point = default(Point);
-				point = new Point(e.X, e.Y);
+				Point point = new Point(e.X, e.Y);
 				// e.X and e.Y are screen coordinates and must be converted to the list's client
 				// space before hit-testing.
 				Point point2 = listView.PointToClient(point);
-				Point point3 = point2;
-				ListViewItem itemAt = listView.GetItemAt(point3.X, point3.Y);
+				ListViewItem itemAt = listView.GetItemAt(point2.X, point2.Y);
 				if (itemAt != null)
 				{
 					itemAt.Focused = true;
@@ -768,7 +761,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnLayoutListItemDrag(object sender, ItemDragEventArgs e)
 	{
-		if (null != (ListViewItem)e.Item)
+		if (e.Item != null)
 		{
 			ListView listView = null;
 			if (this.topList.Focused)
@@ -877,13 +870,9 @@ public partial class MainForm : AbstractForm
 
 	private void OnSetupRegionButtonClick(object sender, EventArgs e)
 	{
-		Point point = default(Point);
-		Size size = this.buttonSetupRegion.Size;
-		Size size2 = this.buttonSetupRegion.Size;
 		// The menu opens at the button's centre. For example, a 75x23 button gives (37, 11) with
 		// integer division.
-		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.regionMenu.Show(this.buttonSetupRegion, point);
+		this.regionMenu.Show(this.buttonSetupRegion, new Point(this.buttonSetupRegion.Width / 2, this.buttonSetupRegion.Height / 2));
 	}
 
 	private void OnVolumeIdChanged(object sender, EventArgs e)
@@ -1003,11 +992,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnSetupPackageButtonClick(object sender, EventArgs e)
 	{
-		Point point = default(Point);
-		Size size = this.buttonSetupPkgItem.Size;
-		Size size2 = this.buttonSetupPkgItem.Size;
-		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.packageMenu.Show(this.buttonSetupPkgItem, point);
+		this.packageMenu.Show(this.buttonSetupPkgItem, new Point(this.buttonSetupPkgItem.Width / 2, this.buttonSetupPkgItem.Height / 2));
 	}
 
 	private void OnSetupVideoRootButtonClick(object sender, EventArgs e)
@@ -1017,12 +1002,7 @@ public partial class MainForm : AbstractForm
 
 	private void OnSetupVideoItemButtonClick(object sender, EventArgs e)
 	{
-		Button button = this.buttonSetupContentVideoItem;
-		Point point = default(Point);
-		Size size = button.Size;
-		Size size2 = button.Size;
-		point = checked(new Point(unchecked(size2.Width / 2), unchecked(size.Height / 2)));
-		this.videoItemMenu.Show(button, point);
+		this.videoItemMenu.Show(this.buttonSetupContentVideoItem, new Point(this.buttonSetupContentVideoItem.Width / 2, this.buttonSetupContentVideoItem.Height / 2));
 	}
 
 	private void OnSetupThemeRootButtonClick(object sender, EventArgs e)
@@ -1042,23 +1022,23 @@ public partial class MainForm : AbstractForm
 
 	private void OnContentCountChanged(object sender, EventArgs e)
 	{
-		// SelectedIndex is zero-based while the level starts at 1, so the first entry is level 1.
-		// With no selection, -1 gives level 0.
+		// SelectedIndex is zero-based while the count starts at 1, so the first entry is count 1.
+		// With no selection, -1 gives count 0.
 		int num = this.comboNumExtraNew.SelectedIndex + 1;
-		// While suppressCountChange is set, the level is not applied but the recent menu is still
-		// cleared.
+		// While suppressCountChange is set, the count is not applied but the Setup Content Items menu
+		// is still cleared.
 		if (!this.suppressCountChange)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			bool flag = this.ApplyItemCount(16u, num);
 			Cursor.Current = Cursors.Default;
-			// If ApplyItemCount fails, the recent menu is left as it was.
+			// If ApplyItemCount fails, the Setup Content Items menu is left as it was.
 			if (!flag)
 			{
 				return;
 			}
 		}
-		// Reached only after a level was applied or while loading is suppressed.
+		// Reached only after a count was applied or while loading is suppressed.
 		this.setupContentItemsItem.MenuItems.Clear();
 	}
 
@@ -1135,7 +1115,7 @@ public partial class MainForm : AbstractForm
 		}
 		// FullPath starts with a four-character root prefix that is cut off here; a path shorter
 		// than four characters throws ArgumentOutOfRangeException.
-		return item.FullPath.Substring(4);
+		return item.FullPath.Substring(RootNodeText.Length);
 	}
 
 	private ListViewItem FindListItemByText(string name)
@@ -1144,7 +1124,7 @@ public partial class MainForm : AbstractForm
 		while (enumerator.MoveNext())
 		{
 			ListViewItem listViewItem = (ListViewItem)enumerator.Current;
-			// This is an ordinal, case-sensitive comparison, and the first match wins when texts
+			// This is a culture-sensitive, case-sensitive comparison, and the first match wins when texts
 			// are duplicated.
 			if (0 == string.Compare(listViewItem.Text, name))
 			{
@@ -1159,7 +1139,7 @@ public partial class MainForm : AbstractForm
 		TreeNode node = e.Node;
 		if (node != null)
 		{
-			this.ShowNode(node, (string[])null);
+			this.ShowNode(node, null);
 		}
 	}
 
@@ -1183,8 +1163,8 @@ public partial class MainForm : AbstractForm
 
 	private void OnBeforeLabelEdit(object sender, LabelEditEventArgs e)
 	{
-		// The rename item is disabled only while a rename is active, which OnDirListEnter or
-		// OnLayoutListEnter set.
+		// The Delete item is disabled, so that Del edits the label, only while a list has focus,
+		// which OnDirListEnter or OnLayoutListEnter set.
 		if (this.listFocused)
 		{
 			this.deleteItem.Enabled = false;
