@@ -158,7 +158,6 @@ public partial class SystemFileDialog : AbstractForm
 	/// </summary>
 	private void StoreControls()
 	{
-		SystemFile file = this.sysFile;
 		bool discPatch = this.radioCatDiscGame.Checked && this.checkCatDiscPatch.Checked;
 		bool patch = discPatch || (this.radioCatHddGame.Checked && this.checkCatHddPatch.Checked);
 		this.checkCatDiscPatch.Enabled = this.radioCatDiscGame.Checked;
@@ -176,27 +175,27 @@ public partial class SystemFileDialog : AbstractForm
 		this.buttonSetupRegion.Enabled = this.tboxRegion.Enabled = this.checkRegion.Checked;
 		if (!this.radioCatOther.Checked)
 		{
-			file.SetText("CATEGORY", (discPatch || this.radioCatGameData.Checked) ? "GD" : this.radioCatHddGame.Checked ? "HG" : "DG");
+			this.sysFile.SetText("CATEGORY", (discPatch || this.radioCatGameData.Checked) ? "GD" : this.radioCatHddGame.Checked ? "HG" : "DG");
 			this.SetNumber("BOOTABLE", !discPatch && !this.radioCatGameData.Checked, 1);
 			this.SetText("APP_VER", !this.radioCatGameData.Checked, this.tboxAppVer.Text);
 		}
 		this.SetText("TARGET_APP_VER", patch && this.radioPatchIncr.Checked, this.tboxTargetAppVer.Text);
-		file.SetText("TITLE_ID", this.tboxDiscName1.Text + this.tboxDiscName2.Text);
-		file.SetText("TITLE", this.tboxTitle.Text.Replace("\r\n", "\n"));
-		file.SetText("VERSION", this.tboxVersion.Text);
+		this.sysFile.SetText("TITLE_ID", this.tboxDiscName1.Text + this.tboxDiscName2.Text);
+		this.sysFile.SetText("TITLE", this.tboxTitle.Text.Replace("\r\n", "\n"));
+		this.sysFile.SetText("VERSION", this.tboxVersion.Text);
 		if (this.comboParental.SelectedIndex >= 0)
 		{
-			file.SetNumber("PARENTAL_LEVEL", this.comboParental.SelectedIndex);
+			this.sysFile.SetNumber("PARENTAL_LEVEL", this.comboParental.SelectedIndex);
 		}
 		this.SetText(this.TitleLangKey(), this.tboxTitleLang.Text.Length > 0, this.tboxTitleLang.Text.Replace("\r\n", "\n"));
 		this.SetNumber("RESOLUTION", this.panelResol.Enabled, GetBits(this.resolutionBoxes, ResolutionBits));
 		this.SetNumber("SOUND_FORMAT", this.panelSound.Enabled, GetBits(this.soundBoxes, SoundBits));
-		int attribute = (file.GetNumber("ATTRIBUTE", 0) & ~AttributeMask) | GetBits(this.attributeBoxes, AttributeBits);
+		int attribute = (this.sysFile.GetNumber("ATTRIBUTE", 0) & ~AttributeMask) | GetBits(this.attributeBoxes, AttributeBits);
 		if (this.checkPremo.Checked && this.checkPremo.Enabled)
 		{
 			attribute |= this.radioPremoM4v.Checked ? RemotePlayV1 : RemotePlayV2;
 		}
-		file.SetNumber("ATTRIBUTE", attribute);
+		this.sysFile.SetNumber("ATTRIBUTE", attribute);
 		this.SetText("PS3_SYSTEM_VER", this.tboxPs3SystemVer.Text.Length > 0, this.tboxPs3SystemVer.Text);
 		this.SetNumber("REGION_DENY", this.checkRegion.Checked, this.regionMask);
 		this.RefreshParamList();
@@ -380,11 +379,11 @@ public partial class SystemFileDialog : AbstractForm
 	{
 	}
 
-	private void menuCopySysParam_Click(object sender, EventArgs e)
+	private void menuUpdatePs3SystemVer_Click(object sender, EventArgs e)
 	{
 	}
 
-	private void menuEditSysParam_Click(object sender, EventArgs e)
+	private void menuAddAppVer_Click(object sender, EventArgs e)
 	{
 	}
 
@@ -511,10 +510,10 @@ public partial class SystemFileDialog : AbstractForm
 	/// </summary>
 	private void comboTitleLang_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		bool updating = this.updating;
+		bool wasUpdating = this.updating;
 		this.updating = true;
 		this.tboxTitleLang.Text = (this.sysFile.GetText(this.TitleLangKey()) ?? "").Replace("\n", "\r\n");
-		this.updating = updating;
+		this.updating = wasUpdating;
 	}
 
 	private void tboxTitleLang_TextChanged(object sender, EventArgs e)
@@ -566,7 +565,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.Changed();
 	}
 
-	private void checkYconCheckboxes1_CheckedChanged(object sender, EventArgs e)
+	private void checkYcon_CheckedChanged(object sender, EventArgs e)
 	{
 		this.Changed();
 	}
@@ -660,7 +659,7 @@ public partial class SystemFileDialog : AbstractForm
 	{
 	}
 
-	private void checkDisableVchat_CheckedChanged(object sender, EventArgs e)
+	private void checkXmb_CheckedChanged(object sender, EventArgs e)
 	{
 		this.Changed();
 	}
@@ -670,7 +669,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.Changed();
 	}
 
-	private void CheckOnlyMouse(object sender, EventArgs e)
+	private void checkEnableParentalR_Click(object sender, EventArgs e)
 	{
 	}
 
@@ -755,9 +754,9 @@ public partial class SystemFileDialog : AbstractForm
 		{
 			try
 			{
-				using (Image file = Image.FromFile(this.listViewBrowserFiles.SelectedItems[0].SubItems[2].Text))
+				using (Image picture = Image.FromFile(this.listViewBrowserFiles.SelectedItems[0].SubItems[2].Text))
 				{
-					image = new Bitmap(file);
+					image = new Bitmap(picture);
 				}
 			}
 			catch (Exception)
@@ -854,7 +853,7 @@ public partial class SystemFileDialog : AbstractForm
 	private void SetExtraFile(string path)
 	{
 		this.tboxExtFile.Text = path ?? "";
-		this.labelPkgProductId.Text = "";
+		this.labelPkgContentId.Text = "";
 		if (path == null)
 		{
 			return;
@@ -873,11 +872,11 @@ public partial class SystemFileDialog : AbstractForm
 			{
 				throw;
 			}
-			this.labelPkgProductId.Text = "(cannot read the file)";
+			this.labelPkgContentId.Text = "(cannot read the file)";
 			return;
 		}
 		bool package = head[0] == 0x7F && head[1] == 'P' && head[2] == 'K' && head[3] == 'G';
-		this.labelPkgProductId.Text = package ? Encoding.ASCII.GetString(head, 0x30, 36).TrimEnd('\0') : "(not a package file)";
+		this.labelPkgContentId.Text = package ? Encoding.ASCII.GetString(head, 0x30, 36).TrimEnd('\0') : "(not a package file)";
 	}
 
 	private void tabExtFile_DragEnter(object sender, DragEventArgs e)

@@ -170,20 +170,20 @@ public partial class SystemFileDialog : AbstractForm
 	private System.Windows.Forms.MenuItem menuIcon0Default;
 	private System.Windows.Forms.MenuItem menuIcon1;
 	private System.Windows.Forms.MenuItem menuIcon1Default;
-	private System.Windows.Forms.MenuItem menuInternetBrowserStartImageExtraBg;
-	private System.Windows.Forms.MenuItem menuInternetBrowserStartImageExtraBgDefault;
-	private System.Windows.Forms.MenuItem menuInternetBrowserStartImageBg;
-	private System.Windows.Forms.MenuItem menuInternetBrowserStartImageBgDefault;
-	private System.Windows.Forms.MenuItem menuSubThumbnail;
-	private System.Windows.Forms.MenuItem menuSubThumbnailDefault;
-	private System.Windows.Forms.MenuItem menuGameThumbnail;
-	private System.Windows.Forms.MenuItem menuGameThumbnailDefault;
+	private System.Windows.Forms.MenuItem menuIcon2;
+	private System.Windows.Forms.MenuItem menuIcon2Default;
+	private System.Windows.Forms.MenuItem menuIcon3;
+	private System.Windows.Forms.MenuItem menuIcon3Default;
+	private System.Windows.Forms.MenuItem menuPic0;
+	private System.Windows.Forms.MenuItem menuPic0Default;
+	private System.Windows.Forms.MenuItem menuPic2;
+	private System.Windows.Forms.MenuItem menuPic2Default;
 	private System.Windows.Forms.MenuItem menuInformationImageBg;
 	private System.Windows.Forms.MenuItem menuInformationImageBgDefault;
 	private System.Windows.Forms.MenuItem menuPackageListImageBg;
 	private System.Windows.Forms.MenuItem menuPackageListImageBgDefault;
 	private System.Windows.Forms.MenuItem menuSound;
-	private System.Windows.Forms.MenuItem menuSoundDefault1;
+	private System.Windows.Forms.MenuItem menuSoundDefault;
 	private System.Windows.Forms.MenuItem menu_separate;
 	private System.Windows.Forms.MenuItem menuDelete;
 	private System.Windows.Forms.MenuItem menuRename;
@@ -193,7 +193,7 @@ public partial class SystemFileDialog : AbstractForm
 	private System.Windows.Forms.TabPage tabExtFile;
 	private System.Windows.Forms.GroupBox gboxPkgFile;
 	private System.Windows.Forms.Label label23;
-	private System.Windows.Forms.Label labelPkgProductId;
+	private System.Windows.Forms.Label labelPkgContentId;
 	private System.Windows.Forms.Button buttonClearExtFile;
 	private System.Windows.Forms.Button buttonSelectExtFile;
 	private System.Windows.Forms.TextBox tboxExtFile;
@@ -220,12 +220,12 @@ public partial class SystemFileDialog : AbstractForm
 	private System.Windows.Forms.MenuItem menuSaveSysFileAs;
 	private System.Windows.Forms.MenuItem menu_sep1;
 	private System.Windows.Forms.MenuItem menuExit;
+	private System.Windows.Forms.MenuItem menu_FileImportExport;
+	private System.Windows.Forms.MenuItem menuImportSysFile;
+	private System.Windows.Forms.MenuItem menuExportSysFile;
 	private System.Windows.Forms.MenuItem menu_Edit;
-	private System.Windows.Forms.MenuItem menuUpdateSysParam;
-	private System.Windows.Forms.MenuItem menuAddSysParam;
-	private System.Windows.Forms.MenuItem menu_System;
-	private System.Windows.Forms.MenuItem menuCopySysParam;
-	private System.Windows.Forms.MenuItem menuEditSysParam;
+	private System.Windows.Forms.MenuItem menuUpdatePs3SystemVer;
+	private System.Windows.Forms.MenuItem menuAddAppVer;
 	private System.Windows.Forms.MenuItem menu_Help;
 	private System.Windows.Forms.MenuItem menuCredit;
 	private System.Windows.Forms.ToolTip toolTipSysFileDialog;
@@ -402,20 +402,20 @@ public partial class SystemFileDialog : AbstractForm
 		this.menuIcon0Default = new System.Windows.Forms.MenuItem();
 		this.menuIcon1 = new System.Windows.Forms.MenuItem();
 		this.menuIcon1Default = new System.Windows.Forms.MenuItem();
-		this.menuInternetBrowserStartImageExtraBg = new System.Windows.Forms.MenuItem();
-		this.menuInternetBrowserStartImageExtraBgDefault = new System.Windows.Forms.MenuItem();
-		this.menuInternetBrowserStartImageBg = new System.Windows.Forms.MenuItem();
-		this.menuInternetBrowserStartImageBgDefault = new System.Windows.Forms.MenuItem();
-		this.menuSubThumbnail = new System.Windows.Forms.MenuItem();
-		this.menuSubThumbnailDefault = new System.Windows.Forms.MenuItem();
-		this.menuGameThumbnail = new System.Windows.Forms.MenuItem();
-		this.menuGameThumbnailDefault = new System.Windows.Forms.MenuItem();
+		this.menuIcon2 = new System.Windows.Forms.MenuItem();
+		this.menuIcon2Default = new System.Windows.Forms.MenuItem();
+		this.menuIcon3 = new System.Windows.Forms.MenuItem();
+		this.menuIcon3Default = new System.Windows.Forms.MenuItem();
+		this.menuPic0 = new System.Windows.Forms.MenuItem();
+		this.menuPic0Default = new System.Windows.Forms.MenuItem();
+		this.menuPic2 = new System.Windows.Forms.MenuItem();
+		this.menuPic2Default = new System.Windows.Forms.MenuItem();
 		this.menuInformationImageBg = new System.Windows.Forms.MenuItem();
 		this.menuInformationImageBgDefault = new System.Windows.Forms.MenuItem();
 		this.menuPackageListImageBg = new System.Windows.Forms.MenuItem();
 		this.menuPackageListImageBgDefault = new System.Windows.Forms.MenuItem();
 		this.menuSound = new System.Windows.Forms.MenuItem();
-		this.menuSoundDefault1 = new System.Windows.Forms.MenuItem();
+		this.menuSoundDefault = new System.Windows.Forms.MenuItem();
 		this.menu_separate = new System.Windows.Forms.MenuItem();
 		this.menuDelete = new System.Windows.Forms.MenuItem();
 		this.menuRename = new System.Windows.Forms.MenuItem();
@@ -425,7 +425,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.tabExtFile = new System.Windows.Forms.TabPage();
 		this.gboxPkgFile = new System.Windows.Forms.GroupBox();
 		this.label23 = new System.Windows.Forms.Label();
-		this.labelPkgProductId = new System.Windows.Forms.Label();
+		this.labelPkgContentId = new System.Windows.Forms.Label();
 		this.buttonClearExtFile = new System.Windows.Forms.Button();
 		this.buttonSelectExtFile = new System.Windows.Forms.Button();
 		this.tboxExtFile = new System.Windows.Forms.TextBox();
@@ -452,12 +452,12 @@ public partial class SystemFileDialog : AbstractForm
 		this.menuSaveSysFileAs = new System.Windows.Forms.MenuItem();
 		this.menu_sep1 = new System.Windows.Forms.MenuItem();
 		this.menuExit = new System.Windows.Forms.MenuItem();
+		this.menu_FileImportExport = new System.Windows.Forms.MenuItem();
+		this.menuImportSysFile = new System.Windows.Forms.MenuItem();
+		this.menuExportSysFile = new System.Windows.Forms.MenuItem();
 		this.menu_Edit = new System.Windows.Forms.MenuItem();
-		this.menuUpdateSysParam = new System.Windows.Forms.MenuItem();
-		this.menuAddSysParam = new System.Windows.Forms.MenuItem();
-		this.menu_System = new System.Windows.Forms.MenuItem();
-		this.menuCopySysParam = new System.Windows.Forms.MenuItem();
-		this.menuEditSysParam = new System.Windows.Forms.MenuItem();
+		this.menuUpdatePs3SystemVer = new System.Windows.Forms.MenuItem();
+		this.menuAddAppVer = new System.Windows.Forms.MenuItem();
 		this.menu_Help = new System.Windows.Forms.MenuItem();
 		this.menuCredit = new System.Windows.Forms.MenuItem();
 		this.toolTipSysFileDialog = new System.Windows.Forms.ToolTip(this.components);
@@ -904,7 +904,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkYconCalib.Size = new System.Drawing.Size(224, 20);
 		this.checkYconCalib.TabIndex = 0;
 		this.checkYconCalib.Text = "Calibration Notification";
-		this.checkYconCalib.CheckedChanged += new System.EventHandler(checkYconCheckboxes1_CheckedChanged);
+		this.checkYconCalib.CheckedChanged += new System.EventHandler(checkYcon_CheckedChanged);
 		this.panelYcon.Controls.Add(this.checkYconUse);
 		this.panelYcon.Controls.Add(this.checkYcon3);
 		this.panelYcon.Controls.Add(this.checkYcon2);
@@ -926,21 +926,21 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkYcon3.Size = new System.Drawing.Size(220, 20);
 		this.checkYcon3.TabIndex = 12;
 		this.checkYcon3.Text = "PlayStation(R)Eye warning display";
-		this.checkYcon3.CheckedChanged += new System.EventHandler(checkYconCheckboxes1_CheckedChanged);
+		this.checkYcon3.CheckedChanged += new System.EventHandler(checkYcon_CheckedChanged);
 		this.checkYcon2.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.checkYcon2.Location = new System.Drawing.Point(12, 44);
 		this.checkYcon2.Name = "checkYcon2";
 		this.checkYcon2.Size = new System.Drawing.Size(236, 20);
 		this.checkYcon2.TabIndex = 11;
 		this.checkYcon2.Text = "Navigation Controller warning display";
-		this.checkYcon2.CheckedChanged += new System.EventHandler(checkYconCheckboxes1_CheckedChanged);
+		this.checkYcon2.CheckedChanged += new System.EventHandler(checkYcon_CheckedChanged);
 		this.checkYcon1.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.checkYcon1.Location = new System.Drawing.Point(12, 24);
 		this.checkYcon1.Name = "checkYcon1";
 		this.checkYcon1.Size = new System.Drawing.Size(236, 20);
 		this.checkYcon1.TabIndex = 10;
 		this.checkYcon1.Text = "Motion Controller warning display";
-		this.checkYcon1.CheckedChanged += new System.EventHandler(checkYconCheckboxes1_CheckedChanged);
+		this.checkYcon1.CheckedChanged += new System.EventHandler(checkYcon_CheckedChanged);
 		this.labelYcon.Location = new System.Drawing.Point(364, 228);
 		this.labelYcon.Name = "labelYcon";
 		this.labelYcon.Size = new System.Drawing.Size(136, 20);
@@ -1452,7 +1452,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkForceXmb.TabIndex = 3;
 		this.checkForceXmb.Text = "Force XMB(tm) (Adv.)";
 		this.checkForceXmb.Visible = false;
-		this.checkForceXmb.CheckedChanged += new System.EventHandler(checkDisableVchat_CheckedChanged);
+		this.checkForceXmb.CheckedChanged += new System.EventHandler(checkXmb_CheckedChanged);
 		this.checkForceImpose.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.checkForceImpose.Location = new System.Drawing.Point(292, 0);
 		this.checkForceImpose.Name = "checkForceImpose";
@@ -1460,7 +1460,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkForceImpose.TabIndex = 2;
 		this.checkForceImpose.Text = "Force Impose (Adv.)";
 		this.checkForceImpose.Visible = false;
-		this.checkForceImpose.CheckedChanged += new System.EventHandler(checkDisableVchat_CheckedChanged);
+		this.checkForceImpose.CheckedChanged += new System.EventHandler(checkXmb_CheckedChanged);
 		this.checkDisableVchat.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.checkDisableVchat.Location = new System.Drawing.Point(104, 0);
 		this.checkDisableVchat.Name = "checkDisableVchat";
@@ -1468,14 +1468,14 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkDisableVchat.TabIndex = 1;
 		this.checkDisableVchat.Text = "Disable System Voice Chat";
 		this.checkDisableVchat.Visible = false;
-		this.checkDisableVchat.CheckedChanged += new System.EventHandler(checkDisableVchat_CheckedChanged);
+		this.checkDisableVchat.CheckedChanged += new System.EventHandler(checkXmb_CheckedChanged);
 		this.checkEnableBgm.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.checkEnableBgm.Location = new System.Drawing.Point(0, 0);
 		this.checkEnableBgm.Name = "checkEnableBgm";
 		this.checkEnableBgm.Size = new System.Drawing.Size(92, 20);
 		this.checkEnableBgm.TabIndex = 0;
 		this.checkEnableBgm.Text = "Enable BGM";
-		this.checkEnableBgm.CheckedChanged += new System.EventHandler(checkDisableVchat_CheckedChanged);
+		this.checkEnableBgm.CheckedChanged += new System.EventHandler(checkXmb_CheckedChanged);
 		this.labelAttrib3.Location = new System.Drawing.Point(4, 140);
 		this.labelAttrib3.Name = "labelAttrib3";
 		this.labelAttrib3.Size = new System.Drawing.Size(128, 20);
@@ -1681,7 +1681,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.checkEnableParentalR.Size = new System.Drawing.Size(188, 40);
 		this.checkEnableParentalR.TabIndex = 42;
 		this.checkEnableParentalR.Text = "Different Parental Lock Level for each License Area";
-		this.checkEnableParentalR.Click += new System.EventHandler(CheckOnlyMouse);
+		this.checkEnableParentalR.Click += new System.EventHandler(checkEnableParentalR_Click);
 		this.checkEnableParentalR.CheckedChanged += new System.EventHandler(checkEnableParentalR_CheckedChanged);
 		this.panelAttrib2.Controls.Add(this.panelXbuy);
 		this.panelAttrib2.Controls.Add(this.checkXbuy);
@@ -1792,10 +1792,10 @@ public partial class SystemFileDialog : AbstractForm
 		{
 			this.menuIcon0,
 			this.menuIcon1,
-			this.menuInternetBrowserStartImageExtraBg,
-			this.menuInternetBrowserStartImageBg,
-			this.menuSubThumbnail,
-			this.menuGameThumbnail,
+			this.menuIcon2,
+			this.menuIcon3,
+			this.menuPic0,
+			this.menuPic2,
 			this.menuInformationImageBg,
 			this.menuPackageListImageBg,
 			this.menuSound,
@@ -1822,42 +1822,42 @@ public partial class SystemFileDialog : AbstractForm
 		this.menuIcon1Default.Index = 0;
 		this.menuIcon1Default.Text = "Default";
 		this.menuIcon1Default.Click += new System.EventHandler(menuDefaultFile_Click);
-		this.menuInternetBrowserStartImageExtraBg.Index = 2;
-		this.menuInternetBrowserStartImageExtraBg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
+		this.menuIcon2.Index = 2;
+		this.menuIcon2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuInternetBrowserStartImageExtraBgDefault
+			this.menuIcon2Default
 		});
-		this.menuInternetBrowserStartImageExtraBg.Text = "Still Image Icon for Extra Content (ICON2)";
-		this.menuInternetBrowserStartImageExtraBgDefault.Index = 0;
-		this.menuInternetBrowserStartImageExtraBgDefault.Text = "Default";
-		this.menuInternetBrowserStartImageExtraBgDefault.Click += new System.EventHandler(menuDefaultFile_Click);
-		this.menuInternetBrowserStartImageBg.Index = 3;
-		this.menuInternetBrowserStartImageBg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
+		this.menuIcon2.Text = "Still Image Icon for Extra Content (ICON2)";
+		this.menuIcon2Default.Index = 0;
+		this.menuIcon2Default.Text = "Default";
+		this.menuIcon2Default.Click += new System.EventHandler(menuDefaultFile_Click);
+		this.menuIcon3.Index = 3;
+		this.menuIcon3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuInternetBrowserStartImageBgDefault
+			this.menuIcon3Default
 		});
-		this.menuInternetBrowserStartImageBg.Text = "Animated Image Icon for Extra Content (ICON3)";
-		this.menuInternetBrowserStartImageBgDefault.Index = 0;
-		this.menuInternetBrowserStartImageBgDefault.Text = "Default";
-		this.menuInternetBrowserStartImageBgDefault.Click += new System.EventHandler(menuDefaultFile_Click);
-		this.menuSubThumbnail.Index = 4;
-		this.menuSubThumbnail.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
+		this.menuIcon3.Text = "Animated Image Icon for Extra Content (ICON3)";
+		this.menuIcon3Default.Index = 0;
+		this.menuIcon3Default.Text = "Default";
+		this.menuIcon3Default.Click += new System.EventHandler(menuDefaultFile_Click);
+		this.menuPic0.Index = 4;
+		this.menuPic0.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuSubThumbnailDefault
+			this.menuPic0Default
 		});
-		this.menuSubThumbnail.Text = "Content Description Graphic (PIC0)";
-		this.menuSubThumbnailDefault.Index = 0;
-		this.menuSubThumbnailDefault.Text = "Default";
-		this.menuSubThumbnailDefault.Click += new System.EventHandler(menuDefaultFile_Click);
-		this.menuGameThumbnail.Index = 5;
-		this.menuGameThumbnail.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
+		this.menuPic0.Text = "Content Description Graphic (PIC0)";
+		this.menuPic0Default.Index = 0;
+		this.menuPic0Default.Text = "Default";
+		this.menuPic0Default.Click += new System.EventHandler(menuDefaultFile_Click);
+		this.menuPic2.Index = 5;
+		this.menuPic2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuGameThumbnailDefault
+			this.menuPic2Default
 		});
-		this.menuGameThumbnail.Text = "Content Description Graphic (SD) (PIC2)";
-		this.menuGameThumbnailDefault.Index = 0;
-		this.menuGameThumbnailDefault.Text = "Default";
-		this.menuGameThumbnailDefault.Click += new System.EventHandler(menuDefaultFile_Click);
+		this.menuPic2.Text = "Content Description Graphic (SD) (PIC2)";
+		this.menuPic2Default.Index = 0;
+		this.menuPic2Default.Text = "Default";
+		this.menuPic2Default.Click += new System.EventHandler(menuDefaultFile_Click);
 		this.menuInformationImageBg.Index = 6;
 		this.menuInformationImageBg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
@@ -1879,12 +1879,12 @@ public partial class SystemFileDialog : AbstractForm
 		this.menuSound.Index = 8;
 		this.menuSound.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuSoundDefault1
+			this.menuSoundDefault
 		});
 		this.menuSound.Text = "Background Music (SND0)";
-		this.menuSoundDefault1.Index = 0;
-		this.menuSoundDefault1.Text = "Default";
-		this.menuSoundDefault1.Click += new System.EventHandler(menuDefaultFile_Click);
+		this.menuSoundDefault.Index = 0;
+		this.menuSoundDefault.Text = "Default";
+		this.menuSoundDefault.Click += new System.EventHandler(menuDefaultFile_Click);
 		this.menu_separate.Index = 9;
 		this.menu_separate.Text = "-";
 		this.menuDelete.Index = 10;
@@ -1932,7 +1932,7 @@ public partial class SystemFileDialog : AbstractForm
 		this.tabExtFile.DragEnter += new System.Windows.Forms.DragEventHandler(tabExtFile_DragEnter);
 		this.tabExtFile.DragDrop += new System.Windows.Forms.DragEventHandler(tabExtFile_DragDrop);
 		this.gboxPkgFile.Controls.Add(this.label23);
-		this.gboxPkgFile.Controls.Add(this.labelPkgProductId);
+		this.gboxPkgFile.Controls.Add(this.labelPkgContentId);
 		this.gboxPkgFile.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.gboxPkgFile.Location = new System.Drawing.Point(8, 84);
 		this.gboxPkgFile.Name = "gboxPkgFile";
@@ -1946,11 +1946,11 @@ public partial class SystemFileDialog : AbstractForm
 		this.label23.TabIndex = 21;
 		this.label23.Text = "Content ID:";
 		this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-		this.labelPkgProductId.Location = new System.Drawing.Point(172, 28);
-		this.labelPkgProductId.Name = "labelPkgProductId";
-		this.labelPkgProductId.Size = new System.Drawing.Size(368, 16);
-		this.labelPkgProductId.TabIndex = 22;
-		this.labelPkgProductId.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.labelPkgContentId.Location = new System.Drawing.Point(172, 28);
+		this.labelPkgContentId.Name = "labelPkgContentId";
+		this.labelPkgContentId.Size = new System.Drawing.Size(368, 16);
+		this.labelPkgContentId.TabIndex = 22;
+		this.labelPkgContentId.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.buttonClearExtFile.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		this.buttonClearExtFile.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.buttonClearExtFile.Location = new System.Drawing.Point(704, 52);
@@ -2022,8 +2022,8 @@ public partial class SystemFileDialog : AbstractForm
 		this.menu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
 			this.menu_File,
+			this.menu_FileImportExport,
 			this.menu_Edit,
-			this.menu_System,
 			this.menu_Help
 		});
 		this.menu_File.Enabled = false;
@@ -2094,38 +2094,38 @@ public partial class SystemFileDialog : AbstractForm
 		this.menuExit.Shortcut = System.Windows.Forms.Shortcut.AltF4;
 		this.menuExit.Text = "E&xit";
 		this.menuExit.Click += new System.EventHandler(MenuExit_Click);
-		this.menu_Edit.Enabled = false;
-		this.menu_Edit.Index = 1;
+		this.menu_FileImportExport.Enabled = false;
+		this.menu_FileImportExport.Index = 1;
+		this.menu_FileImportExport.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
+		{
+			this.menuImportSysFile,
+			this.menuExportSysFile
+		});
+		this.menu_FileImportExport.Text = "&File";
+		this.menu_FileImportExport.Visible = false;
+		this.menuImportSysFile.Index = 0;
+		this.menuImportSysFile.Text = "&Import System File ...";
+		this.menuImportSysFile.Click += new System.EventHandler(ImportSysFile_Click);
+		this.menuExportSysFile.Index = 1;
+		this.menuExportSysFile.Text = "&Export System File ...";
+		this.menuExportSysFile.Visible = false;
+		this.menuExportSysFile.Click += new System.EventHandler(SaveAsSysFile_Click);
+		this.menu_Edit.Index = 2;
 		this.menu_Edit.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
 		{
-			this.menuUpdateSysParam,
-			this.menuAddSysParam
+			this.menuUpdatePs3SystemVer,
+			this.menuAddAppVer
 		});
-		this.menu_Edit.Text = "&File";
+		this.menu_Edit.Text = "Edit";
 		this.menu_Edit.Visible = false;
-		this.menuUpdateSysParam.Index = 0;
-		this.menuUpdateSysParam.Text = "&Import System File ...";
-		this.menuUpdateSysParam.Click += new System.EventHandler(ImportSysFile_Click);
-		this.menuAddSysParam.Index = 1;
-		this.menuAddSysParam.Text = "&Export System File ...";
-		this.menuAddSysParam.Visible = false;
-		this.menuAddSysParam.Click += new System.EventHandler(SaveAsSysFile_Click);
-		this.menu_System.Index = 2;
-		this.menu_System.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
-		{
-			this.menuCopySysParam,
-			this.menuEditSysParam
-		});
-		this.menu_System.Text = "Edit";
-		this.menu_System.Visible = false;
-		this.menuCopySysParam.Index = 0;
-		this.menuCopySysParam.Text = "Update PS3_SYSTEM_VER from EBOOT.BIN/SELF file ...";
-		this.menuCopySysParam.Visible = false;
-		this.menuCopySysParam.Click += new System.EventHandler(menuCopySysParam_Click);
-		this.menuEditSysParam.Index = 1;
-		this.menuEditSysParam.Text = "Add parameter APP_VER ...";
-		this.menuEditSysParam.Visible = false;
-		this.menuEditSysParam.Click += new System.EventHandler(menuEditSysParam_Click);
+		this.menuUpdatePs3SystemVer.Index = 0;
+		this.menuUpdatePs3SystemVer.Text = "Update PS3_SYSTEM_VER from EBOOT.BIN/SELF file ...";
+		this.menuUpdatePs3SystemVer.Visible = false;
+		this.menuUpdatePs3SystemVer.Click += new System.EventHandler(menuUpdatePs3SystemVer_Click);
+		this.menuAddAppVer.Index = 1;
+		this.menuAddAppVer.Text = "Add parameter APP_VER ...";
+		this.menuAddAppVer.Visible = false;
+		this.menuAddAppVer.Click += new System.EventHandler(menuAddAppVer_Click);
 		this.menu_Help.Enabled = false;
 		this.menu_Help.Index = 3;
 		this.menu_Help.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]
