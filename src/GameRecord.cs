@@ -1,28 +1,28 @@
 /// <summary>
-/// The trophy set (the tree's root): its settings, its languages and its icons ICON0 (Size,
-/// Offset, Path) and ICON0_xx (StartPointer, EndPointer, Tags by language). An icon is a length
-/// and an offset inside the open pack file, or the path of a file to take it from.
+/// The trophy set (the tree's root): its settings, its languages and its icons ICON0 (IconLength,
+/// IconOffset, IconPath) and ICON0_xx (IconLengths, IconOffsets, IconPaths by language). An icon
+/// is a length and an offset inside the open pack file, or the path of a file to take it from.
 /// </summary>
 public class GameRecord : RecordBase
 {
 	/// <summary>"For Development": 1 when checked.</summary>
-	public uint Revision;
+	public uint ForDevelopment;
 	/// <summary>"For PS3".</summary>
-	public bool IsHidden;
+	public bool ForPs3;
 	/// <summary>"For PSP2".</summary>
-	public bool IsLocked;
+	public bool ForPsp2;
 	/// <summary>NP Comm ID.</summary>
-	public string Title = "";
+	public string CommId = "";
 	/// <summary>Trophy Set Version.</summary>
-	public string Owner = "";
+	public string SetVersion = "";
 	/// <summary>Parental level 0..11.</summary>
-	public int Count;
-	public long Size;
-	public long Offset;
-	public string Path;
-	public long[] StartPointer = new long[17];
-	public long[] EndPointer = new long[17];
-	public string[] Tags = new string[17];
+	public int ParentalLevel;
+	public long IconLength;
+	public long IconOffset;
+	public string IconPath;
+	public long[] IconLengths = new long[17];
+	public long[] IconOffsets = new long[17];
+	public string[] IconPaths = new string[17];
 	private uint languages;
 
 	public GameRecord()
@@ -33,12 +33,12 @@ public class GameRecord : RecordBase
 	/// <summary>
 	/// Whether language lang is part of the pack; the default language (-1) always is.
 	/// </summary>
-	public bool IsFlagSet(int lang)
+	public bool HasLanguage(int lang)
 	{
 		return (lang < 0) ? lang == -1 : ((this.languages >> lang) & 1u) != 0;
 	}
 
-	public void SetFlag(int lang, bool on)
+	public void SetLanguage(int lang, bool on)
 	{
 		this.languages = on ? (this.languages | (1u << lang)) : (this.languages & ~(1u << lang));
 	}

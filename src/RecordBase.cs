@@ -9,9 +9,9 @@ using System.IO;
 public class RecordBase
 {
 	public string Name = "";
-	public string Caption = "";
-	public string[] Keywords = new string[17];
-	public string[] Aliases = new string[17];
+	public string Detail = "";
+	public string[] Names = new string[17];
+	public string[] Details = new string[17];
 	private Image image;
 	private string imageKey;
 

@@ -119,7 +119,7 @@ public partial class TrophyFileDialog : AbstractForm
 	private MenuItem menuItemFileSaveDescSeparated;
 	private MenuItem menuItemTreeReorder;
 	private MenuItem menuItemEditReorder;
-	private CheckBox checkRootOverwrite;
+	private CheckBox checkForDevelopment;
 	private MenuItem menuItemTypeGroupIcon;
 	private MenuItem menuItemTreeAddGroup;
 	private MenuItem menuItemTreeDelGroup;
@@ -199,7 +199,7 @@ public partial class TrophyFileDialog : AbstractForm
 		this.groupBox2 = new System.Windows.Forms.GroupBox();
 		this.checkForPsp2 = new System.Windows.Forms.CheckBox();
 		this.checkForPs3 = new System.Windows.Forms.CheckBox();
-		this.checkRootOverwrite = new System.Windows.Forms.CheckBox();
+		this.checkForDevelopment = new System.Windows.Forms.CheckBox();
 		this.label10 = new System.Windows.Forms.Label();
 		this.tboxRootVersion = new System.Windows.Forms.TextBox();
 		this.label20 = new System.Windows.Forms.Label();
@@ -375,7 +375,7 @@ public partial class TrophyFileDialog : AbstractForm
 			| System.Windows.Forms.AnchorStyles.Right));
 		this.groupBox2.Controls.Add(this.checkForPsp2);
 		this.groupBox2.Controls.Add(this.checkForPs3);
-		this.groupBox2.Controls.Add(this.checkRootOverwrite);
+		this.groupBox2.Controls.Add(this.checkForDevelopment);
 		this.groupBox2.Controls.Add(this.label10);
 		this.groupBox2.Controls.Add(this.tboxRootVersion);
 		this.groupBox2.Controls.Add(this.label20);
@@ -411,15 +411,15 @@ public partial class TrophyFileDialog : AbstractForm
 		this.checkForPs3.Visible = false;
 		this.checkForPs3.CheckedChanged += new System.EventHandler(this.checkForPs3_CheckedChanged);
 		//
-		// checkRootOverwrite
+		// checkForDevelopment
 		//
-		this.checkRootOverwrite.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.checkRootOverwrite.Location = new System.Drawing.Point(16, 48);
-		this.checkRootOverwrite.Name = "checkRootOverwrite";
-		this.checkRootOverwrite.Size = new System.Drawing.Size(140, 20);
-		this.checkRootOverwrite.TabIndex = 51;
-		this.checkRootOverwrite.Text = "For Development";
-		this.checkRootOverwrite.CheckedChanged += new System.EventHandler(this.checkRootOverwrite_CheckedChanged);
+		this.checkForDevelopment.FlatStyle = System.Windows.Forms.FlatStyle.System;
+		this.checkForDevelopment.Location = new System.Drawing.Point(16, 48);
+		this.checkForDevelopment.Name = "checkForDevelopment";
+		this.checkForDevelopment.Size = new System.Drawing.Size(140, 20);
+		this.checkForDevelopment.TabIndex = 51;
+		this.checkForDevelopment.Text = "For Development";
+		this.checkForDevelopment.CheckedChanged += new System.EventHandler(this.checkForDevelopment_CheckedChanged);
 		//
 		// label10
 		//
@@ -1560,10 +1560,10 @@ public partial class TrophyFileDialog : AbstractForm
 		switch ((byte)(item >> 16))
 		{
 			case 1: return GetRootNode();
-			case 2: return GetGroupNode((int)index);
+			case 2: return GetGroupNode(index);
 			case 3: item = ToGroupTrophyItem(item);
-				return GetTrophyNode((int)(byte)(item >> 8), (int)(byte)item);
-			case 4: return GetTrophyNode((int)group, (int)index);
+				return GetTrophyNode((byte)(item >> 8), (byte)item);
+			case 4: return GetTrophyNode(group, index);
 			default: return null;
 		}
 	}
@@ -1887,13 +1887,13 @@ public partial class TrophyFileDialog : AbstractForm
 		}
 		else
 		{
-			// Trophy items carry an Option record. Its fields are reused here for hidden, grade
+			// Trophy items carry an Option record. Its fields hold hidden, grade
 			// (combo index) and link.
 			Option option = (Option)record;
 			gboxAttrib.Enabled = true;
-			checkPageTItemHidden.Checked = option.IsEnabled;
-			comboPageTItemType.SelectedIndex = option.Index;
-			comboPageTItemPltId.SelectedIndex = (option.IsDefault == false) ? 0 : 1;
+			checkPageTItemHidden.Checked = option.IsHidden;
+			comboPageTItemType.SelectedIndex = option.Grade;
+			comboPageTItemPltId.SelectedIndex = option.IsLinked ? 1 : 0;
 		}
 		attribUpdating = false;
 	}
@@ -1915,7 +1915,7 @@ public partial class TrophyFileDialog : AbstractForm
 			UpdateAttributes();
 			InvalidatePreviews();
 			UpdatePageControls();
-			UpdateParamList((checkPageTAllTrop.Checked == true) ? 1 : 0);
+			UpdateParamList(checkPageTAllTrop.Checked ? 1 : 0);
 			UpdateFileList(1);
 		}
 	}
@@ -1926,12 +1926,12 @@ public partial class TrophyFileDialog : AbstractForm
 		{
 			SetModified();
 			GameRecord game = GetGameRecord();
-			game.Revision = (uint)((checkRootOverwrite.Checked == true) ? 1 : 0);
-			game.IsHidden = checkForPs3.Checked;
-			game.IsLocked = checkForPsp2.Checked;
-			game.Title = tboxRootCommId.Text;
-			game.Owner = tboxRootVersion.Text;
-			game.Count = comboRootParental.SelectedIndex;
+			game.ForDevelopment = checkForDevelopment.Checked ? 1u : 0u;
+			game.ForPs3 = checkForPs3.Checked;
+			game.ForPsp2 = checkForPsp2.Checked;
+			game.CommId = tboxRootCommId.Text;
+			game.SetVersion = tboxRootVersion.Text;
+			game.ParentalLevel = comboRootParental.SelectedIndex;
 		}
 	}
 
@@ -1944,7 +1944,7 @@ public partial class TrophyFileDialog : AbstractForm
 			UpdateAttributes();
 			InvalidatePreviews();
 			UpdatePageControls();
-			UpdateParamList((checkPageTAllTrop.Checked == true) ? 1 : 0);
+			UpdateParamList(checkPageTAllTrop.Checked ? 1 : 0);
 			UpdateFileList(1);
 		}
 	}
@@ -1954,12 +1954,11 @@ public partial class TrophyFileDialog : AbstractForm
 		if (!langComboUpdating)
 		{
 			// -3 marks "no language selected". ApplyNameDetail reports an error if it sees -3.
-			int num = (comboPageTLang.SelectedIndex < 0) ? -3 : Module.LanguageNameToIndex(comboPageTLang.SelectedItem.ToString());
-			currentLanguage = num;
+			currentLanguage = (comboPageTLang.SelectedIndex < 0) ? -3 : Module.LanguageNameToIndex(comboPageTLang.SelectedItem.ToString());
 			SelectCurrentTab();
 			InvalidatePreviews();
 			UpdatePageControls();
-			UpdateParamList((checkPageTAllLang.Checked == true) ? 1 : 0);
+			UpdateParamList(checkPageTAllLang.Checked ? 1 : 0);
 			UpdateFileList(1);
 		}
 	}
@@ -1979,12 +1978,11 @@ public partial class TrophyFileDialog : AbstractForm
 			panelPageTropRoot.ResumeLayout();
 			if (!tabUpdating)
 			{
-				int num = (tabControlMain.SelectedTab == tabPageLangDefault) ? -1 : Module.LanguageNameToIndex(tabControlMain.SelectedTab.Text);
-				currentLanguage = num;
+				currentLanguage = (tabControlMain.SelectedTab == tabPageLangDefault) ? -1 : Module.LanguageNameToIndex(tabControlMain.SelectedTab.Text);
 				UpdateNameDetail();
 				InvalidatePreviews();
 				UpdatePageControls();
-				UpdateParamList((checkPageTAllTrop.Checked == true) ? 1 : 0);
+				UpdateParamList(checkPageTAllTrop.Checked ? 1 : 0);
 				UpdateFileList(1);
 			}
 		}
@@ -2017,12 +2015,12 @@ public partial class TrophyFileDialog : AbstractForm
 			{
 				record.Name = tboxPageTName.Text;
 				GetSelectedNode().Text = record.Name;
-				record.Caption = tboxPageTDesc.Text;
+				record.Detail = tboxPageTDesc.Text;
 			}
 			else
 			{
-				record.Keywords[num] = tboxPageTName.Text;
-				record.Aliases[num] = tboxPageTDesc.Text;
+				record.Names[num] = tboxPageTName.Text;
+				record.Details[num] = tboxPageTDesc.Text;
 			}
 			UpdateParamList(3);
 		}
@@ -2055,7 +2053,7 @@ public partial class TrophyFileDialog : AbstractForm
 				else if (fileId >= 21 && fileId < 38)
 				{
 					int lang = fileId - 21;
-					if (game.IsFlagSet(lang))
+					if (game.HasLanguage(lang))
 					{
 						currentItem = 65536u;
 						currentLanguage = lang;
@@ -2068,7 +2066,7 @@ public partial class TrophyFileDialog : AbstractForm
 					// 1-17 give languages 0-16. Example: id 60 gives num 22, which is group 1,
 					// lang 3.
 					int lang = num % 18 - 1;
-					if (num / 18 < GetGroupCount() && game.IsFlagSet(lang))
+					if (num / 18 < GetGroupCount() && game.HasLanguage(lang))
 					{
 						currentItem = (byte)(num / 18) | 131072u;
 						currentLanguage = lang;
@@ -2087,7 +2085,7 @@ public partial class TrophyFileDialog : AbstractForm
 			UpdateAttributes();
 			InvalidatePreviews();
 			UpdatePageControls();
-			UpdateParamList((checkPageTAllLang.Checked == true) ? 1 : 0);
+			UpdateParamList(checkPageTAllLang.Checked ? 1 : 0);
 		}
 	}
 
@@ -2207,7 +2205,7 @@ public partial class TrophyFileDialog : AbstractForm
 
 	private void TrophyFileDialog_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 	{
-		if (CanClose() == false) e.Cancel = true;
+		if (!CanClose()) e.Cancel = true;
 	}
 
 	private void contextMenuTree_Popup(object sender, EventArgs e)
@@ -2312,7 +2310,7 @@ public partial class TrophyFileDialog : AbstractForm
 		ApplyRootData();
 	}
 
-	private void checkRootOverwrite_CheckedChanged(object sender, EventArgs e)
+	private void checkForDevelopment_CheckedChanged(object sender, EventArgs e)
 	{
 		ApplyRootData();
 	}
@@ -2380,7 +2378,7 @@ public partial class TrophyFileDialog : AbstractForm
 		// Assumes contextMenuLang holds at least 17 items, one per language index.
 		for (int i = 0; i < 17; i++)
 		{
-			contextMenuLang.MenuItems[i].Checked = game.IsFlagSet(i);
+			contextMenuLang.MenuItems[i].Checked = game.HasLanguage(i);
 		}
 	}
 
@@ -2414,12 +2412,11 @@ public partial class TrophyFileDialog : AbstractForm
 		UpdateSfmView();
 	}
 
-	private unsafe void menuItemTypeDelete_Click(object sender, EventArgs e)
+	private void menuItemTypeDelete_Click(object sender, EventArgs e)
 	{
 		if (lviewCoFiles.SelectedItems.Count > 0)
 		{
-			DialogResult result = MessageBox.Show(this, "Do you really delete the selected file(s)?", "Deleting files", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-			if (result == DialogResult.Yes)
+			if (MessageBox.Show(this, "Do you really delete the selected file(s)?", "Deleting files", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				SetModified();
 				// Runs backwards because each pass removes an item from the list view, which
@@ -2431,18 +2428,18 @@ public partial class TrophyFileDialog : AbstractForm
 					GameRecord game = GetGameRecord();
 					if (fileId == 20)
 					{
-						game.Size = 0L;
-						game.Offset = 0L;
-						game.Path = null;
+						game.IconLength = 0L;
+						game.IconOffset = 0L;
+						game.IconPath = null;
 					}
 					else if (fileId >= 21 && fileId < 38)
 					{
 						int lang = fileId - 21;
-						if (game.IsFlagSet(lang))
+						if (game.HasLanguage(lang))
 						{
-							game.StartPointer[lang] = 0L;
-							game.EndPointer[lang] = 0L;
-							game.Tags[lang] = null;
+							game.IconLengths[lang] = 0L;
+							game.IconOffsets[lang] = 0L;
+							game.IconPaths[lang] = null;
 						}
 					}
 					else if (fileId >= 38 && fileId < 632)
@@ -2452,22 +2449,22 @@ public partial class TrophyFileDialog : AbstractForm
 						int lang = num % 18 - 1;
 						// Group icon ids beyond the current group count are only removed from the
 						// list. No record is changed for them.
-						if (group < GetGroupCount() && game.IsFlagSet(lang))
+						if (group < GetGroupCount() && game.HasLanguage(lang))
 						{
 							Segment segment = GetGroupSegment(group);
 							// lang -1 is the group's default-language icon, stored in the
 							// segment's own fields instead of the per-language arrays.
 							if (lang < 0)
 							{
-								segment.Length = 0L;
-								segment.Offset = 0L;
-								segment.Text = null;
+								segment.IconLength = 0L;
+								segment.IconOffset = 0L;
+								segment.IconPath = null;
 							}
 							else
 							{
-								segment.Start[lang] = 0L;
-								segment.End[lang] = 0L;
-								segment.Lines[lang] = null;
+								segment.IconLengths[lang] = 0L;
+								segment.IconOffsets[lang] = 0L;
+								segment.IconPaths[lang] = null;
 							}
 						}
 					}
@@ -2477,9 +2474,9 @@ public partial class TrophyFileDialog : AbstractForm
 						if (trophy < GetTrophyCount())
 						{
 							Option option = GetTrophyOption(trophy);
-							option.MinValue = 0L;
-							option.MaxValue = 0L;
-							option.Description = null;
+							option.IconLength = 0L;
+							option.IconOffset = 0L;
+							option.IconPath = null;
 						}
 					}
 					lviewCoFiles.Items.Remove(listItem);
@@ -2646,7 +2643,7 @@ public partial class TrophyFileDialog : AbstractForm
 		for (int i = 0; i < 17; i++)
 		{
 			bool shown = tabControlMain.TabPages.Contains(languageTabs[i]);
-			if (game.IsFlagSet(i))
+			if (game.HasLanguage(i))
 			{
 				if (!shown)
 				{
@@ -2670,13 +2667,13 @@ public partial class TrophyFileDialog : AbstractForm
 	{
 		int lang = ((MenuItem)sender).Index;
 		GameRecord game = GetGameRecord();
-		bool on = !game.IsFlagSet(lang);
+		bool on = !game.HasLanguage(lang);
 		if (!on)
 		{
 			GetPack().ClearLanguage(lang);
 			if (currentLanguage == lang) currentLanguage = -1;
 		}
-		game.SetFlag(lang, on);
+		game.SetLanguage(lang, on);
 		SelectCurrentTab();
 		UpdateLanguageTabs();
 		SetModified();
@@ -2691,20 +2688,20 @@ public partial class TrophyFileDialog : AbstractForm
 	{
 		GameRecord game = GetGameRecord();
 		rootUpdating = true;
-		tboxRootCommId.Text = game.Title;
-		tboxRootVersion.Text = game.Owner;
-		comboRootParental.SelectedIndex = game.Count;
-		checkRootOverwrite.Checked = game.Revision != 0;
-		checkForPs3.Checked = game.IsHidden;
-		checkForPsp2.Checked = game.IsLocked;
+		tboxRootCommId.Text = game.CommId;
+		tboxRootVersion.Text = game.SetVersion;
+		comboRootParental.SelectedIndex = game.ParentalLevel;
+		checkForDevelopment.Checked = game.ForDevelopment != 0;
+		checkForPs3.Checked = game.ForPs3;
+		checkForPsp2.Checked = game.ForPsp2;
 		rootUpdating = false;
 		List<Option> trophies = GetPack().GetTrophies();
 		int points = 0;
 		int platinum = -1;
 		for (int n = 0; n < trophies.Count; n++)
 		{
-			points += GradePoints[trophies[n].Index];
-			if (trophies[n].Index == 3 && platinum < 0) platinum = n;
+			points += GradePoints[trophies[n].Grade];
+			if (trophies[n].Grade == 3 && platinum < 0) platinum = n;
 		}
 		labelRootNumTrops.Text = trophies.Count + " Trophies";
 		labelRootTotalPoints.Text = points + " Points";
@@ -2720,9 +2717,9 @@ public partial class TrophyFileDialog : AbstractForm
 		RecordBase record = GetSelectedRecord();
 		int lang = currentLanguage;
 		textUpdating = true;
-		tboxPageTName.Text = (lang == -1) ? record.Name : ((lang >= 0) ? record.Keywords[lang] : "");
-		tboxPageTDesc.Text = (lang == -1) ? record.Caption : ((lang >= 0) ? record.Aliases[lang] : "");
-		tboxPageTName.Enabled = tboxPageTDesc.Enabled = GetGameRecord().IsFlagSet(lang);
+		tboxPageTName.Text = (lang == -1) ? record.Name : ((lang >= 0) ? record.Names[lang] : "");
+		tboxPageTDesc.Text = (lang == -1) ? record.Detail : ((lang >= 0) ? record.Details[lang] : "");
+		tboxPageTName.Enabled = tboxPageTDesc.Enabled = GetGameRecord().HasLanguage(lang);
 		textUpdating = false;
 	}
 
@@ -2753,7 +2750,7 @@ public partial class TrophyFileDialog : AbstractForm
 			{
 				for (int lang = -1; lang < 17; lang++)
 				{
-					if ((checkPageTAllTrop.Checked || index == current) && (checkPageTAllLang.Checked ? pack.Game.IsFlagSet(lang) : lang == currentLanguage))
+					if ((checkPageTAllTrop.Checked || index == current) && (checkPageTAllLang.Checked ? pack.Game.HasLanguage(lang) : lang == currentLanguage))
 					{
 						uint item = GetItemFromComboIndex(index);
 						RecordBase record = records[index];
@@ -2761,9 +2758,9 @@ public partial class TrophyFileDialog : AbstractForm
 						ListViewItem row = new ListViewItem(GetItemLabel(item));
 						row.SubItems.Add((lang < 0) ? "Default" : Module.LanguageNames[lang]);
 						row.SubItems.Add(pack.HasIcon(GetFileId(item, lang)) ? "Yes" : "");
-						row.SubItems.Add((option == null) ? "" : comboPageTItemType.Items[option.Index].ToString().Substring(0, 1) + (option.IsEnabled ? " H" : "") + (option.IsDefault ? " L" : ""));
-						row.SubItems.Add(((lang < 0) ? record.Name : record.Keywords[lang]) ?? "");
-						row.SubItems.Add(((lang < 0) ? record.Caption : record.Aliases[lang]) ?? "");
+						row.SubItems.Add((option == null) ? "" : comboPageTItemType.Items[option.Grade].ToString().Substring(0, 1) + (option.IsHidden ? " H" : "") + (option.IsLinked ? " L" : ""));
+						row.SubItems.Add(((lang < 0) ? record.Name : record.Names[lang]) ?? "");
+						row.SubItems.Add(((lang < 0) ? record.Detail : record.Details[lang]) ?? "");
 						row.Tag = new int[] { index, lang };
 						lviewPageT.Items.Add(row);
 					}
@@ -2802,9 +2799,9 @@ public partial class TrophyFileDialog : AbstractForm
 		{
 			SetModified();
 			Option option = (Option)GetSelectedRecord();
-			option.IsEnabled = checkPageTItemHidden.Checked;
-			option.Index = comboPageTItemType.SelectedIndex;
-			option.IsDefault = comboPageTItemPltId.SelectedIndex == 1;
+			option.IsHidden = checkPageTItemHidden.Checked;
+			option.Grade = comboPageTItemType.SelectedIndex;
+			option.IsLinked = comboPageTItemPltId.SelectedIndex == 1;
 			UpdateRootControls();
 			UpdateParamList(3);
 		}
@@ -2889,7 +2886,7 @@ public partial class TrophyFileDialog : AbstractForm
 		menuItemTypeTrophyIcon.MenuItems.Clear();
 		for (int lang = -1; lang < 17; lang++)
 		{
-			if (game.IsFlagSet(lang))
+			if (game.HasLanguage(lang))
 			{
 				AddTypeItem(menuItemTypeSetIcon, GetFileId(65536u, lang), (lang < 0) ? "Default" : Module.LanguageNames[lang]);
 			}

@@ -90,29 +90,29 @@ public class TrophyPack
 	{
 		RecordBase record = this.GetIconRecord(id);
 		int lang = (id < 38) ? id - 21 : (id - 38) % 18 - 1;
-		if (record == null || (id < 632 && !this.Game.IsFlagSet(lang)))
+		if (record == null || (id < 632 && !this.Game.HasLanguage(lang)))
 		{
 			return false;
 		}
 		if (id == 20)
 		{
-			return Access(set, ref this.Game.Size, ref this.Game.Offset, ref this.Game.Path, ref length, ref offset, ref path);
+			return Access(set, ref this.Game.IconLength, ref this.Game.IconOffset, ref this.Game.IconPath, ref length, ref offset, ref path);
 		}
 		if (id < 38)
 		{
-			return Access(set, ref this.Game.StartPointer[lang], ref this.Game.EndPointer[lang], ref this.Game.Tags[lang], ref length, ref offset, ref path);
+			return Access(set, ref this.Game.IconLengths[lang], ref this.Game.IconOffsets[lang], ref this.Game.IconPaths[lang], ref length, ref offset, ref path);
 		}
 		Segment segment = record as Segment;
 		if (segment != null && lang < 0)
 		{
-			return Access(set, ref segment.Length, ref segment.Offset, ref segment.Text, ref length, ref offset, ref path);
+			return Access(set, ref segment.IconLength, ref segment.IconOffset, ref segment.IconPath, ref length, ref offset, ref path);
 		}
 		if (segment != null)
 		{
-			return Access(set, ref segment.Start[lang], ref segment.End[lang], ref segment.Lines[lang], ref length, ref offset, ref path);
+			return Access(set, ref segment.IconLengths[lang], ref segment.IconOffsets[lang], ref segment.IconPaths[lang], ref length, ref offset, ref path);
 		}
 		Option option = (Option)record;
-		return Access(set, ref option.MinValue, ref option.MaxValue, ref option.Description, ref length, ref offset, ref path);
+		return Access(set, ref option.IconLength, ref option.IconOffset, ref option.IconPath, ref length, ref offset, ref path);
 	}
 
 	private static bool Access(bool set, ref long slotLength, ref long slotOffset, ref string slotPath, ref long length, ref long offset, ref string path)
@@ -165,8 +165,8 @@ public class TrophyPack
 		}
 		foreach (RecordBase record in this.GetRecords())
 		{
-			record.Keywords[lang] = null;
-			record.Aliases[lang] = null;
+			record.Names[lang] = null;
+			record.Details[lang] = null;
 		}
 	}
 
@@ -304,19 +304,19 @@ public class TrophyPack
 			writer.WriteStartElement("set");
 			if (settings)
 			{
-				writer.WriteAttributeString("commid", this.Game.Title);
-				writer.WriteAttributeString("setversion", this.Game.Owner);
-				writer.WriteAttributeString("parental", this.Game.Count.ToString());
-				writer.WriteAttributeString("development", this.Game.Revision.ToString());
+				writer.WriteAttributeString("commid", this.Game.CommId);
+				writer.WriteAttributeString("setversion", this.Game.SetVersion);
+				writer.WriteAttributeString("parental", this.Game.ParentalLevel.ToString());
+				writer.WriteAttributeString("development", this.Game.ForDevelopment.ToString());
 				if (version != 256)
 				{
-					writer.WriteAttributeString("ps3", this.Game.IsHidden ? "1" : "0");
-					writer.WriteAttributeString("psp2", this.Game.IsLocked ? "1" : "0");
+					writer.WriteAttributeString("ps3", this.Game.ForPs3 ? "1" : "0");
+					writer.WriteAttributeString("psp2", this.Game.ForPsp2 ? "1" : "0");
 				}
 				List<string> languages = new List<string>();
 				for (int lang = 0; lang < 17; lang++)
 				{
-					if (this.Game.IsFlagSet(lang))
+					if (this.Game.HasLanguage(lang))
 					{
 						languages.Add(lang.ToString());
 					}
@@ -342,9 +342,9 @@ public class TrophyPack
 						{
 							writer.WriteAttributeString("group", group.ToString());
 						}
-						writer.WriteAttributeString("grade", option.Index.ToString());
-						writer.WriteAttributeString("hidden", option.IsEnabled ? "1" : "0");
-						writer.WriteAttributeString("link", option.IsDefault ? "1" : "0");
+						writer.WriteAttributeString("grade", option.Grade.ToString());
+						writer.WriteAttributeString("hidden", option.IsHidden ? "1" : "0");
+						writer.WriteAttributeString("link", option.IsLinked ? "1" : "0");
 					}
 					this.WriteTexts(writer, option, textLang);
 					writer.WriteEndElement();
@@ -371,12 +371,12 @@ public class TrophyPack
 	{
 		for (int lang = -1; lang < 17; lang++)
 		{
-			if ((textLang == AllLanguages && this.Game.IsFlagSet(lang)) || textLang == lang)
+			if ((textLang == AllLanguages && this.Game.HasLanguage(lang)) || textLang == lang)
 			{
 				writer.WriteStartElement("text");
 				writer.WriteAttributeString("lang", (lang < 0) ? "default" : lang.ToString());
-				writer.WriteElementString("name", (lang < 0) ? record.Name : record.Keywords[lang]);
-				writer.WriteElementString("detail", (lang < 0) ? record.Caption : record.Aliases[lang]);
+				writer.WriteElementString("name", (lang < 0) ? record.Name : record.Names[lang]);
+				writer.WriteElementString("detail", (lang < 0) ? record.Detail : record.Details[lang]);
 				writer.WriteEndElement();
 			}
 		}
@@ -395,7 +395,7 @@ public class TrophyPack
 		TrophyPack trial = new TrophyPack();
 		for (int lang = 0; lang < 17; lang++)
 		{
-			trial.Game.SetFlag(lang, this.Game.IsFlagSet(lang));
+			trial.Game.SetLanguage(lang, this.Game.HasLanguage(lang));
 		}
 		foreach (List<Option> group in this.Trophies)
 		{
@@ -424,24 +424,24 @@ public class TrophyPack
 		XmlNodeList trophies = top.SelectNodes("trophy");
 		if (settings && set.HasAttribute("commid"))
 		{
-			this.Game.Title = set.GetAttribute("commid");
-			this.Game.Owner = set.GetAttribute("setversion");
-			this.Game.Count = int.Parse(set.GetAttribute("parental"));
-			if (this.Game.Count < -1 || this.Game.Count > 11)
+			this.Game.CommId = set.GetAttribute("commid");
+			this.Game.SetVersion = set.GetAttribute("setversion");
+			this.Game.ParentalLevel = int.Parse(set.GetAttribute("parental"));
+			if (this.Game.ParentalLevel < -1 || this.Game.ParentalLevel > 11)
 			{
-				throw new FormatException("The parental level " + this.Game.Count + " is not 0..11.");
+				throw new FormatException("The parental level " + this.Game.ParentalLevel + " is not 0..11.");
 			}
-			this.Game.Revision = uint.Parse(set.GetAttribute("development"));
-			this.Game.IsHidden = set.GetAttribute("ps3") == "1";
-			this.Game.IsLocked = set.GetAttribute("psp2") == "1";
+			this.Game.ForDevelopment = uint.Parse(set.GetAttribute("development"));
+			this.Game.ForPs3 = set.GetAttribute("ps3") == "1";
+			this.Game.ForPsp2 = set.GetAttribute("psp2") == "1";
 			List<string> languages = new List<string>(set.GetAttribute("languages").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
 			for (int lang = 0; lang < 17; lang++)
 			{
-				if (this.Game.IsFlagSet(lang) && !languages.Contains(lang.ToString()))
+				if (this.Game.HasLanguage(lang) && !languages.Contains(lang.ToString()))
 				{
 					this.ClearLanguage(lang);
 				}
-				this.Game.SetFlag(lang, languages.Contains(lang.ToString()));
+				this.Game.SetLanguage(lang, languages.Contains(lang.ToString()));
 			}
 			List<Option> old = this.GetTrophies();
 			int groupCount = Math.Max(groups.Count, (trophies.Count > 0) ? 1 : 0);
@@ -462,13 +462,13 @@ public class TrophyPack
 			{
 				XmlElement element = (XmlElement)trophies[n];
 				Option option = (n < old.Count) ? old[n] : new Option();
-				option.Index = int.Parse(element.GetAttribute("grade"));
-				if (option.Index < 0 || option.Index > 3)
+				option.Grade = int.Parse(element.GetAttribute("grade"));
+				if (option.Grade < 0 || option.Grade > 3)
 				{
-					throw new FormatException("Trophy " + n + " has the unknown grade " + option.Index + ".");
+					throw new FormatException("Trophy " + n + " has the unknown grade " + option.Grade + ".");
 				}
-				option.IsEnabled = element.GetAttribute("hidden") == "1";
-				option.IsDefault = element.GetAttribute("link") == "1";
+				option.IsHidden = element.GetAttribute("hidden") == "1";
+				option.IsLinked = element.GetAttribute("link") == "1";
 				this.Trophies[element.HasAttribute("group") ? int.Parse(element.GetAttribute("group")) : 0].Add(option);
 			}
 			foreach (XmlElement icon in top.SelectNodes("icon"))
@@ -504,14 +504,14 @@ public class TrophyPack
 			if (lang == "default")
 			{
 				record.Name = name;
-				record.Caption = detail;
+				record.Detail = detail;
 			}
 			else
 			{
 				int index = int.Parse(lang);
-				record.Keywords[index] = name;
-				record.Aliases[index] = detail;
-				this.Game.SetFlag(index, true);
+				record.Names[index] = name;
+				record.Details[index] = detail;
+				this.Game.SetLanguage(index, true);
 			}
 		}
 	}
@@ -523,11 +523,11 @@ public class TrophyPack
 	{
 		List<string> messages = new List<string>();
 		List<Option> trophies = this.GetTrophies();
-		if (this.Game.Title.Length != 12)
+		if (this.Game.CommId.Length != 12)
 		{
 			messages.Add("NP Comm ID: it must have 12 characters.");
 		}
-		if (this.Game.Owner.Length != 5)
+		if (this.Game.SetVersion.Length != 5)
 		{
 			messages.Add("Trophy Set Version: it must have 5 characters.");
 		}
@@ -552,7 +552,7 @@ public class TrophyPack
 			string item = (i == 0) ? "Trophy set" : ((i <= this.Groups.Count) ? "Group " + (i - 1) : "Trophy " + (i - 1 - this.Groups.Count));
 			for (int lang = -1; lang < 17; lang++)
 			{
-				if (this.Game.IsFlagSet(lang) && string.IsNullOrEmpty((lang < 0) ? records[i].Name : records[i].Keywords[lang]))
+				if (this.Game.HasLanguage(lang) && string.IsNullOrEmpty((lang < 0) ? records[i].Name : records[i].Names[lang]))
 				{
 					messages.Add(item + ": no name in " + ((lang < 0) ? "the default language" : Module.LanguageNames[lang]) + ".");
 				}

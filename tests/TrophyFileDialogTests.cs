@@ -161,9 +161,9 @@ public class TrophyFileDialogTests
 			File.WriteAllText(file, "not a pack");
 			Assert.Throws<FormatException>(() => TrophyPack.Open(file));
 			Assert.Throws<FormatException>(() => new TrophyPack().ReadXml("<trophypack><set commid='' setversion='' parental='0' development='0' languages=''/><trophy grade='4'/></trophypack>", true, true));
-			pack.Game.Title = "ABCD12345_00";
-			pack.Game.SetFlag(2, true);
-			pack.Trophies[0][2].Keywords[2] = "Trois";
+			pack.Game.CommId = "ABCD12345_00";
+			pack.Game.SetLanguage(2, true);
+			pack.Trophies[0][2].Names[2] = "Trois";
 			string before = pack.ToXml(257, true, TrophyPack.AllLanguages);
 			Assert.Throws<FormatException>(() => pack.ReadXml("<trophypack><set commid='WXYZ54321_00' setversion='' parental='0' development='0' languages=''/><trophy grade='0'/><trophy grade='7'/></trophypack>", true, false));
 			Assert.Throws<ArgumentOutOfRangeException>(() => pack.ReadXml("<trophypack><set/><trophy/><trophy/><trophy/><trophy><text lang='2'><name>Quatre</name></text></trophy></trophypack>", false, true));
