@@ -23,9 +23,7 @@ public class AbstractForm : Form
     {
         if (msg.Msg == (int)CustomMessage)
         {
-            IntPtr value;
-            value = new IntPtr(1);
-            msg.Result = value;
+            msg.Result = new IntPtr(1);
         }
         else
         {
@@ -56,12 +54,8 @@ public class AbstractForm : Form
     /// </summary>
     private void InitializeComponent()
     {
-        Size value;
-        value = new Size(5, 12);
-        AutoScaleBaseSize = value;
-        Size value2;
-        value2 = new Size(292, 270);
-        ClientSize = value2;
+        AutoScaleBaseSize = new Size(5, 12);
+        ClientSize = new Size(292, 270);
         Name = "AbstForm";
         Text = "AbstForm";
     }

@@ -64,8 +64,7 @@ public partial class BuildStartDialog : AbstractForm
     {
         // Build stays disabled until the file box of the current output has a name; the HDD tab
         // falls into the emulator-file check here.
-        var enabled = this.IsIsoTabSelected() ? tboxFileNameIso.Text.Length > 0 : tboxFileNameEmu.Text.Length > 0;
-        buttonOK.Enabled = enabled;
+        buttonOK.Enabled = this.IsIsoTabSelected() ? tboxFileNameIso.Text.Length > 0 : tboxFileNameEmu.Text.Length > 0;
     }
 
     private void OnBurnCheckedChanged(object sender, EventArgs e)
@@ -113,7 +112,7 @@ public partial class BuildStartDialog : AbstractForm
         this.ScanEmuHdd();
     }
 
-    private void OnClosed(object sender, EventArgs e)
+    private void OnDialogClosed(object sender, EventArgs e)
     {
         // Cleanup runs on close so the native disc context and drive list are released with the
         // dialog.
@@ -131,7 +130,6 @@ public partial class BuildStartDialog : AbstractForm
             // The image path is the text before the first ':' in tboxEmuHdd; only separators[0] is
             // set, the rest of the array stays '\0' so text is also split at any NUL.
             var separators = new char[Module.ImagePathSeparatorLength];
-            separators.Initialize();
             separators[0] = ':';
             return tboxEmuHdd.Text.Split(separators)[0];
         }
@@ -160,7 +158,6 @@ public partial class BuildStartDialog : AbstractForm
         if (this.IsEmuHddTabSelected())
         {
             var separators = new char[Module.ImageNumberSeparatorLength];
-            separators.Initialize();
             separators[0] = ':';
             // Expects tboxEmuHdd text with a ':' followed by five leading characters, then a
             // number; e.g. "disk:Image12" gives "Image12", Substring(5) gives "12", returns 12.
@@ -718,7 +715,7 @@ public partial class BuildStartDialog : AbstractForm
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Select Output Image Format";
-        this.Closed += new System.EventHandler(this.OnClosed);
+        this.Closed += new System.EventHandler(this.OnDialogClosed);
         this.groupBurn.ResumeLayout(false);
         this.tabControlMain.ResumeLayout(false);
         this.tabPageIso.ResumeLayout(false);

@@ -87,7 +87,7 @@ public class DiscImage
 	public readonly List<FileRecord> Files = new List<FileRecord>();
 
 	/// <summary>
-	/// The setup kinds whose content flag is on (analysis: FlagsA 1 game, 8 C00, 64 patch,
+	/// The setup kinds whose content flag is on (FlagsA 1 game, 8 C00, 64 patch,
 	/// 2 packages; FlagsB 1 video, 8 theme, 16 extra contents).
 	/// </summary>
 	public static List<string> EnabledSetupKinds(DiscProject project)

@@ -10,19 +10,19 @@ using System.Runtime.InteropServices;
 public partial class ImageInfoDialog : AbstractForm
 {
 	/// <summary>
-	/// This hides Form.Handle. It is the native context pointer handed to NativeMethods calls, not
-	/// the window handle.
+	/// The native disc context handed to Module's drive calls; allocated in the constructor, freed
+	/// by FreeNativeResources.
 	/// </summary>
-	protected new unsafe DiscContext* Handle;
-	protected bool			  IsInitialized;
+	protected unsafe DiscContext* discContext;
+	protected bool			  IsAnalysed;
 	protected string FilePath, DiscTitle;
 	protected ushort  Flags;
 	protected int InfoPanelHeight;
 	protected int SavedMinimumHeight;
 	private DiscImage image;
-	private System.Windows.Forms.Button mButtonClose;
+	private System.Windows.Forms.Button buttonClose;
 	private System.Windows.Forms.TextBox tboxFileName;
-	private System.Windows.Forms.TextBox mExtraInfoTbox;
+	private System.Windows.Forms.TextBox tboxExtraInfo;
 	private System.Windows.Forms.Button buttonSelectFile;
 	private System.Windows.Forms.Label label2;
 	private System.Windows.Forms.Label label3;
@@ -60,7 +60,7 @@ public partial class ImageInfoDialog : AbstractForm
 	private System.Windows.Forms.Button buttonVerify;
 	private System.Windows.Forms.Button buttonSave;
 	/// <summary>Modify button.</summary>
-	private System.Windows.Forms.Button mButtonModify;
+	private System.Windows.Forms.Button buttonModify;
 	private System.Windows.Forms.GroupBox gboxDiscInfo;
 	private System.Windows.Forms.CheckBox checkShowInfo;
 	private System.Windows.Forms.Label labelTitle;
@@ -81,10 +81,10 @@ public partial class ImageInfoDialog : AbstractForm
 	private System.Windows.Forms.Label labelUpdaterVersion_Title;
 	private System.Windows.Forms.ContextMenu menuContextDebug;
 	private System.Windows.Forms.MenuItem menuEncryptPs3;
-	private System.Windows.Forms.MenuItem menuDebugEncryptPs3;
+	private System.Windows.Forms.MenuItem menuDebug;
 	private System.Windows.Forms.MenuItem menuEncryptPsp;
 	private System.Windows.Forms.Button buttonTrop;
-	private System.Windows.Forms.ContextMenu menuContextEncrypt;
+	private System.Windows.Forms.ContextMenu menuContextSave;
 	private System.Windows.Forms.MenuItem menuItemSaveImg;
 	private System.Windows.Forms.MenuItem menuItemSaveEmu;
 	private System.Windows.Forms.MenuItem menuItemSaveHDD;
@@ -110,7 +110,7 @@ public partial class ImageInfoDialog : AbstractForm
 	private System.Windows.Forms.ContextMenu menuContextIso2Pkg;
 	private System.Windows.Forms.MenuItem menuIso2PkgConvert;
 	private System.Windows.Forms.MenuItem menuSepIso2Pkg;
-	private System.Windows.Forms.MenuItem menuIso2PkgRelease;
+	private System.Windows.Forms.MenuItem menuIso2PkgVersions;
 	private System.ComponentModel.IContainer components;
 
 	protected override void Dispose( bool disposing )
@@ -135,11 +135,9 @@ public partial class ImageInfoDialog : AbstractForm
 			files = ( (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) ).GetEnumerator();
 			if ( files.MoveNext() )
 			{
-				string file;
-				file = (string)files.Current;
-				tboxFileName.Text = file;
+				tboxFileName.Text = (string)files.Current;
 				// This switches to file input and analyzes the dropped path at once.
-				EnabledDrive( true );
+				UseFileInput( true );
 			}
 		}
 	}
@@ -152,11 +150,11 @@ public partial class ImageInfoDialog : AbstractForm
 
 	private void OnRadioDrive(object sender, System.EventArgs e)
 	{
-		EnabledDrive( false );
+		UseFileInput( false );
 	}
 	private void OnRadioFile(object sender, System.EventArgs e)
 	{
-		EnabledDrive( true );
+		UseFileInput( true );
 	}
 	private void OnRescanDrive(object sender, System.EventArgs e)
 	{
@@ -164,34 +162,32 @@ public partial class ImageInfoDialog : AbstractForm
 	}
 	private void OnDriveSelected(object sender, System.EventArgs e)
 	{
-		EnabledDrive( false );
+		UseFileInput( false );
 	}
 	private void OnSave(object sender, System.EventArgs e)
 	{
 		System.Drawing.Size size;
-		Point point = new System.Drawing.Point();
-		size = this.buttonSave.Size;
+		Point point;
 		size = this.buttonSave.Size;
 
 		// The menu opens at the button centre, for example (50, 12) for a 100×24 button.
 		point = new System.Drawing.Point( size.Width / 2, size.Height / 2 );
-		this.menuContextEncrypt.Show( this.buttonSave, point );
+		this.menuContextSave.Show( this.buttonSave, point );
 	}
-	private void OnVerify(object sender, System.EventArgs e)
+	private void OnContextVerify(object sender, System.EventArgs e)
 	{
-		// Each verify menu item routes here, and the item itself tells ScanIso which action to
+		// Each verify menu item routes here, and the item itself tells VerifyImage which action to
 		// run.
 		MenuItem menuItem = (MenuItem)sender;
 		if ( menuItem != null ) {
-			this.ScanIso( menuItem );
+			this.VerifyImage( menuItem );
 		}		
 	}
 
 	private void OnTrop(object sender, System.EventArgs e)
 	{
 		System.Drawing.Size size;
-		Point point = new System.Drawing.Point();
-		size = this.buttonTrop.Size;
+		Point point;
 		size = this.buttonTrop.Size;
 
 		point = new System.Drawing.Point( size.Width / 2, size.Height / 2 );
@@ -201,18 +197,17 @@ public partial class ImageInfoDialog : AbstractForm
 	private void OnIso2Pkg(object sender, System.EventArgs e)
 	{
 		System.Drawing.Size size;
-		Point point = new System.Drawing.Point();
-		size = this.buttonIso2Pkg.Size;
+		Point point;
 		size = this.buttonIso2Pkg.Size;
 
 		point = new System.Drawing.Point( size.Width / 2, size.Height / 2 );
 		this.menuContextIso2Pkg.Show( this.buttonIso2Pkg, point );
 	}
 
-	private void OnContextVerify(object sender, EventArgs e)
+	private void OnVerify(object sender, EventArgs e)
 	{
 		// The Verify button always runs the first verify entry, without showing the menu.
-		this.ScanIso( this.menuVerify1 );
+		this.VerifyImage( this.menuVerify1 );
 	}
 	private void OnContextSave(object sender, EventArgs e)
 	{
@@ -226,7 +221,7 @@ public partial class ImageInfoDialog : AbstractForm
 		}
 	}
 
-	private void OnContextMenu(object sender, System.EventArgs e)
+	private void OnContextDebug(object sender, System.EventArgs e)
 	{
 	}
 
@@ -251,7 +246,7 @@ public partial class ImageInfoDialog : AbstractForm
 		System.Drawing.Size size;
 		System.Drawing.Point point;
 
-		int tmpH;
+		int collapsedHeight;
 
 
 		if ( this.checkShowInfo.Checked ) {
@@ -272,21 +267,19 @@ public partial class ImageInfoDialog : AbstractForm
 			// sizes it is 284 + 132 + 12 = 428. The value is kept so showing the boxes again
 			// restores the same height.
 			InfoPanelHeight = gboxDiscInfo.Height + gboxExtraInfo.Height + 12;
-			tmpH = Height - InfoPanelHeight;
+			collapsedHeight = Height - InfoPanelHeight;
 
 			SavedMinimumHeight = MinimumSize.Height;
-			size = new System.Drawing.Size();
 			// The minimum height is lowered before Height is reduced. Otherwise the old minimum
 			// would clamp the shrink. The old minimum is saved so it can be restored.
-			point = new System.Drawing.Point(MinimumSize.Width, tmpH);
+			point = new System.Drawing.Point(MinimumSize.Width, collapsedHeight);
 			size = new System.Drawing.Size(point);
 			MinimumSize = size;
 
-			this.Height = tmpH;
-			size = new System.Drawing.Size();
+			this.Height = collapsedHeight;
 			// The maximum height is pinned to the collapsed height, so the user cannot stretch the
 			// form while the boxes are hidden.
-			point = new System.Drawing.Point( this.Width, tmpH );
+			point = new System.Drawing.Point( this.Width, collapsedHeight );
 			size = new System.Drawing.Size(point);
 			this.MaximumSize = size;
 		}
@@ -300,17 +293,16 @@ public partial class ImageInfoDialog : AbstractForm
 		int* drives = null;
 		// The native side fills the combo and returns a buffer through drives. The buffer is
 		// released at once because nothing here reads it.
-		Module.FillDriveList( this.Handle, ref drives, this.comboDriveList, 1u );
-		Module.FreeMemory( (void*)drives );
+		Module.FillDriveList( this.discContext, ref drives, this.comboDriveList, Module.ReaderDrives );
+		Module.FreeMemory( drives );
 		// The list has just been rebuilt, so any shown disc info may belong to a drive that is no
 		// longer selected.
 		this.ClearDiscInfo();
 	}
-	private void OnDebugEncryptPs3(object sender, EventArgs e)
+	private void OnDebug(object sender, EventArgs e)
 	{
 		System.Drawing.Size size;
-		Point point = new System.Drawing.Point();
-		size = this.buttonDebug.Size;
+		Point point;
 		size = this.buttonDebug.Size;
 
 		point = new System.Drawing.Point( size.Width / 2, size.Height / 2 );
@@ -322,35 +314,34 @@ public partial class ImageInfoDialog : AbstractForm
 	}
 
 
-	private void EnabledDrive( Boolean __enable )
+	private void UseFileInput( Boolean useFile )
 	{
 		// True selects file input and false selects drive input, so the drive controls always take
 		// the opposite state of the file controls.
-		byte tmpByte = (byte)(__enable ? 0x00 : 0x01);
-		this.radioDrive.Checked = (tmpByte != 0x00);		// true/false
-		this.comboDriveList.Enabled = (tmpByte != 0x00);	// true/false
-		this.buttonRescanDrive.Enabled = (tmpByte != 0x00);	// true/false
+		this.radioDrive.Checked = !useFile;		// true/false
+		this.comboDriveList.Enabled = !useFile;	// true/false
+		this.buttonRescanDrive.Enabled = !useFile;	// true/false
 
-		this.radioFile.Checked = __enable;				// true/false
-		this.tboxFileName.Enabled = __enable;
-		this.buttonSelectFile.Enabled = __enable;		  // true/false
+		this.radioFile.Checked = useFile;				// true/false
+		this.tboxFileName.Enabled = useFile;
+		this.buttonSelectFile.Enabled = useFile;		  // true/false
 
 		// A file path is analyzed with true and a drive with false, so the flag tells
-		// RunFileAnalyze which kind of source it gets. An empty path or no selected drive clears
+		// AnalyzeImage which kind of source it gets. An empty path or no selected drive clears
 		// the panel.
-		if ( __enable ){
+		if ( useFile ){
 			if ( this.tboxFileName.Text.Length > 0 ) {
-				this.RunFileAnalyze( this.tboxFileName.Text, true );
+				this.AnalyzeImage( this.tboxFileName.Text, true );
 			} else {
 				this.ClearDiscInfo();
 			}
 		} else {
 			if ( this.comboDriveList.SelectedItem != null ) {
-				String tmpVer = this.comboDriveList.SelectedItem.ToString();
+				String itemText = this.comboDriveList.SelectedItem.ToString();
 				// Only the text before the first space of the combo item is passed on. For
 				// example, an item "X abc" is analyzed as "X".
-				String selectDrive = tmpVer.Split(" ".ToCharArray())[0];
-				this.RunFileAnalyze( selectDrive, __enable );
+				String selectDrive = itemText.Split(" ".ToCharArray())[0];
+				this.AnalyzeImage( selectDrive, useFile );
 			} else {
 				this.ClearDiscInfo();
 			}
@@ -360,20 +351,20 @@ public partial class ImageInfoDialog : AbstractForm
 	}
 
 	// Clear the file name, rescan the drives and switch to file input.
-	private void Rescan_N_Analyze()
+	private void ResetToFileInput()
 	{
-		// The file name is cleared first, so EnabledDrive(true) finds an empty path and clears the
+		// The file name is cleared first, so UseFileInput(true) finds an empty path and clears the
 		// info instead of analyzing a stale file.
 		this.tboxFileName.Clear();
 		RescanDrives();
-		EnabledDrive( true );
+		UseFileInput( true );
 	}
 	/// <summary>
 	/// This rescans, switches to file input and leaves the info panel cleared.
 	/// </summary>
-	private void OnModifyB()
+	private void ResetAfterModify()
 	{
-		this.Rescan_N_Analyze();
+		this.ResetToFileInput();
 		this.ClearDiscInfo();
 	}
 
@@ -383,7 +374,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.components = new System.ComponentModel.Container();
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ImageInfoDialog));
 		this.tboxFileName = new System.Windows.Forms.TextBox();
-		this.mButtonClose = new System.Windows.Forms.Button();
+		this.buttonClose = new System.Windows.Forms.Button();
 		this.buttonSelectFile = new System.Windows.Forms.Button();
 		this.gboxDiscInfo = new System.Windows.Forms.GroupBox();
 		this.label11 = new System.Windows.Forms.Label();
@@ -420,7 +411,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.label10 = new System.Windows.Forms.Label();
 		this.labelDiscType = new System.Windows.Forms.Label();
 		this.gboxExtraInfo = new System.Windows.Forms.GroupBox();
-		this.mExtraInfoTbox = new System.Windows.Forms.TextBox();
+		this.tboxExtraInfo = new System.Windows.Forms.TextBox();
 		this.label2 = new System.Windows.Forms.Label();
 		this.comboDriveList = new System.Windows.Forms.ComboBox();
 		this.buttonRescanDrive = new System.Windows.Forms.Button();
@@ -433,17 +424,17 @@ public partial class ImageInfoDialog : AbstractForm
 		this.checkShowInfo = new System.Windows.Forms.CheckBox();
 		this.buttonEncrypt = new System.Windows.Forms.Button();
 		this.buttonDecrypt = new System.Windows.Forms.Button();
-		this.mButtonModify = new System.Windows.Forms.Button();
+		this.buttonModify = new System.Windows.Forms.Button();
 		this.buttonDebug = new System.Windows.Forms.Button();
 		this.buttonEncrypt2 = new System.Windows.Forms.Button();
 		this.buttonEncrypt3 = new System.Windows.Forms.Button();
 		this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 		this.menuContextDebug = new System.Windows.Forms.ContextMenu();
-		this.menuDebugEncryptPs3 = new System.Windows.Forms.MenuItem();
+		this.menuDebug = new System.Windows.Forms.MenuItem();
 		this.menuEncryptPs3 = new System.Windows.Forms.MenuItem();
 		this.menuEncryptPsp = new System.Windows.Forms.MenuItem();
 		this.buttonTrop = new System.Windows.Forms.Button();
-		this.menuContextEncrypt = new System.Windows.Forms.ContextMenu();
+		this.menuContextSave = new System.Windows.Forms.ContextMenu();
 		this.menuItemSaveImg = new System.Windows.Forms.MenuItem();
 		this.menuItemSaveEmu = new System.Windows.Forms.MenuItem();
 		this.menuItemSaveHDD = new System.Windows.Forms.MenuItem();
@@ -469,7 +460,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuContextIso2Pkg = new System.Windows.Forms.ContextMenu();
 		this.menuIso2PkgConvert = new System.Windows.Forms.MenuItem();
 		this.menuSepIso2Pkg = new System.Windows.Forms.MenuItem();
-		this.menuIso2PkgRelease = new System.Windows.Forms.MenuItem();
+		this.menuIso2PkgVersions = new System.Windows.Forms.MenuItem();
 		this.gboxDiscInfo.SuspendLayout();
 		this.gboxExtraInfo.SuspendLayout();
 		this.gboxInput.SuspendLayout();
@@ -488,15 +479,15 @@ public partial class ImageInfoDialog : AbstractForm
 		// 
 		// buttonClose
 		// 
-		this.mButtonClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-		this.mButtonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-		this.mButtonClose.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.mButtonClose.Location = new System.Drawing.Point(596, 148);
-		this.mButtonClose.Name = "buttonClose";
-		this.mButtonClose.Size = new System.Drawing.Size(80, 24);
-		this.mButtonClose.TabIndex = 14;
-		this.mButtonClose.Text = "Close";
-		this.mButtonClose.Click += new System.EventHandler(this.OnClose);
+		this.buttonClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+		this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+		this.buttonClose.FlatStyle = System.Windows.Forms.FlatStyle.System;
+		this.buttonClose.Location = new System.Drawing.Point(596, 148);
+		this.buttonClose.Name = "buttonClose";
+		this.buttonClose.Size = new System.Drawing.Size(80, 24);
+		this.buttonClose.TabIndex = 14;
+		this.buttonClose.Text = "Close";
+		this.buttonClose.Click += new System.EventHandler(this.OnClose);
 		// 
 		// buttonSelectFile
 		// 
@@ -862,7 +853,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.gboxExtraInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-		this.gboxExtraInfo.Controls.Add(this.mExtraInfoTbox);
+		this.gboxExtraInfo.Controls.Add(this.tboxExtraInfo);
 		this.gboxExtraInfo.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.gboxExtraInfo.Location = new System.Drawing.Point(8, 468);
 		this.gboxExtraInfo.Name = "gboxExtraInfo";
@@ -871,20 +862,20 @@ public partial class ImageInfoDialog : AbstractForm
 		this.gboxExtraInfo.TabStop = false;
 		this.gboxExtraInfo.Text = "Extra Information";
 		// 
-		// mExtraInfoTbox
+		// tboxExtraInfo
 		// 
-		this.mExtraInfoTbox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+		this.tboxExtraInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-		this.mExtraInfoTbox.Location = new System.Drawing.Point(8, 24);
-		this.mExtraInfoTbox.MaxLength = 0;
-		this.mExtraInfoTbox.Multiline = true;
-		this.mExtraInfoTbox.Name = "tboxExtraInfo";
-		this.mExtraInfoTbox.ReadOnly = true;
-		this.mExtraInfoTbox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-		this.mExtraInfoTbox.Size = new System.Drawing.Size(660, 100);
-		this.mExtraInfoTbox.TabIndex = 1;
-		this.mExtraInfoTbox.Text = "";
+		this.tboxExtraInfo.Location = new System.Drawing.Point(8, 24);
+		this.tboxExtraInfo.MaxLength = 0;
+		this.tboxExtraInfo.Multiline = true;
+		this.tboxExtraInfo.Name = "tboxExtraInfo";
+		this.tboxExtraInfo.ReadOnly = true;
+		this.tboxExtraInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+		this.tboxExtraInfo.Size = new System.Drawing.Size(660, 100);
+		this.tboxExtraInfo.TabIndex = 1;
+		this.tboxExtraInfo.Text = "";
 		// 
 		// label2
 		// 
@@ -949,7 +940,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.buttonVerify.Size = new System.Drawing.Size(100, 24);
 		this.buttonVerify.TabIndex = 6;
 		this.buttonVerify.Text = "Verify Image";
-		this.buttonVerify.Click += new System.EventHandler(this.OnContextVerify);
+		this.buttonVerify.Click += new System.EventHandler(this.OnVerify);
 		// 
 		// buttonSave
 		// 
@@ -1027,16 +1018,16 @@ public partial class ImageInfoDialog : AbstractForm
 		this.buttonDecrypt.Text = "Decrypt ...";
 		this.buttonDecrypt.Click += new System.EventHandler(this.OnDecrypt);
 		// 
-		// mButtonModify
+		// buttonModify
 		// 
-		this.mButtonModify.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.mButtonModify.Location = new System.Drawing.Point(124, 148);
-		this.mButtonModify.Name = "buttonModify";
-		this.mButtonModify.Size = new System.Drawing.Size(100, 24);
-		this.mButtonModify.TabIndex = 11;
-		this.mButtonModify.Text = "Modify ...";
-		this.mButtonModify.Visible = false;
-		this.mButtonModify.Click += new System.EventHandler(this.OnModify);
+		this.buttonModify.FlatStyle = System.Windows.Forms.FlatStyle.System;
+		this.buttonModify.Location = new System.Drawing.Point(124, 148);
+		this.buttonModify.Name = "buttonModify";
+		this.buttonModify.Size = new System.Drawing.Size(100, 24);
+		this.buttonModify.TabIndex = 11;
+		this.buttonModify.Text = "Modify ...";
+		this.buttonModify.Visible = false;
+		this.buttonModify.Click += new System.EventHandler(this.OnModify);
 		// 
 		// buttonDebug
 		// 
@@ -1047,7 +1038,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.buttonDebug.TabIndex = 12;
 		this.buttonDebug.Text = "Debug ...";
 		this.buttonDebug.Visible = false;
-		this.buttonDebug.Click += new System.EventHandler(this.OnDebugEncryptPs3);
+		this.buttonDebug.Click += new System.EventHandler(this.OnDebug);
 		// 
 		// buttonEncrypt2
 		// 
@@ -1074,27 +1065,27 @@ public partial class ImageInfoDialog : AbstractForm
 		// menuContextDebug
 		// 
 		this.menuContextDebug.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																						  this.menuDebugEncryptPs3,
+																						  this.menuDebug,
 																						  this.menuEncryptPs3,
 																						  this.menuEncryptPsp});
 		// 
-		// menuDebugEncryptPs3
+		// menuDebug
 		// 
-		this.menuDebugEncryptPs3.Index = 0;
-		this.menuDebugEncryptPs3.Text = "Debug";
-		this.menuDebugEncryptPs3.Click += new System.EventHandler(this.OnContextMenu);
+		this.menuDebug.Index = 0;
+		this.menuDebug.Text = "Debug";
+		this.menuDebug.Click += new System.EventHandler(this.OnContextDebug);
 		// 
 		// menuEncryptPs3
 		// 
 		this.menuEncryptPs3.Index = 1;
 		this.menuEncryptPs3.Text = "Encrypt PS3 Rev.2";
-		this.menuEncryptPs3.Click += new System.EventHandler(this.OnContextMenu);
+		this.menuEncryptPs3.Click += new System.EventHandler(this.OnContextDebug);
 		// 
 		// menuEncryptPsp
 		// 
 		this.menuEncryptPsp.Index = 2;
 		this.menuEncryptPsp.Text = "Encrypt PSP";
-		this.menuEncryptPsp.Click += new System.EventHandler(this.OnContextMenu);
+		this.menuEncryptPsp.Click += new System.EventHandler(this.OnContextDebug);
 		// 
 		// buttonTrop
 		// 
@@ -1124,7 +1115,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuTrop1.Enabled = false;
 		this.menuTrop1.Index = 0;
 		this.menuTrop1.Text = "View &Trophy";
-		this.menuTrop1.Click += new System.EventHandler(this.OnContextBase);
+		this.menuTrop1.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuTrop2
 		// 
@@ -1136,7 +1127,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuTrop3.Enabled = false;
 		this.menuTrop3.Index = 2;
 		this.menuTrop3.Text = "&Verify Trophy";
-		this.menuTrop3.Click += new System.EventHandler(this.OnContextBase);
+		this.menuTrop3.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuTropSep2
 		// 
@@ -1147,7 +1138,7 @@ public partial class ImageInfoDialog : AbstractForm
 		// 
 		this.menuTropExtract.Index = 4;
 		this.menuTropExtract.Text = "E&xtract and save Trophy Pack File...";
-		this.menuTropExtract.Click += new System.EventHandler(this.OnContextBase);
+		this.menuTropExtract.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuTropUpload
 		// 
@@ -1155,7 +1146,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuTropUpload.Index = 5;
 		this.menuTropUpload.Text = "&Upload Trophy Pack File...";
 		this.menuTropUpload.Visible = false;
-		this.menuTropUpload.Click += new System.EventHandler(this.OnContextBase);
+		this.menuTropUpload.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuTropSep3
 		// 
@@ -1177,14 +1168,14 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuBase1.Enabled = false;
 		this.menuBase1.Index = 0;
 		this.menuBase1.Text = "From &Local file...";
-		this.menuBase1.Click += new System.EventHandler(this.OnContextBase);
+		this.menuBase1.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuBase2
 		// 
 		this.menuBase2.Enabled = false;
 		this.menuBase2.Index = 1;
 		this.menuBase2.Text = "From &Server...";
-		this.menuBase2.Click += new System.EventHandler(this.OnContextBase);
+		this.menuBase2.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuBase3
 		// 
@@ -1192,7 +1183,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuBase3.Index = 2;
 		this.menuBase3.Text = "From Server(internal)...";
 		this.menuBase3.Visible = false;
-		this.menuBase3.Click += new System.EventHandler(this.OnContextBase);
+		this.menuBase3.Click += new System.EventHandler(this.OnContextTrop);
 		// 
 		// menuContextVerify
 		// 
@@ -1205,23 +1196,23 @@ public partial class ImageInfoDialog : AbstractForm
 		// 
 		this.menuVerify1.Index = 0;
 		this.menuVerify1.Text = "Verify Image";
-		this.menuVerify1.Click += new System.EventHandler(this.OnVerify);
+		this.menuVerify1.Click += new System.EventHandler(this.OnContextVerify);
 		// 
 		// menuVerify2
 		// 
 		this.menuVerify2.Index = 1;
 		this.menuVerify2.Text = "Verify Image with option ...";
-		this.menuVerify2.Click += new System.EventHandler(this.OnVerify);
+		this.menuVerify2.Click += new System.EventHandler(this.OnContextVerify);
 		// 
 		// menuVerify3
 		// 
 		this.menuVerify3.Index = 2;
 		this.menuVerify3.Text = "Compare Image with ...";
-		this.menuVerify3.Click += new System.EventHandler(this.OnVerify);
+		this.menuVerify3.Click += new System.EventHandler(this.OnContextVerify);
 		// 
-		// menuContextEncrypt
+		// menuContextSave
 		// 
-		this.menuContextEncrypt.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+		this.menuContextSave.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.menuItemSaveImg,
 																							this.menuItemSaveEmu,
 																							this.menuItemSaveHDD,
@@ -1273,7 +1264,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuContextIso2Pkg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.menuIso2PkgConvert,
 																							this.menuSepIso2Pkg,
-																							this.menuIso2PkgRelease});
+																							this.menuIso2PkgVersions});
 		// 
 		// menuIso2PkgConvert
 		// 
@@ -1286,25 +1277,25 @@ public partial class ImageInfoDialog : AbstractForm
 		this.menuSepIso2Pkg.Index = 1;
 		this.menuSepIso2Pkg.Text = "-";
 		// 
-		// menuIso2PkgRelease
+		// menuIso2PkgVersions
 		// 
-		this.menuIso2PkgRelease.Index = 2;
-		this.menuIso2PkgRelease.Text = "Tool versions ...";
-		this.menuIso2PkgRelease.Click += new System.EventHandler(this.OnContextIso2Pkg);
+		this.menuIso2PkgVersions.Index = 2;
+		this.menuIso2PkgVersions.Text = "Tool versions ...";
+		this.menuIso2PkgVersions.Click += new System.EventHandler(this.OnContextIso2Pkg);
 		// 
 		// ImageInfoDialog
 		// 
-		this.AcceptButton = this.mButtonClose;
+		this.AcceptButton = this.buttonClose;
 		this.AllowDrop = true;
 		this.AutoScaleBaseSize = new System.Drawing.Size(6, 16);
-		this.CancelButton = this.mButtonClose;
+		this.CancelButton = this.buttonClose;
 		this.ClientSize = new System.Drawing.Size(692, 606);
 		this.Controls.Add(this.buttonIso2Pkg);
 		this.Controls.Add(this.buttonTrop);
 		this.Controls.Add(this.buttonEncrypt3);
 		this.Controls.Add(this.buttonEncrypt2);
 		this.Controls.Add(this.buttonDebug);
-		this.Controls.Add(this.mButtonModify);
+		this.Controls.Add(this.buttonModify);
 		this.Controls.Add(this.buttonDecrypt);
 		this.Controls.Add(this.buttonEncrypt);
 		this.Controls.Add(this.checkShowInfo);
@@ -1314,7 +1305,7 @@ public partial class ImageInfoDialog : AbstractForm
 		this.Controls.Add(this.buttonVerify);
 		this.Controls.Add(this.gboxExtraInfo);
 		this.Controls.Add(this.gboxDiscInfo);
-		this.Controls.Add(this.mButtonClose);
+		this.Controls.Add(this.buttonClose);
 		this.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 		this.MinimizeBox = false;
@@ -1344,11 +1335,11 @@ public partial class ImageInfoDialog : AbstractForm
 	public unsafe ImageInfoDialog(string path)
 	{
 		this.InitializeComponent();
-		this.Handle = (DiscContext*)Marshal.AllocHGlobal(sizeof(DiscContext));
-		*this.Handle = new DiscContext();
+		this.discContext = (DiscContext*)Marshal.AllocHGlobal(sizeof(DiscContext));
+		*this.discContext = new DiscContext();
 		this.RescanDrives();
 		this.tboxFileName.Text = path ?? "";
-		this.EnabledDrive(true);
+		this.UseFileInput(true);
 	}
 
 	~ImageInfoDialog()
@@ -1364,7 +1355,7 @@ public partial class ImageInfoDialog : AbstractForm
 			if (dialog.ShowDialog(this) == DialogResult.OK)
 			{
 				this.tboxFileName.Text = dialog.FileName;
-				this.EnabledDrive(true);
+				this.UseFileInput(true);
 			}
 		}
 	}
@@ -1373,7 +1364,7 @@ public partial class ImageInfoDialog : AbstractForm
 	/// Reads the image file (or the medium in the drive) and fills the information panel; a
 	/// source that is not an image is reported and leaves the panel cleared.
 	/// </summary>
-	private void RunFileAnalyze(string path, bool isFile)
+	private void AnalyzeImage(string path, bool isFile)
 	{
 		this.ClearDiscInfo();
 		DiscImage read;
@@ -1452,8 +1443,8 @@ public partial class ImageInfoDialog : AbstractForm
 		{
 			this.AddNote("Region restricted");
 		}
-		this.mExtraInfoTbox.Text = string.Join("\r\n", lines.ToArray());
-		this.IsInitialized = true;
+		this.tboxExtraInfo.Text = string.Join("\r\n", lines.ToArray());
+		this.IsAnalysed = true;
 	}
 
 	private void AddNote(string text)
@@ -1476,18 +1467,18 @@ public partial class ImageInfoDialog : AbstractForm
 			check.Checked = false;
 		}
 		this.panelIcons.Controls.Clear();
-		this.mExtraInfoTbox.Text = "";
+		this.tboxExtraInfo.Text = "";
 		this.image = null;
 		this.FilePath = null;
 		this.DiscTitle = null;
 		this.Flags = 0;
-		this.IsInitialized = false;
+		this.IsAnalysed = false;
 	}
 
 	/// <summary>
 	/// Verify Image: checks the analysed image in the progress window.
 	/// </summary>
-	private void ScanIso(MenuItem menuItem)
+	private void VerifyImage(MenuItem menuItem)
 	{
 		if (this.CheckAnalysed("Verify Image"))
 		{
@@ -1565,11 +1556,11 @@ public partial class ImageInfoDialog : AbstractForm
 
 	private bool CheckAnalysed(string caption)
 	{
-		if (!this.IsInitialized)
+		if (!this.IsAnalysed)
 		{
 			this.ShowWarning(caption, "Select a disc image file or a drive with a disc first.");
 		}
-		return this.IsInitialized;
+		return this.IsAnalysed;
 	}
 
 	private string AskOutputPath(bool emulator)
@@ -1621,14 +1612,14 @@ public partial class ImageInfoDialog : AbstractForm
 
 	private unsafe void FreeNativeResources()
 	{
-		if (this.Handle != null)
+		if (this.discContext != null)
 		{
-			Marshal.FreeHGlobal((IntPtr)this.Handle);
-			this.Handle = null;
+			Marshal.FreeHGlobal((IntPtr)this.discContext);
+			this.discContext = null;
 		}
 	}
 
-	private void OnContextBase(object sender, EventArgs e)
+	private void OnContextTrop(object sender, EventArgs e)
 	{
 	}
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 public partial class ProgressDialog : AbstractForm {
-	protected unsafe NativeSession* nativeHandle;
+	protected unsafe NativeSession* nativeSession;
 	protected unsafe NativeBuffer* nativeBuffer;
 	protected int detailHeight;
 	protected int progressStep;
@@ -213,7 +213,7 @@ public partial class ProgressDialog : AbstractForm {
 	{
 		this.InitializeComponent();
 		this.operation = operation;
-		this.nativeHandle = operation.Session;
+		this.nativeSession = operation.Session;
 		this.logEntries = new ArrayList();
 		this.startTime = operation.StartTime;
 		this.Text = operation.Name;
@@ -228,7 +228,7 @@ public partial class ProgressDialog : AbstractForm {
 	{
 		// Disabled first so repeated clicks cannot send a second abort for the same session.
 		this.buttonAbort.Enabled = false;
-		Module.AbortOperation(nativeHandle);
+		Module.AbortOperation(nativeSession);
 	}
 	private void cboxDetail_CheckedChanged(object sender, EventArgs e)
 	{

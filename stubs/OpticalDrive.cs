@@ -10,7 +10,7 @@ using System.IO;
 
 public class OpticalDrive
 {
-	public const int SectorSize = 2048;
+	public const int SectorSize = DiscProject.SectorSize;
 
 	// media type -> capacity in sectors; recordable types only, the rest can only be read.
 	private static readonly Dictionary<string, long> Capacities = new Dictionary<string, long>

@@ -103,12 +103,12 @@ public class ImageInfoTests : IDisposable
 			Assert.Equal(string.Format("{0:N0} ({1:N0} bytes)", sectors, sectors * 2048), text("labelNumSectors"));
 			Assert.True(Private.Get<CheckBox>(dialog, "checkIso").Checked);
 			Assert.False(Private.Get<CheckBox>(dialog, "checkJol").Checked || Private.Get<CheckBox>(dialog, "checkUdf1").Checked || Private.Get<CheckBox>(dialog, "checkUdf2").Checked);
-			string extra = Private.Get<TextBox>(dialog, "mExtraInfoTbox").Text;
+			string extra = Private.Get<TextBox>(dialog, "tboxExtraInfo").Text;
 			Assert.Contains("Disc Version: 02.10\r\nPublisher: Maker\r\nCopyright: Owner\r\nRegion: EU (restricted)", extra);
 			Assert.Contains("Files: 3, directories: 3\r\nMemo: my memo", extra);
 			Assert.Equal(3, Private.Get<Panel>(dialog, "panelIcons").Controls.Count);
 			Assert.True(Private.Get<RadioButton>(dialog, "radioFile").Checked);
-			Assert.True(Private.Get<bool>(dialog, "IsInitialized"));
+			Assert.True(Private.Get<bool>(dialog, "IsAnalysed"));
 		}
 	}
 
@@ -148,7 +148,7 @@ public class ImageInfoTests : IDisposable
 				stream.Position = 17 * 2048;
 				stream.Write(new byte[2048], 0, 2048);
 			}
-			Private.Call(dialog, "RunFileAnalyze", path, true);
+			Private.Call(dialog, "AnalyzeImage", path, true);
 			DiscOperation operation = Run((DiscOperation)Private.Call(dialog, "CreateVerifyOperation"));
 			Assert.False(operation.Succeeded);
 			DiscOperation.LogEntry[] log = operation.GetLog(0);
@@ -167,7 +167,7 @@ public class ImageInfoTests : IDisposable
 		using (ImageInfoDialog dialog = new ImageInfoDialog(iso))
 		{
 			Assert.True(Run((DiscOperation)Private.Call(dialog, "CreateSaveOperation", "Save", emu, true, false)).Succeeded);
-			Private.Call(dialog, "RunFileAnalyze", emu, true);
+			Private.Call(dialog, "AnalyzeImage", emu, true);
 			Assert.True(Run((DiscOperation)Private.Call(dialog, "CreateSaveOperation", "Decrypt", plain, true, true)).Succeeded);
 		}
 		DiscImage copy = DiscImage.Read(emu);
