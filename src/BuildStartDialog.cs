@@ -139,7 +139,6 @@ public partial class BuildStartDialog : AbstractForm
         }
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsIsoTabSelected()
     {
         // Tab index 0 is "For Disc (*.iso)"; these index checks must follow any reordering of
@@ -147,7 +146,6 @@ public partial class BuildStartDialog : AbstractForm
         return (tabControlMain.SelectedIndex == 0);
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsEmuHddTabSelected()
     {
         return (tabControlMain.SelectedIndex == 2);
@@ -171,31 +169,26 @@ public partial class BuildStartDialog : AbstractForm
         }
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsDefaultImageChecked()
     {
         return this.checkDefaultEmuHdd.Checked;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsBurnChecked()
     {
         return checkBurn.Checked;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsVerifyChecked()
     {
         return checkCompare.Checked;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsDisableMultiProcessorChecked()
     {
         return this.checkDisableMp.Checked;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool IsEnableSyncChecked()
     {
         return this.checkEnableSync.Checked;
@@ -220,7 +213,7 @@ public partial class BuildStartDialog : AbstractForm
         }
     }
 
-    unsafe private void MoveTray([MarshalAs(UnmanagedType.U1)] bool load)
+    unsafe private void MoveTray(bool load)
     {
         var index = comboDriveList.SelectedIndex;
         if (index >= 0)

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Runtime.InteropServices;
 public class AbstractForm : Form
 {
     protected uint CustomMessage;
@@ -10,7 +9,7 @@ public class AbstractForm : Form
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)
         {
