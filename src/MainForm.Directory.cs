@@ -84,8 +84,8 @@ public partial class MainForm : AbstractForm
 	private void ShowNode(TreeNode node, string[] select)
 	{
 		DiscEntry dir = (node == null) ? null : this.project.FindEntry(this.GetNodePath(node));
-		this.pageList.BeginUpdate();
-		this.pageList.Items.Clear();
+		this.listViewDir.BeginUpdate();
+		this.listViewDir.Items.Clear();
 		if (dir != null)
 		{
 			foreach (DiscEntry entry in dir.Children)
@@ -104,7 +104,7 @@ public partial class MainForm : AbstractForm
 						item.ForeColor = Color.Red;
 					}
 				}
-				this.pageList.Items.Add(item);
+				this.listViewDir.Items.Add(item);
 			}
 		}
 		if (select != null)
@@ -118,11 +118,11 @@ public partial class MainForm : AbstractForm
 				}
 			}
 		}
-		this.pageList.EndUpdate();
+		this.listViewDir.EndUpdate();
 	}
 
 	/// <summary>
-	/// The tree node of a directory listed in pageList (a child of the selected node); null for a
+	/// The tree node of a directory listed in listViewDir (a child of the selected node); null for a
 	/// file.
 	/// </summary>
 	private TreeNode FindTreeNode(ListViewItem item)
@@ -133,10 +133,10 @@ public partial class MainForm : AbstractForm
 
 	private string[] SelectedNames()
 	{
-		string[] names = new string[this.pageList.SelectedItems.Count];
+		string[] names = new string[this.listViewDir.SelectedItems.Count];
 		for (int num = 0; num < names.Length; num++)
 		{
-			names[num] = this.pageList.SelectedItems[num].Text;
+			names[num] = this.listViewDir.SelectedItems[num].Text;
 		}
 		return names;
 	}
@@ -147,7 +147,7 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private ListView SelectionList()
 	{
-		foreach (ListView listView in new ListView[] { this.pageList, this.topList, this.topSubList, this.bottomList, this.bottomSubList })
+		foreach (ListView listView in new ListView[] { this.listViewDir, this.topList, this.topSubList, this.bottomList, this.bottomSubList })
 		{
 			if (listView.Focused)
 			{
@@ -159,7 +159,7 @@ public partial class MainForm : AbstractForm
 		{
 			return source;
 		}
-		return (this.mainTabs.SelectedIndex == 2) ? this.topList : this.pageList;
+		return (this.mainTabs.SelectedIndex == 2) ? this.topList : this.listViewDir;
 	}
 
 	private List<DiscEntry> SelectedEntries()
@@ -238,7 +238,7 @@ public partial class MainForm : AbstractForm
 		{
 			return;
 		}
-		ListViewItem item = this.pageList.Items[e.Item];
+		ListViewItem item = this.listViewDir.Items[e.Item];
 		DiscEntry entry = (DiscEntry)item.Tag;
 		DiscEntry other = entry.Parent.FindChild(e.Label);
 		string error = null;
@@ -276,7 +276,7 @@ public partial class MainForm : AbstractForm
 	/// </summary>
 	private void OnListContextMenuPopup(object sender, EventArgs e)
 	{
-		bool dirList = this.SelectionList() == this.pageList;
+		bool dirList = this.SelectionList() == this.listViewDir;
 		List<DiscEntry> entries = this.SelectedEntries();
 		List<DiscEntry> files = this.SelectedFiles();
 		int encrypted = 0;

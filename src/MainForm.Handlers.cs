@@ -314,7 +314,7 @@ public partial class MainForm : AbstractForm
 		// cast throws.
 		ListView listView = (ListView)this.listContextMenu.SourceControl;
 		// Only the five known lists open items, and only when something is selected.
-		if (listView == this.pageList || listView == this.topList || listView == this.topSubList || listView == this.bottomList || listView == this.bottomSubList)
+		if (listView == this.listViewDir || listView == this.topList || listView == this.topSubList || listView == this.bottomList || listView == this.bottomSubList)
 		{
 			if (listView.SelectedIndices.Count > 0)
 			{
@@ -327,7 +327,7 @@ public partial class MainForm : AbstractForm
 	{
 		// Rename is offered only from the Directory list, even when the same menu is opened on another
 		// list.
-		if (this.listContextMenu.SourceControl == this.pageList)
+		if (this.listContextMenu.SourceControl == this.listViewDir)
 		{
 			this.BeginEditSelectedItem();
 		}
@@ -415,7 +415,7 @@ public partial class MainForm : AbstractForm
 		switch (this.mainTabs.SelectedIndex)
 		{
 		case 1:
-			listView = this.pageList;
+			listView = this.listViewDir;
 			break;
 		case 2:
 			// These checks are independent ifs, so when more than one list reports focus the last
@@ -465,9 +465,9 @@ public partial class MainForm : AbstractForm
 	{
 		// Label edit starts only on the Directory tab with exactly one item selected, which keeps
 		// BeginEdit from reaching an empty or multiple selection.
-		if (this.mainTabs.SelectedIndex == 1 && this.pageList.SelectedIndices.Count == 1)
+		if (this.mainTabs.SelectedIndex == 1 && this.listViewDir.SelectedIndices.Count == 1)
 		{
-			this.pageList.SelectedItems[0].BeginEdit();
+			this.listViewDir.SelectedItems[0].BeginEdit();
 		}
 	}
 
@@ -1120,7 +1120,7 @@ public partial class MainForm : AbstractForm
 
 	private ListViewItem FindListItemByText(string name)
 	{
-		IEnumerator enumerator = this.pageList.Items.GetEnumerator();
+		IEnumerator enumerator = this.listViewDir.Items.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			ListViewItem listViewItem = (ListViewItem)enumerator.Current;
@@ -1155,9 +1155,9 @@ public partial class MainForm : AbstractForm
 	{
 		// The tree follows the list only for a single selection. When several items are selected
 		// the tree is left unchanged.
-		if (this.pageList.SelectedItems.Count == 1)
+		if (this.listViewDir.SelectedItems.Count == 1)
 		{
-			this.SelectTreeNodeFor(this.pageList.SelectedItems[0]);
+			this.SelectTreeNodeFor(this.listViewDir.SelectedItems[0]);
 		}
 	}
 
@@ -1311,7 +1311,7 @@ public partial class MainForm : AbstractForm
 		this.ShowFlags();
 		this.RebuildItemMenus();
 		this.navTree.Nodes.Clear();
-		this.pageList.Items.Clear();
+		this.listViewDir.Items.Clear();
 		this.currentPath = path;
 		if (!startUp)
 		{

@@ -208,7 +208,7 @@ public partial class MainForm : AbstractForm
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Button buttonSetupTrophy;
     private System.Windows.Forms.TabPage tabPage2;
-    private System.Windows.Forms.ListView pageList;
+    private System.Windows.Forms.ListView listViewDir;
     private System.Windows.Forms.ColumnHeader columnFileName;
     private System.Windows.Forms.ColumnHeader columnLength;
     private System.Windows.Forms.ColumnHeader columnLastModified;
@@ -481,7 +481,7 @@ public partial class MainForm : AbstractForm
         this.label2 = new System.Windows.Forms.Label();
         this.buttonSetupTrophy = new System.Windows.Forms.Button();
         this.tabPage2 = new System.Windows.Forms.TabPage();
-        this.pageList = new System.Windows.Forms.ListView();
+        this.listViewDir = new System.Windows.Forms.ListView();
         this.columnFileName = new System.Windows.Forms.ColumnHeader();
         this.columnLength = new System.Windows.Forms.ColumnHeader();
         this.columnLastModified = new System.Windows.Forms.ColumnHeader();
@@ -2098,7 +2098,7 @@ public partial class MainForm : AbstractForm
         this.buttonSetupTrophy.Visible = false;
         this.buttonSetupTrophy.Click += new System.EventHandler(this.OnSetupTrophyButtonClick);
         // tabPage2
-        this.tabPage2.Controls.Add(this.pageList);
+        this.tabPage2.Controls.Add(this.listViewDir);
         this.tabPage2.Controls.Add(this.splitter1);
         this.tabPage2.Controls.Add(this.navTree);
         this.tabPage2.ImageIndex = 1;
@@ -2107,36 +2107,36 @@ public partial class MainForm : AbstractForm
         this.tabPage2.Size = new System.Drawing.Size(840, 521);
         this.tabPage2.TabIndex = 1;
         this.tabPage2.Text = "Directory";
-        // pageList
-        this.pageList.AllowDrop = true;
-        this.pageList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+        // listViewDir
+        this.listViewDir.AllowDrop = true;
+        this.listViewDir.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnFileName,
             this.columnLength,
             this.columnLastModified,
             this.columnSectors,
             this.columnStartLsn,
             this.columnEndLsn});
-        this.pageList.ContextMenu = this.listContextMenu;
-        this.pageList.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.pageList.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-        this.pageList.HideSelection = false;
-        this.pageList.LabelEdit = true;
-        this.pageList.Location = new System.Drawing.Point(195, 0);
-        this.pageList.Name = "listViewDir";
-        this.pageList.Size = new System.Drawing.Size(645, 521);
-        this.pageList.SmallImageList = this.imageListFiles;
-        this.pageList.TabIndex = 2;
-        this.pageList.View = System.Windows.Forms.View.Details;
-        this.pageList.ItemActivate += new System.EventHandler(this.OnDirListItemActivate);
-        this.pageList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDirListKeyPress);
-        this.pageList.DoubleClick += new System.EventHandler(this.OnDirListDoubleClick);
-        this.pageList.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDirListDragOver);
-        this.pageList.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDirListDragDrop);
-        this.pageList.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnAfterLabelEdit);
-        this.pageList.Leave += new System.EventHandler(this.OnDirListLeave);
-        this.pageList.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnDirListDragEnter);
-        this.pageList.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnBeforeLabelEdit);
-        this.pageList.Enter += new System.EventHandler(this.OnDirListEnter);
+        this.listViewDir.ContextMenu = this.listContextMenu;
+        this.listViewDir.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.listViewDir.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+        this.listViewDir.HideSelection = false;
+        this.listViewDir.LabelEdit = true;
+        this.listViewDir.Location = new System.Drawing.Point(195, 0);
+        this.listViewDir.Name = "listViewDir";
+        this.listViewDir.Size = new System.Drawing.Size(645, 521);
+        this.listViewDir.SmallImageList = this.imageListFiles;
+        this.listViewDir.TabIndex = 2;
+        this.listViewDir.View = System.Windows.Forms.View.Details;
+        this.listViewDir.ItemActivate += new System.EventHandler(this.OnDirListItemActivate);
+        this.listViewDir.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDirListKeyPress);
+        this.listViewDir.DoubleClick += new System.EventHandler(this.OnDirListDoubleClick);
+        this.listViewDir.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDirListDragOver);
+        this.listViewDir.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDirListDragDrop);
+        this.listViewDir.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnAfterLabelEdit);
+        this.listViewDir.Leave += new System.EventHandler(this.OnDirListLeave);
+        this.listViewDir.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnDirListDragEnter);
+        this.listViewDir.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.OnBeforeLabelEdit);
+        this.listViewDir.Enter += new System.EventHandler(this.OnDirListEnter);
         // columns
         this.columnFileName.Text = "File Name";
         this.columnFileName.Width = 180;

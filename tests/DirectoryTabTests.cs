@@ -35,7 +35,7 @@ public class DirectoryTabTests : IDisposable
 
 	private ListView List
 	{
-		get { return Private.Get<ListView>(this.form, "pageList"); }
+		get { return Private.Get<ListView>(this.form, "listViewDir"); }
 	}
 
 	private TreeView Tree
@@ -186,7 +186,7 @@ public class DirectoryTabTests : IDisposable
 			opened.Show();
 			Private.Call(opened, "OpenProject", path);
 			Private.Get<TabControl>(opened, "mainTabs").SelectedIndex = 1;
-			ListView list = Private.Get<ListView>(opened, "pageList");
+			ListView list = Private.Get<ListView>(opened, "listViewDir");
 			Assert.Equal("300", list.Items[1].SubItems[4].Text);
 			DiscEntry file = Private.Get<DiscProject>(opened, "project").FindEntry("/top.txt");
 			Assert.True(file.Encrypted && file.AddressLocked);
