@@ -817,7 +817,7 @@ public partial class MainForm : AbstractForm
 			this.viewVolumeItem.Checked = true;
 			this.viewDirectoryItem.Checked = false;
 			this.viewLayoutItem.Checked = false;
-			// Tabs 0 and 2 use the shared refresh, but tab 1 reloads the page list with its own
+			// Tabs 0 and 2 use the shared refresh, but tab 1 reloads the Directory view with its own
 			// flags.
 			this.RefreshCurrentView();
 			break;
